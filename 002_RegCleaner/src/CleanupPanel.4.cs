@@ -1,0 +1,273 @@
+using ComponentFactory.Krypton.Toolkit;
+using DeepClean;
+using Microsoft.Win32.TaskScheduler;
+using Setup;
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+public sealed partial class CleanupPanel : UserControl
+{
+    /// <summary>
+    /// Builds pendingScanners from the options. A scanner is added only when its option field is
+    /// false, so a true field leaves that scanner out.
+    /// </summary>
+    private void RebuildSelectedScanners(CleanOptions fmVar)
+    {
+        // This worker is created here and CancelAsync is never called on it, so
+        // CancellationPending stays false and each decision rests on the option field alone.
+        var x = new BackgroundWorker();
+        // Clearing first means repeated calls rebuild the list rather than adding duplicates.
+        this.pendingScanners.Clear();
+        var theEnd = fmVar.cbb || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieTempFilesScanner);
+        theEnd = fmVar.cbc || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieHistoryScanner);
+        theEnd = fmVar.cbd || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieCookieScanner);
+        theEnd = fmVar.cbe || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieRecentlyTypedUrlScanner);
+        theEnd = fmVar.cbf || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieIndexFilesScanner);
+        theEnd = fmVar.cbg || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieDownloadScanner);
+        theEnd = fmVar.cbh || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieAutocomplete);
+        theEnd = fmVar.cbi || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieSavedPasswordScanner);
+        theEnd = fmVar.cbj || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.explorerRecentScanner);
+        theEnd = fmVar.cbk || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.explorerRunScanner);
+        theEnd = fmVar.cbl || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.explorerMruScanner);
+        theEnd = fmVar.cbm || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.explorerThumbCacheScanner);
+        theEnd = fmVar.cbn || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.explorerNetworkCredentialScanner);
+        theEnd = fmVar.cbo || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysRecycleScanner);
+        theEnd = fmVar.cbp || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysTempScanner);
+        theEnd = fmVar.cbq || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysClipboardScanner);
+        theEnd = fmVar.cbr || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysMemoryDumpScanner);
+        theEnd = fmVar.cbs || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysChkScanner);
+        theEnd = fmVar.cbt || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysLogScanner);
+        theEnd = fmVar.cbu || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysWinErrorScanner);
+        theEnd = fmVar.cbv || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysDnsScanner);
+        theEnd = fmVar.cbw || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysFontCacheScanner);
+        theEnd = fmVar.cbx || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysStartMenuShortcutsScanner);
+        theEnd = fmVar.cby || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysDesktopShortcutsScanner);
+        theEnd = fmVar.cbz || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.advancedEventLogScanner);
+        theEnd = fmVar.cca || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.advancedEnvironmentPathScanner);
+        theEnd = fmVar.ccc || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.advancedIisLogScanner);
+        theEnd = fmVar.ccd || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffInternetCacheScanner);
+        theEnd = fmVar.cce || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffInternetHistoryScanner);
+        theEnd = fmVar.ccf || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffCookieScanner);
+        theEnd = fmVar.ccg || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffDownloadHistoryScanner);
+        theEnd = fmVar.cch || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffSessionScanner);
+        theEnd = fmVar.cci || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffSitePreferencesScanner);
+        theEnd = fmVar.ccj || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffSavedFormInfoScanner);
+        theEnd = fmVar.cck || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffSavedPasswordScanner);
+        theEnd = fmVar.ccl || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffCompactDatabaseScanner);
+        theEnd = fmVar.ccm || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chInternetCacheScanner);
+        theEnd = fmVar.ccn || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chInternetHistoryScanner);
+        theEnd = fmVar.cco || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chCookieScanner);
+        theEnd = fmVar.ccp || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chDownloadHistoryScanner);
+        theEnd = fmVar.ccq || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chSessionScanner);
+        theEnd = fmVar.ccr || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chDownloadScanner);
+        theEnd = fmVar.ccs || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chSavedFormDataScanner);
+        theEnd = fmVar.cct || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chSavedPasswordsScanner);
+        theEnd = fmVar.ccu || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chCompactDatabaseScanner);
+        // This one option controls two scanners, which are added together or not at all.
+        theEnd = fmVar.ccv || x.CancellationPending; if (!theEnd)
+        {
+            this.pendingScanners.Add(this.appAdobeReaderScanner);
+            this.pendingScanners.Add(this.appAdobeAcrobatScanner);
+        }
+        theEnd = fmVar.ccw || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appOfficePictureManagerScanner);
+        theEnd = fmVar.ccx || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appNotepadPlusScanner);
+        theEnd = fmVar.ccy || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appOfficeScanner);
+        theEnd = fmVar.ccz || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appPaintDotNetScanner);
+        theEnd = fmVar.cda || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.internetOoVooScanner);
+        theEnd = fmVar.cdb || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.internetSkypeScanner);
+        theEnd = fmVar.cdc || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.internetMicroTorrentScanner);
+        theEnd = fmVar.cdd || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.internetYahooMsgScanner);
+        theEnd = fmVar.cde || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.internetYahooToolbarScanner);
+        theEnd = fmVar.cdf || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.mediaAdobeFlashScanner);
+        theEnd = fmVar.cdg || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appSilverlightScanner);
+        theEnd = fmVar.cdh || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appWinMediaCenterScanner);
+        theEnd = fmVar.cdi || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appWinMediaPlayerScanner);
+        theEnd = fmVar.cdj || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.app7zipScanner);
+        theEnd = fmVar.cdk || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appTeamViewerScanner);
+        theEnd = fmVar.cdl || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appWindowsDefenderScanner);
+        theEnd = fmVar.cdm || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.winPaintScanner);
+        theEnd = fmVar.cdn || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.winSearchScanner);
+        theEnd = fmVar.cdo || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.winWordpadScanner);
+        theEnd = fmVar.cdp || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.winRegeditScanner);
+        theEnd = fmVar.cdq || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.winRemoteDesktopScanner);
+        // This option is tested out of field order so that this scanner always comes last in
+        // pendingScanners whenever it is included.
+        theEnd = fmVar.ccb || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.advancedWipeFreeSpace);
+    }
+
+    /// <summary>
+    /// Returns an empty string when Elapsed is exactly zero, so callers get no text rather than a
+    /// zero value.
+    /// </summary>
+    private string FormatElapsedText()
+    {
+        var totalSeconds = this.Elapsed.TotalSeconds;
+        var result = string.Empty;
+        var flag = totalSeconds != 0.0;
+        if (flag)
+        {
+            // Keeps two decimal places. For example, 12.3456 seconds becomes 12.35 before the
+            // resolved string and the localized text are appended around it.
+            totalSeconds = Math.Round(totalSeconds, 2);
+            result = result + totalSeconds + StringResolver.ResolveString(-1703045341) + ResourceStrings.LocalizedString106() + StringResolver.ResolveString(-1703045341);
+        }
+
+        return result;
+    }
+
+    /// <summary>
+    /// Resets every scanner in selectedScanners. pendingScanners, which RebuildSelectedScanners
+    /// fills, is not touched here.
+    /// </summary>
+    private void ResetScanners()
+    {
+        foreach (var current in this.selectedScanners)
+        {
+            current.Reset();
+        }
+    }
+
+    /// <summary>
+    /// Replaces any earlier errors file with a new summary holding the error count and the
+    /// formatted size.
+    /// </summary>
+    private void WriteErrorsFile(int num, DeepClean.Size size)
+    {
+        var toWrite = Mutual.DeepCleanErrorsPath;
+        var flag = File.Exists(toWrite);
+        if (flag)
+        {
+            Mutual.DeleteFile(toWrite);
+        }
+        // This check runs again after the delete. If the file is still there, the method returns
+        // without writing, so an old file is never partly overwritten here.
+        flag = File.Exists(toWrite);
+        if (flag)
+        {
+            return;
+        }
+
+        // Passing false for append makes the writer start a new file.
+        using (TextWriter textWriter = new StreamWriter(toWrite, false))
+        {
+            // The four arguments are used in this order: separator, count, size text and end
+            // separator. The format string must refer to them by these positions.
+            textWriter.Write(StringResolver.ResolveString(-1703039846),
+            new object[]
+            {
+                Mutual.ErrorFileSeparator,
+                num,
+                size.Dynamic(1),
+                Mutual.ErrorFileEndSeparator
+            });
+        }
+    }
+
+    /// <summary>
+    /// Enables the bulk menu items first, so a state left by an earlier opening on a checkbox does
+    /// not carry over.
+    /// </summary>
+    private void OnContextMenuOpening(object sender, CancelEventArgs e)
+    {
+        this.selectAllMenuItem.Enabled = true;
+        this.deselectAllMenuItem.Enabled = true;
+        this.selectDefaultMenuItem.Enabled = true;
+        // Caller is the control the menu was opened on. The cast gives null for anything that is
+        // not a KryptonCheckBox, and reviewCheckBox is set either way.
+        var kryptonCheckBox = contextMenu.Caller as KryptonCheckBox;
+        this.reviewCheckBox = kryptonCheckBox;
+        if (reviewCheckBox != null)
+        {
+            // Bulk selection is turned off while the menu targets a single checkbox.
+            selectAllMenuItem.Enabled = false;
+            deselectAllMenuItem.Enabled = false;
+            selectDefaultMenuItem.Enabled = false;
+            // The current text colour is saved before the highlight is applied so the closing
+            // handler can restore it.
+            this.highlightColor = reviewCheckBox.StateCommon.ShortText.Color1;
+            this.reviewCheckBox.StateCommon.ShortText.Color1 = Color.DarkOrange;
+        }
+    }
+
+    /// <summary>
+    /// Restores the colour saved on opening. reviewCheckBox is not cleared here, so it keeps
+    /// pointing at the last checkbox until the next opening replaces it.
+    /// </summary>
+    private void OnContextMenuClosed(object sender, ToolStripDropDownClosedEventArgs e)
+    {
+        if (reviewCheckBox != null)
+        {
+            this.reviewCheckBox.StateCommon.ShortText.Color1 = this.highlightColor;
+        }
+    }
+
+    /// <summary>
+    /// Returns filterActive. This method only ever sets it to true and never resets it, so an
+    /// earlier true result stays true.
+    /// </summary>
+    private bool HasCheckedScanner()
+    {
+        foreach (var control in this.ContentPanel.Controls.Cast<Control>().Where(MatchControlFilterB1))
+        {
+            foreach (var control2 in control.Controls.Cast<Control>().Where(MatchChildControlFilter).Where(MatchCheckedChildFilter))
+            {
+                this.filterActive = true;
+                // This break leaves only the inner loop. The outer loop still visits the remaining
+                // panels.
+                break;
+            }
+        }
+
+        return this.filterActive;
+    }
+
+    /// <summary>
+    /// GetPanelForLabel runs before the loop because the loop reads scannerPanel. The result comes
+    /// from the same filterActive field that HasCheckedScanner uses.
+    /// </summary>
+    private bool CheckLabelSelection(KryptonWrapLabel wrapLabel)
+    {
+        this.GetPanelForLabel(wrapLabel);
+        foreach (var control in this.scannerPanel.Controls.Cast<Control>().Where(MatchControlFilterB4).
+            Where(MatchControlFilterB5))
+        {
+            this.filterActive = true;
+            break;
+        }
+
+        return this.filterActive;
+    }
+
+    private void OnReviewCheckedChanged(object sender, EventArgs e)
+    {
+        // A direct cast throws for any sender that is not a KryptonCheckBox, so the null check
+        // below only catches a null sender.
+        var kryptonCheckBox = (KryptonCheckBox)sender;
+        if (kryptonCheckBox != null)
+        {
+            // Unchecked boxes show gray text and the unchecked image in all three visual states.
+            // Checked boxes show black text and the checked image.
+            if (!kryptonCheckBox.Checked)
+            {
+                kryptonCheckBox.Checked = false;
+                kryptonCheckBox.StateCommon.ShortText.Color1 = Color.Gray;
+                kryptonCheckBox.Images.UncheckedNormal = ImageResources.GetImage83();
+                kryptonCheckBox.Images.UncheckedTracking = ImageResources.GetImage83();
+                kryptonCheckBox.Images.UncheckedPressed = ImageResources.GetImage83();
+            }
+
+            else
+            {
+                kryptonCheckBox.Checked = true;
+                kryptonCheckBox.StateCommon.ShortText.Color1 = Color.Black;
+                kryptonCheckBox.Images.CheckedNormal = ImageResources.GetImage80();
+                kryptonCheckBox.Images.CheckedTracking = ImageResources.GetImage80();
+                kryptonCheckBox.Images.CheckedPressed = ImageResources.GetImage80();
+            }
+        }
+    }
+}

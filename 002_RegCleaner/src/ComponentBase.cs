@@ -1,0 +1,70 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Management;
+using System.Security.AccessControl;
+using System.Security.Principal;
+using Microsoft.Win32;
+
+public abstract class ComponentBase
+{
+	/// <summary>
+	/// This stays null until SetHandle is called.
+	/// </summary>
+	private MainForm _handle;
+	private string _label;
+	private bool _isActive;
+
+	public abstract string GetText();
+
+	public abstract string GetName();
+
+	public abstract void Refresh();
+
+	/// <summary>
+	/// Each instance starts with its own empty list and store, but both fields are public and can
+	/// be reassigned from outside.
+	/// </summary>
+	public List<string> Items = new List<string>();
+	public RegistryNode Store = new RegistryNode();
+
+	protected ComponentBase()
+	{
+	}
+
+	public MainForm GetHandle()
+	{
+		return this._handle;
+	}
+
+	public void SetHandle(MainForm value)
+	{
+		this._handle = value;
+	}
+
+	public string GetLabel()
+	{
+		return this._label;
+	}
+
+	public void SetLabel(string value)
+	{
+		this._label = value;
+	}
+
+	public bool GetIsActive()
+	{
+		return this._isActive;
+	}
+
+	public void SetIsActive(bool value)
+	{
+		this._isActive = value;
+	}
+
+	public override string ToString()
+	{
+		// ToString shows the subclass's GetText value, so list controls display that text. It
+		// throws a NullReferenceException if GetText returns null.
+		return (string)this.GetText().Clone();
+	}
+}

@@ -1,0 +1,318 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+/// <summary>
+/// One uninstall record read from the registry. Fields filled by the constructor stay fixed; the
+/// mutable fields are filled later from a second, per-product key.
+/// </summary>
+public sealed class InstalledProgram : IComparable<InstalledProgram>
+{
+    public bool Loaded;
+    public long EstimatedSize;
+    public uint Build;
+    public DateTime InstallDate;
+    public string Notes;
+    public string KeyPath;
+    public readonly string KeyName;
+    public readonly string DisplayName;
+    public readonly string UninstallString;
+    public readonly string Publisher;
+    public readonly string QuietUninstallString;
+    public readonly string Version;
+    public readonly string Language;
+    public readonly string AboutUrl;
+    public readonly string SupportUrl;
+    public readonly string Contact;
+    public readonly string HelpLink;
+    public readonly string UpdateInfoUrl;
+    public readonly string ModifyPath;
+    public readonly string ReadMeUrl;
+    public readonly string DisplayIcon;
+    public readonly string ProductCode;
+    public readonly string InstallDir;
+    public readonly string InstallerName;
+    public readonly int VersionMajor;
+    public readonly int VersionMinor;
+    public readonly int NoRepair;
+    public readonly bool IsSystemComponent;
+    private readonly int windowsInstaller;
+    public InstalledProgram(RegistryKey key)
+    {
+        // Keeps only the last path segment of the full key name, which RemoveRegistryEntry appends
+        // to a fixed base path to find the key again.
+        this.KeyName = key.Name.Substring(key.Name.LastIndexOf('\\') + 1);
+        try
+        {
+            // Each "as string" yields null when a value is missing or not a string, so any of
+            // these text fields may be null.
+            this.DisplayName = (key.GetValue(StringResolver.ResolveString(-1703033561)) as string);
+            this.Publisher = (key.GetValue(StringResolver.ResolveString(-1703033519)) as string);
+            this.UninstallString = (key.GetValue(StringResolver.ResolveString(-1703033480)) as string);
+            this.QuietUninstallString = (key.GetValue(StringResolver.ResolveString(-1703033498)) as string);
+            this.Language = (key.GetValue(StringResolver.ResolveString(-1703033719)) as string);
+            this.Version = (key.GetValue(StringResolver.ResolveString(-1703033671)) as string);
+            this.Contact = (key.GetValue(StringResolver.ResolveString(-1703033690)) as string);
+            this.AboutUrl = (key.GetValue(StringResolver.ResolveString(-1703033643)) as string);
+            this.HelpLink = (key.GetValue(StringResolver.ResolveString(-1703033664)) as string);
+            this.UpdateInfoUrl = (key.GetValue(StringResolver.ResolveString(-1703033620)) as string);
+            this.ReadMeUrl = (key.GetValue(StringResolver.ResolveString(-1703033630)) as string);
+            this.ModifyPath = (key.GetValue(StringResolver.ResolveString(-1703033833)) as string);
+            this.DisplayIcon = (key.GetValue(StringResolver.ResolveString(-1703050066)) as string);
+            this.ProductCode = (key.GetValue(StringResolver.ResolveString(-1703033850)) as string);
+            this.InstallDir = (key.GetValue(StringResolver.ResolveString(-1703050024)) as string);
+            this.InstallerName = (key.GetValue(StringResolver.ResolveString(-1703050042)) as string);
+            // The casts to int throw InvalidCastException if the value is stored with a non-DWORD
+            // type. That lands in the catch below, and fields read after the failing one keep
+            // their defaults.
+            this.VersionMajor = (int)key.GetValue(StringResolver.ResolveString(-1703033806), 0);
+            this.VersionMinor = (int)key.GetValue(StringResolver.ResolveString(-1703033823), 0);
+            this.IsSystemComponent = ((int)key.GetValue(StringResolver.ResolveString(-1703033776), 0) == 1);
+            this.windowsInstaller = (int)key.GetValue(StringResolver.ResolveString(-1703033730), 0);
+            this.NoRepair = (int)key.GetValue(StringResolver.ResolveString(-1703033755), 0);
+            return;
+        }
+        catch (Exception)
+        {
+            // On a partial read the program is treated as a normal, repairable entry rather than
+            // dropped.
+            this.IsSystemComponent = false;
+            this.NoRepair = 0;
+            return;
+        }
+    }
+    public bool CanRunUninstall()
+    {
+        // A windowsInstaller value of 1 sends Uninstall down the path that starts a fixed
+        // executable with arguments, instead of running the uninstall command directly.
+        if (this.windowsInstaller == 1)
+            return true;
+        if (!string.IsNullOrEmpty(this.UninstallString) && this.UninstallString.Contains(StringResolver.ResolveString(-1703032943)))
+            return true;
+
+        if (!string.IsNullOrEmpty(this.QuietUninstallString) && this.QuietUninstallString.Contains(StringResolver.ResolveString(-1703032943)))
+            return true;
+
+        return false;
+    }
+    /// <summary>
+    /// True if either uninstall command is non-empty. Uninstall prefers UninstallString over
+    /// QuietUninstallString.
+    /// </summary>
+    public bool HasAnyUninstaller()
+    {
+        if (string.IsNullOrEmpty(this.UninstallString))
+        {
+            return !string.IsNullOrEmpty(this.QuietUninstallString);
+
+        }
+        return true;
+    }
+    /// <summary>
+    /// Looks under the current user first, then the local machine. Returns silently when
+    /// ProductCode has no key in either.
+    /// </summary>
+    private void LoadInstallInfo()
+    {
+        bool flag;
+        RegistryKey registryKey = null;
+        try
+        {
+            RegistryKey currentUserKey =
+                Registry.CurrentUser.OpenSubKey(StringResolver.ResolveString(-1703050198) + this.ProductCode);
+            RegistryKey candidateKey = currentUserKey;
+
+            flag = (currentUserKey != null);
+            if (flag)
+            {
+                registryKey = candidateKey;
+            }
+            else
+            {
+                flag = ((registryKey = Registry.LocalMachine.OpenSubKey(StringResolver.ResolveString(-1703050198) + this.ProductCode)) != null);
+                if (!flag)
+                {
+                    return;
+                }
+            }
+            // The header struct is 552 bytes. A missing, non-binary or shorter value throws here
+            // or while marshalling, and the catch resets every loaded field.
+            byte[] array = (byte[])registryKey.GetValue(StringResolver.ResolveString(-1703032953));
+            GCHandle gCHandle = GCHandle.Alloc(array, GCHandleType.Pinned);
+            IntPtr intPtr = gCHandle.AddrOfPinnedObject();
+            InstalledProgram.InstallInfoHeader header = (InstalledProgram.InstallInfoHeader)Marshal.PtrToStructure(intPtr, typeof(InstalledProgram.InstallInfoHeader));
+            // Loaded is set only after the struct is marshalled, so a false value means none of
+            // the fields below are valid.
+            this.Loaded = true;
+            this.KeyPath = registryKey.ToString();
+            this.EstimatedSize = header.Size;
+            this.Build = header.Revision;
+            this.InstallDate = InstalledProgram.FileTimeToDateTime(header.InstallTime);
+            // Notes is taken from the header only when Flag equals 1; otherwise it keeps its
+            // previous value.
+            flag = (header.Flag != 1U);
+
+            if (!flag)
+            {
+                this.Notes = header.Text;
+            }
+            // Skipped if an exception is thrown first, in which case neither the pinned handle nor
+            // the key is released.
+            flag = gCHandle.IsAllocated;
+
+            if (flag)
+            {
+                gCHandle.Free();
+            }
+            registryKey.Close();
+        }
+        catch
+        {
+            this.Loaded = false;
+            this.EstimatedSize = 0L;
+            this.Build = 0U;
+            this.InstallDate = DateTime.MinValue;
+            this.Notes = string.Empty;
+        }
+    }
+    public bool Uninstall()
+    {
+        string text = string.Empty;
+        bool flag = !string.IsNullOrEmpty(this.UninstallString);
+        if (flag)
+        {
+            text = this.UninstallString;
+        }
+        else
+        {
+            flag = !string.IsNullOrEmpty(this.QuietUninstallString);
+            if (flag)
+            {
+                text = this.QuietUninstallString;
+            }
+        }
+        // With no command at all, the user is offered removal of the leftover record, and the
+        // method still returns false.
+        flag = string.IsNullOrEmpty(text);
+        bool result;
+        if (flag)
+        {
+            flag = (MessageBox.Show(ResourceStrings.LocalizedString303(), Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes);
+            if (flag)
+            {
+                this.RemoveRegistryEntry();
+            }
+            result = false;
+        }
+        else
+        {
+            try
+            {
+                flag = this.CanRunUninstall();
+                Process process;
+                if (flag)
+                {
+                    // Drops everything up to and including the first space and keeps the rest as
+                    // arguments. With no space, IndexOf returns -1 and the whole string is passed.
+                    // For example, "x.exe /I{A}" becomes "/I{A}".
+                    string arguments = text.Substring(text.IndexOf(' ') + 1);
+                    process = Process.Start(StringResolver.ResolveString(-1703032909), arguments);
+                    // Blocks the calling thread, which is the UI thread when called from a form,
+                    // until the uninstaller exits. The exit code is not checked.
+                    process.WaitForExit();
+                }
+                else
+                {
+                    // Process.Start with a single string treats the whole command line as a file
+                    // name, so commands that carry arguments fail here and reach the catch.
+                    process = Process.Start(text);
+                    process.WaitForExit();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(string.Format(StringResolver.ResolveString(-1703045073), StringResolver.ResolveString(-1703032867), ex.Message), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                result = false;
+                return result;
+            }
+            MessageBox.Show(StringResolver.ResolveString(-1703032890), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            result = true;
+        }
+        return result;
+    }
+    public bool RemoveRegistryEntry()
+    {
+        string keyName = StringResolver.ResolveString(-1703050141) + this.KeyName;
+        try
+        {
+            // Opened writable only to test that the key exists; that handle is never closed. Only
+            // the local-machine branch is searched.
+            bool flag = Registry.LocalMachine.OpenSubKey(keyName, true) != null;
+            if (flag)
+            {
+                Registry.LocalMachine.DeleteSubKeyTree(keyName);
+            }
+        }
+        catch (Exception ex)
+        {
+            MessageBox.Show(string.Format(StringResolver.ResolveString(-1703045650), StringResolver.ResolveString(-1703032854), ex.Message), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            return false;
+        }
+        MessageBox.Show(StringResolver.ResolveString(-1703033066), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        return true;
+    }
+    public override string ToString()
+    {
+        string result = this.DisplayName;
+        return result;
+    }
+    /// <summary>
+    /// Joins the two 32-bit halves, treating the low half as unsigned. Values outside DateTime's
+    /// range map to DateTime.MaxValue instead of throwing.
+    /// </summary>
+    public static DateTime FileTimeToDateTime(System.Runtime.InteropServices.ComTypes.FILETIME time)
+    {
+        DateTime result = DateTime.MaxValue;
+        long fileTime = ((long)time.dwHighDateTime << 32) + (long)((uint)time.dwLowDateTime);
+        try
+        {
+            result = DateTime.FromFileTimeUtc(fileTime);
+        }
+        catch (ArgumentOutOfRangeException)
+        {
+            result = DateTime.MaxValue;
+        }
+        return result;
+    }
+    /// <summary>
+    /// A null DisplayName compares equal to everything. A null other throws NullReferenceException.
+    /// </summary>
+    public int CompareTo(InstalledProgram other)
+    {
+        int result = (this.DisplayName == null) ? 0 : this.DisplayName.CompareTo(other.DisplayName);
+        return result;
+    }
+    public bool IsSameKey(InstalledProgram other)
+    {
+        bool result = other.KeyName == this.KeyName;
+        return result;
+    }
+
+    /// <summary>
+    /// The fixed Size of 552 pads past the declared fields. Text holds at most 262 UTF-16
+    /// characters.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode, Size = 552)]
+    internal struct InstallInfoHeader
+    {
+        public uint Reserved;
+        public uint Flag;
+        public long Size;
+        public System.Runtime.InteropServices.ComTypes.FILETIME InstallTime;
+        public uint Revision;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 262)]
+        public string Text;
+    }
+}

@@ -1,0 +1,470 @@
+using ComponentFactory.Krypton.Toolkit;
+using Setup;
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+public sealed class ItemListPanel : UserControl
+{
+    private MessageDialog GUI_MsgBox_Confirm;
+
+    private MessageForm2 GUI_MsgBox_Msg;
+
+    private KryptonListBox kryptonList_Packages;
+
+    private KryptonWrapLabel kryptonLbl_AdvancedOpt_Subtitle;
+
+    public KryptonLabel footerLabel;
+
+    private KryptonCheckBox kryptonCheck_RestPt;
+
+    private KryptonCheckBox kryptonCheck_Log;
+
+    public KryptonWrapLabel hintLabelOne;
+
+    public KryptonWrapLabel hintLabelTwo;
+
+    public KryptonWrapLabel hintLabelThree;
+
+    public KryptonWrapLabel hintLabelFour;
+
+    private PictureBox pictureBox_WinLogo;
+
+    private KryptonLinkLabel kryptonLink_Options;
+
+    private ActionPanel kryptonBtn_Clean;
+
+    private ActionPanel kryptonBtn_Upload;
+
+    private ActionPanel kryptonBtn_Delete;
+
+    private KryptonLabel kryptonHeader_Options;
+
+    public Label pageTitle;
+
+    private MainForm commandHost;
+
+    private IContainer components = null;
+
+    public ItemListPanel()
+    {
+        this.InitializeComponent();
+        this.kryptonBtn_Clean.Text = ResourceStrings.LocalizedString351();
+        this.kryptonBtn_Delete.Text = ResourceStrings.LocalizedString352();
+        this.kryptonBtn_Upload.Text = ResourceStrings.LocalizedString349();
+        this.kryptonLbl_AdvancedOpt_Subtitle.Text = ResourceStrings.LocalizedString354();
+        this.hintLabelOne.Text = ResourceStrings.LocalizedString356();
+        this.hintLabelTwo.Text = ResourceStrings.LocalizedString353();
+        this.hintLabelThree.Text = ResourceStrings.LocalizedString357();
+        this.hintLabelFour.Text = ResourceStrings.LocalizedString333();
+        this.footerLabel.Text = ResourceStrings.LocalizedString291();
+        this.kryptonCheck_RestPt.Text = ResourceStrings.LocalizedString359();
+        this.kryptonCheck_Log.Text = ResourceStrings.LocalizedString358();
+        this.kryptonLink_Options.Text = ResourceStrings.LocalizedString023();
+        this.kryptonHeader_Options.Text = ResourceStrings.LocalizedString331();
+    }
+
+    private MainForm GetCommandHost()
+    {
+        return this.commandHost;
+    }
+
+    public void SetCommandHost(MainForm value)
+    {
+        this.commandHost = value;
+    }
+
+    private void OnChildFormMouseDown(object sender, MouseEventArgs e)
+    {
+        // Mouse-downs on the page are passed to the host form. SetCommandHost must be called
+        // before any input arrives, or this throws.
+        this.GetCommandHost().HandleChildMouseDown(e);
+    }
+
+    public void RefreshState()
+    {
+        this.Load_InstalledPackages();
+        // Setting Checked here raises CheckedChanged, which writes the same value straight back to
+        // SettingsStore.
+        this.kryptonCheck_Log.Checked = SettingsStore.GetSkipEmpty();
+        this.kryptonCheck_RestPt.Checked = SettingsStore.GetScanRemovableMedia();
+        // The tab labels are recoloured to white at runtime, overriding the black set by the
+        // designer.
+        this.hintLabelOne.StateCommon.TextColor = Color.White;
+        this.hintLabelFour.StateCommon.TextColor = Color.White;
+        this.hintLabelThree.StateCommon.TextColor = Color.White;
+        this.hintLabelTwo.StateCommon.TextColor = Color.White;
+    }
+
+    private void Load_InstalledPackages()
+    {
+        this.kryptonList_Packages.Items.Clear();
+        string exclusions = SettingsStore.GetExclusionList();
+        string[] array = new string[]
+        {
+            SettingsStore.ExclusionSeparator()
+        };
+        // RemoveEmptyEntries drops the empty pieces left by a leading, trailing or doubled
+        // separator, so an empty exclusion list yields an empty list box.
+        string[] packages = exclusions.Split(array, StringSplitOptions.RemoveEmptyEntries);
+        for (int i = 0; i < packages.Length; i++)
+        {
+            string strPackName = packages[i];
+            KryptonListItem kryptonListItem = new KryptonListItem(strPackName);
+            this.kryptonList_Packages.Items.Add(kryptonListItem);
+        }
+    }
+
+    private void kryptonBtn_Add_Click(object sender, EventArgs e)
+    {
+        // The dialog receives the list box itself, so it can see the current entries. The page
+        // refreshes only on OK.
+        AddItemForm addItemForm = new AddItemForm(this.kryptonList_Packages);
+        if (addItemForm.ShowDialog() == DialogResult.OK)
+        {
+            this.RefreshState();
+        }
+    }
+
+    private void kryptonBtn_Delete_Click(object sender, EventArgs e)
+    {
+        // With an empty list there is nothing to remove, so no dialog is shown.
+        if (this.kryptonList_Packages.Items.Count == 0)
+        {
+            return;
+        }
+        if (this.kryptonList_Packages.SelectedItems.Count == 0)
+        {
+            // Greek cultures get their own message text. Both checks must stay because
+            // MyCultureInfo may return either the neutral or the specific name.
+            if (Mutual.MyCultureInfo() == "el-GR" || Mutual.MyCultureInfo() == "el")
+            {
+                this.GUI_MsgBox_Msg = new MessageForm2(ResourceStrings.LocalizedString355(), this.GetCommandHost(), false);
+                this.GUI_MsgBox_Msg.ShowDialog();
+                return;
+            }
+            this.GUI_MsgBox_Msg = new MessageForm2(ResourceStrings.LocalizedString346(), this.GetCommandHost(), false);
+            this.GUI_MsgBox_Msg.ShowDialog();
+            return;
+        }
+        else
+        {
+            string text = string.Empty;
+            if (Mutual.MyCultureInfo() == "el-GR" || Mutual.MyCultureInfo() == "el")
+            {
+                text = ResourceStrings.LocalizedString350();
+            }
+            else
+            {
+                text = ResourceStrings.LocalizedString345();
+            }
+            this.GUI_MsgBox_Confirm = new MessageDialog(text, this.GetCommandHost(), true, false);
+            if (this.GUI_MsgBox_Confirm.ShowDialog() != DialogResult.No)
+            {
+                // This removes only the single SelectedItem, even when the list allows a multiple
+                // selection. Any answer except No, including a closed dialog, counts as a
+                // confirmation.
+                SettingsStore.RemoveExclusion((this.kryptonList_Packages.SelectedItem as KryptonListItem).ShortText);
+                // The list is rebuilt from the store and not edited in place, so it always shows
+                // what SettingsStore holds.
+                this.RefreshState();
+                return;
+            }
+        }
+    }
+
+    private void kryptonLbl_AdvOpt_Delete_Click(object sender, MouseEventArgs e)
+    {
+        this.GetCommandHost().NavigateTo(ClickTarget.FirstTab);
+    }
+
+    private void kryptonLink_Options_Click(object sender, EventArgs e)
+    {
+        this.GetCommandHost().contextMenu_Krypton1.Show(this.kryptonLink_Options);
+    }
+
+    private void Load_OtherOptions(object sender, EventArgs e)
+    {
+        this.Make_AdjustAttributesOnFormLoad();
+    }
+
+    private void Make_AdjustAttributesOnFormLoad()
+    {
+        // Passing null for the second size leaves LabelSetup to choose its own reference size for
+        // the ratios.
+        LabelSetup labelSetup = new LabelSetup(base.Size, default(Size?));
+        float relativeX = labelSetup.RelativeX;
+        float relativeY = labelSetup.RelativeY;
+        // Scales every child not named in this list by the ratio from LabelSetup. The names are
+        // compared with Control.Name, so a renamed control silently joins or leaves the scaled
+        // set. Several names here, such as "kryptonBtn_Add", belong to no control on this page and
+        // never match.
+        foreach (Control control in base.Controls)
+        {
+            if (!(control.Name == "kryptonBtn_Add") && !(control.Name == "kryptonBtn_Delete") && !(control.Name == "kryptonList_Packages") && !(control.Name == "kryptonBtn_Options") && !(control.Name == "kryptonLbl_Header") && !(control.Name == "kryptonLbl_Header_Img") && !(control.Name == "kryptonLbl_AdvancedOpt_Subtitle") && !(control.Name == "kryptonLine2") && !(control.Name == "kryptonCheck_Log") && !(control.Name == "kryptonCheck_RestPt") && !(control.Name == "kryptonLink_OtherOptions"))
+            {
+                // The int casts truncate, so with a ratio of 1.5 a control at X 253 moves to 379,
+                // not 380. Running this more than once compounds the scaling, so it belongs only
+                // in the Load handler.
+                control.Location = new Point((int)(relativeX * (float)control.Location.X), (int)(relativeY * (float)control.Location.Y));
+                control.Size = new Size((int)(relativeX * (float)control.Size.Width), (int)(relativeY * (float)control.Size.Height));
+            }
+        }
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && this.components != null)
+        {
+            this.components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
+        this.kryptonList_Packages = new KryptonListBox();
+        this.kryptonLbl_AdvancedOpt_Subtitle = new KryptonWrapLabel();
+        this.hintLabelOne = new KryptonWrapLabel();
+        this.hintLabelTwo = new KryptonWrapLabel();
+        this.hintLabelThree = new KryptonWrapLabel();
+        this.hintLabelFour = new KryptonWrapLabel();
+        this.footerLabel = new KryptonLabel();
+        this.kryptonCheck_RestPt = new KryptonCheckBox();
+        this.kryptonCheck_Log = new KryptonCheckBox();
+        this.pictureBox_WinLogo = new PictureBox();
+        this.kryptonLink_Options = new KryptonLinkLabel();
+        this.kryptonHeader_Options = new KryptonLabel();
+        this.kryptonBtn_Delete = new ActionPanel();
+        this.kryptonBtn_Upload = new ActionPanel();
+        this.kryptonBtn_Clean = new ActionPanel();
+        this.pageTitle = new Label();
+        ((ISupportInitialize)this.pictureBox_WinLogo).BeginInit();
+        base.SuspendLayout();
+        this.kryptonList_Packages.Location = new Point(253, 191);
+        this.kryptonList_Packages.Name = "kryptonList_Packages";
+        this.kryptonList_Packages.PaletteMode = PaletteMode.ProfessionalSystem;
+        this.kryptonList_Packages.Size = new Size(608, 194);
+        this.kryptonList_Packages.StateCommon.Border.Draw = InheritBool.False;
+        this.kryptonList_Packages.StateCommon.Border.DrawBorders = PaletteDrawBorders.All;
+        this.kryptonList_Packages.TabIndex = 0;
+        this.kryptonLbl_AdvancedOpt_Subtitle.AutoSize = false;
+        this.kryptonLbl_AdvancedOpt_Subtitle.Font = new Font("Tahoma", 9.25f, FontStyle.Bold, GraphicsUnit.Point, 204);
+        this.kryptonLbl_AdvancedOpt_Subtitle.ForeColor = Color.Black;
+        this.kryptonLbl_AdvancedOpt_Subtitle.Location = new Point(248, 152);
+        this.kryptonLbl_AdvancedOpt_Subtitle.Name = "kryptonLbl_AdvancedOpt_Subtitle";
+        this.kryptonLbl_AdvancedOpt_Subtitle.Size = new Size(615, 34);
+        this.kryptonLbl_AdvancedOpt_Subtitle.StateCommon.Font = new Font("Tahoma", 9.25f, FontStyle.Bold, GraphicsUnit.Point, 204);
+        this.kryptonLbl_AdvancedOpt_Subtitle.StateCommon.TextColor = Color.Black;
+        this.kryptonLbl_AdvancedOpt_Subtitle.Text = "Here you can define which packages will be deleted on clean or approved for upload";
+        this.kryptonLbl_AdvancedOpt_Subtitle.TextAlign = ContentAlignment.MiddleCenter;
+        this.hintLabelOne.AutoSize = false;
+        this.hintLabelOne.Font = new Font("Tahoma", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
+        this.hintLabelOne.ForeColor = Color.Black;
+        this.hintLabelOne.Location = new Point(249, 125);
+        this.hintLabelOne.Name = "kryptonLbl_Clean";
+        this.hintLabelOne.Size = new Size(154, 25);
+        this.hintLabelOne.StateCommon.Font = new Font("Tahoma", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
+        this.hintLabelOne.StateCommon.TextColor = Color.Black;
+        this.hintLabelOne.Text = "Clean Page";
+        this.hintLabelOne.TextAlign = ContentAlignment.MiddleCenter;
+        this.hintLabelOne.MouseClick += this.kryptonLbl_AdvOpt_Delete_Click;
+        this.hintLabelTwo.AutoSize = false;
+        this.hintLabelTwo.Font = new Font("Tahoma", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
+        this.hintLabelTwo.ForeColor = Color.Black;
+        this.hintLabelTwo.Location = new Point(711, 125);
+        this.hintLabelTwo.Name = "kryptonLbl_Clean_Press";
+        this.hintLabelTwo.Size = new Size(154, 25);
+        this.hintLabelTwo.StateCommon.Font = new Font("Tahoma", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
+        this.hintLabelTwo.StateCommon.TextColor = Color.Black;
+        this.hintLabelTwo.Text = "Press Clean Page";
+        this.hintLabelTwo.TextAlign = ContentAlignment.MiddleCenter;
+        this.hintLabelTwo.MouseClick += delegate(object s, MouseEventArgs e)
+        {
+            this.GetCommandHost().NavigateTo(ClickTarget.FourthTab);
+        };
+        this.hintLabelThree.AutoSize = false;
+        this.hintLabelThree.Font = new Font("Tahoma", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
+        this.hintLabelThree.ForeColor = Color.Black;
+        this.hintLabelThree.Location = new Point(557, 125);
+        this.hintLabelThree.Name = "kryptonLbl_Upload";
+        this.hintLabelThree.Size = new Size(154, 25);
+        this.hintLabelThree.StateCommon.Font = new Font("Tahoma", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
+        this.hintLabelThree.StateCommon.TextColor = Color.Black;
+        this.hintLabelThree.Text = "Upload Page";
+        this.hintLabelThree.TextAlign = ContentAlignment.MiddleCenter;
+        this.hintLabelThree.MouseClick += delegate(object s, MouseEventArgs e)
+        {
+            this.GetCommandHost().NavigateTo(ClickTarget.ThirdTab);
+        };
+        this.hintLabelFour.AutoSize = false;
+        this.hintLabelFour.Font = new Font("Tahoma", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
+        this.hintLabelFour.ForeColor = Color.Black;
+        this.hintLabelFour.Location = new Point(403, 125);
+        this.hintLabelFour.Name = "kryptonLbl_Upload_Press";
+        this.hintLabelFour.Size = new Size(154, 25);
+        this.hintLabelFour.StateCommon.Font = new Font("Tahoma", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
+        this.hintLabelFour.StateCommon.TextColor = Color.Black;
+        this.hintLabelFour.Text = "Press Upload Page";
+        this.hintLabelFour.TextAlign = ContentAlignment.MiddleCenter;
+        this.footerLabel.Location = new Point(278, 536);
+        this.footerLabel.Name = "kryptonLbl_DeleteSelected";
+        this.footerLabel.Size = new Size(67, 21);
+        this.footerLabel.StateCommon.ShortText.Color1 = Color.Black;
+        this.footerLabel.StateCommon.ShortText.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 238);
+        this.footerLabel.TabIndex = 109;
+        this.footerLabel.Values.Text = ResourceStrings.LocalizedString291();
+        this.kryptonCheck_RestPt.Checked = true;
+        this.kryptonCheck_RestPt.CheckState = CheckState.Checked;
+        this.kryptonCheck_RestPt.Images.CheckedNormal = ImageResources.GetImage80();
+        this.kryptonCheck_RestPt.Images.CheckedPressed = ImageResources.GetImage80();
+        this.kryptonCheck_RestPt.Images.CheckedTracking = ImageResources.GetImage80();
+        this.kryptonCheck_RestPt.Images.UncheckedNormal = ImageResources.GetImage82();
+        this.kryptonCheck_RestPt.Images.UncheckedPressed = ImageResources.GetImage82();
+        this.kryptonCheck_RestPt.Images.UncheckedTracking = ImageResources.GetImage82();
+        this.kryptonCheck_RestPt.LabelStyle = LabelStyle.NormalControl;
+        this.kryptonCheck_RestPt.Location = new Point(253, 407);
+        this.kryptonCheck_RestPt.Name = "kryptonCheck_RestPt";
+        this.kryptonCheck_RestPt.Size = new Size(208, 19);
+        this.kryptonCheck_RestPt.StateCommon.ShortText.Color1 = Color.Black;
+        this.kryptonCheck_RestPt.StateCommon.ShortText.Font = new Font("Tahoma", 8.25f);
+        this.kryptonCheck_RestPt.TabIndex = 110;
+        this.kryptonCheck_RestPt.Text = ResourceStrings.LocalizedString359();
+        this.kryptonCheck_RestPt.Values.Text = ResourceStrings.LocalizedString359();
+        this.kryptonCheck_RestPt.CheckedChanged += delegate(object e, EventArgs x)
+        {
+            SettingsStore.SetScanRemovableMedia(this.kryptonCheck_RestPt.Checked);
+        };
+        this.kryptonCheck_Log.Images.CheckedNormal = ImageResources.GetImage80();
+        this.kryptonCheck_Log.Images.CheckedPressed = ImageResources.GetImage80();
+        this.kryptonCheck_Log.Images.CheckedTracking = ImageResources.GetImage80();
+        this.kryptonCheck_Log.Images.UncheckedNormal = ImageResources.GetImage82();
+        this.kryptonCheck_Log.Images.UncheckedPressed = ImageResources.GetImage82();
+        this.kryptonCheck_Log.Images.UncheckedTracking = ImageResources.GetImage82();
+        this.kryptonCheck_Log.LabelStyle = LabelStyle.NormalControl;
+        this.kryptonCheck_Log.Location = new Point(253, 433);
+        this.kryptonCheck_Log.Name = "kryptonCheck_Log";
+        this.kryptonCheck_Log.Size = new Size(256, 19);
+        this.kryptonCheck_Log.StateCommon.ShortText.Color1 = Color.Black;
+        this.kryptonCheck_Log.StateCommon.ShortText.Font = new Font("Tahoma", 8.25f);
+        this.kryptonCheck_Log.TabIndex = 111;
+        this.kryptonCheck_Log.Text = ResourceStrings.LocalizedString358();
+        this.kryptonCheck_Log.Values.Text = ResourceStrings.LocalizedString358();
+        this.kryptonCheck_Log.CheckedChanged += delegate(object e, EventArgs x)
+        {
+            SettingsStore.SetSkipEmpty(this.kryptonCheck_Log.Checked);
+        };
+        this.pictureBox_WinLogo.BackColor = Color.Transparent;
+        this.pictureBox_WinLogo.Image = ImageResources.GetImage52();
+        this.pictureBox_WinLogo.Location = new Point(813, 538);
+        this.pictureBox_WinLogo.Margin = new Padding(0);
+        this.pictureBox_WinLogo.Name = "pictureBox_WinLogo";
+        this.pictureBox_WinLogo.Size = new Size(15, 15);
+        this.pictureBox_WinLogo.SizeMode = PictureBoxSizeMode.AutoSize;
+        this.pictureBox_WinLogo.TabIndex = 122;
+        this.pictureBox_WinLogo.TabStop = false;
+        this.kryptonLink_Options.Location = new Point(830, 536);
+        this.kryptonLink_Options.Name = "kryptonLink_Options";
+        this.kryptonLink_Options.OverrideFocus.DrawFocus = InheritBool.False;
+        this.kryptonLink_Options.OverrideNotVisited.ShortText.Color1 = Color.Black;
+        this.kryptonLink_Options.OverridePressed.ShortText.Color1 = Color.Black;
+        this.kryptonLink_Options.OverrideVisited.ShortText.Color1 = Color.Black;
+        this.kryptonLink_Options.Size = new Size(36, 20);
+        this.kryptonLink_Options.StateCommon.DrawFocus = InheritBool.False;
+        this.kryptonLink_Options.StateCommon.ShortText.Color1 = Color.Black;
+        this.kryptonLink_Options.StateCommon.ShortText.Color2 = Color.Black;
+        this.kryptonLink_Options.TabIndex = 121;
+        this.kryptonLink_Options.Values.Text = ResourceStrings.LocalizedString023();
+        this.kryptonLink_Options.LinkClicked += this.kryptonLink_Options_Click;
+        this.kryptonHeader_Options.Location = new Point(244, 87);
+        this.kryptonHeader_Options.Name = "kryptonHeader_Options";
+        this.kryptonHeader_Options.Size = new Size(92, 32);
+        this.kryptonHeader_Options.StateCommon.ShortText.Color1 = Color.Black;
+        this.kryptonHeader_Options.StateCommon.ShortText.Font = new Font("Tahoma", 15f, FontStyle.Bold, GraphicsUnit.Point, 238);
+        this.kryptonHeader_Options.TabIndex = 126;
+        this.kryptonHeader_Options.Values.Text = "kryptonLabel1";
+        this.kryptonBtn_Delete.BackColor = Color.Transparent;
+        this.kryptonBtn_Delete.Font = new Font("Tahoma", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
+        this.kryptonBtn_Delete.SetActive(false);
+        this.kryptonBtn_Delete.Location = new Point(725, 470);
+        this.kryptonBtn_Delete.Name = "kryptonBtn_Delete";
+        this.kryptonBtn_Delete.SetHighlighted(false);
+        this.kryptonBtn_Delete.Size = new Size(136, 31);
+        this.kryptonBtn_Delete.TabIndex = 125;
+        this.kryptonBtn_Delete.SetTextColor(Color.White);
+        this.kryptonBtn_Delete.AddAction(this.kryptonBtn_Delete_Click);
+        this.kryptonBtn_Upload.BackColor = Color.Transparent;
+        this.kryptonBtn_Upload.Font = new Font("Tahoma", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
+        this.kryptonBtn_Upload.SetActive(false);
+        this.kryptonBtn_Upload.Location = new Point(570, 470);
+        this.kryptonBtn_Upload.Name = "kryptonBtn_Upload";
+        this.kryptonBtn_Upload.SetHighlighted(false);
+        this.kryptonBtn_Upload.Size = new Size(136, 31);
+        this.kryptonBtn_Upload.TabIndex = 124;
+        this.kryptonBtn_Upload.SetTextColor(Color.White);
+        this.kryptonBtn_Upload.AddAction(this.kryptonBtn_Add_Click);
+        this.kryptonBtn_Clean.BackColor = Color.Transparent;
+        this.kryptonBtn_Clean.Font = new Font("Tahoma", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
+        this.kryptonBtn_Clean.SetActive(false);
+        this.kryptonBtn_Clean.Location = new Point(256, 470);
+        this.kryptonBtn_Clean.Name = "kryptonBtn_Clean";
+        this.kryptonBtn_Clean.SetHighlighted(false);
+        this.kryptonBtn_Clean.Size = new Size(136, 31);
+        this.kryptonBtn_Clean.TabIndex = 123;
+        this.kryptonBtn_Clean.SetTextColor(Color.White);
+        this.kryptonBtn_Clean.AddAction(delegate(object sender, EventArgs e)
+        {
+            if (this.kryptonList_Packages.Items.Count == 0)
+            {
+                return;
+            }
+            string text = string.Format(StringResolver.ResolveString(-1703044964), ResourceStrings.LocalizedString347(), Environment.NewLine, ResourceStrings.LocalizedString348());
+            this.GUI_MsgBox_Confirm = new MessageDialog(text, this.GetCommandHost(), true, false);
+            if (this.GUI_MsgBox_Confirm.ShowDialog() != DialogResult.No)
+            {
+                SettingsStore.ClearExclusions();
+            }
+            this.Load_InstalledPackages();
+        });
+        this.pageTitle.BackColor = Color.Transparent;
+        this.pageTitle.Font = new Font("Tahoma", 15f, FontStyle.Bold, GraphicsUnit.Point, 238);
+        this.pageTitle.ForeColor = Color.Black;
+        this.pageTitle.Location = new Point(645, 25);
+        this.pageTitle.Name = "kryptonLbl_OtherOptions";
+        this.pageTitle.Size = new Size(185, 32);
+        this.pageTitle.TabIndex = 136;
+        this.pageTitle.TabStop = true;
+        this.pageTitle.TextAlign = ContentAlignment.MiddleCenter;
+        base.AutoScaleMode = AutoScaleMode.None;
+        this.BackgroundImage = ImageResources.GetImage10();
+        base.Controls.Add(this.pageTitle);
+        base.Controls.Add(this.kryptonHeader_Options);
+        base.Controls.Add(this.kryptonBtn_Delete);
+        base.Controls.Add(this.kryptonBtn_Upload);
+        base.Controls.Add(this.kryptonBtn_Clean);
+        base.Controls.Add(this.pictureBox_WinLogo);
+        base.Controls.Add(this.kryptonLink_Options);
+        base.Controls.Add(this.kryptonCheck_Log);
+        base.Controls.Add(this.kryptonCheck_RestPt);
+        base.Controls.Add(this.footerLabel);
+        base.Controls.Add(this.hintLabelTwo);
+        base.Controls.Add(this.hintLabelThree);
+        base.Controls.Add(this.hintLabelFour);
+        base.Controls.Add(this.hintLabelOne);
+        base.Controls.Add(this.kryptonLbl_AdvancedOpt_Subtitle);
+        base.Controls.Add(this.kryptonList_Packages);
+        this.DoubleBuffered = true;
+        base.Name = "GUI_PackagesScreen";
+        base.Size = new Size(900, 567);
+        base.Load += this.Load_OtherOptions;
+        base.MouseClick += delegate(object e, MouseEventArgs x)
+        {
+            this.GetCommandHost().HandleChildMouseClick(x);
+        };
+        base.MouseDown += this.OnChildFormMouseDown;
+        ((ISupportInitialize)this.pictureBox_WinLogo).EndInit();
+        base.ResumeLayout(false);
+        base.PerformLayout();
+    }
+}

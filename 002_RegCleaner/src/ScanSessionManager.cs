@@ -1,0 +1,44 @@
+using System.Windows.Forms;
+using DeepClean;
+
+
+/// <summary>
+/// Keeps at most one splash form open at a time. This static state is not synchronized between
+/// threads.
+/// </summary>
+public static class ScanSessionManager
+{
+    #region Fields
+
+    private static ImageSplashForm Exp;
+
+    #endregion
+
+    #region Methods
+
+    /// <summary>
+    /// Repeated calls do nothing while a form is already shown.
+    /// </summary>
+    public static void StartSession()
+    {
+        if (Exp == null)
+        {
+            Exp = new ImageSplashForm();
+            Exp.ShowForm();
+        }
+    }
+    /// <summary>
+    /// Clearing the field lets the next StartSession create a new form. Calling this when no
+    /// session is running does nothing.
+    /// </summary>
+    public static void StopSession()
+    {
+        if (Exp != null)
+        {
+            Exp.CloseForm();
+            Exp = null;
+        }
+    }
+
+    #endregion
+}
