@@ -263,7 +263,7 @@ public sealed class MarkupReader
 				{
 					this.attrValue = this.attrValue.Substring(1);
 				}
-				this.tokenKind = TokenKind.bkk;
+				this.tokenKind = TokenKind.Attribute;
 				this.inAttrValue = false;
 				// Steps over the closing quote but not over '>', so that the next call still sees
 				// '>' and closes the tag.
@@ -361,7 +361,7 @@ public sealed class MarkupReader
 				}
 				else if (this.tagName[0] == '/')
 				{
-					this.tokenKind = TokenKind.bkh;
+					this.tokenKind = TokenKind.EndTag;
 					this.tagName = this.tagName.Substring(1);
 				}
 				else
@@ -386,7 +386,7 @@ public sealed class MarkupReader
 				{
 					i++;
 				}
-				this.tokenKind = TokenKind.bkh;
+				this.tokenKind = TokenKind.EndTag;
 				this.position = i;
 				return true;
 			}
