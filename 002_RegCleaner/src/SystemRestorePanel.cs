@@ -230,7 +230,7 @@ public sealed class SystemRestorePanel : UserControl
 				)
 			{
 				control.Location = new Point((int)(xscale*control.Location.X), (int)(yScale*control.Location.Y));
-				control.Size = new Size((int)(xscale*control.Size.Width), (int)(yScale*control.Size.Height));
+				control.Size = new System.Drawing.Size((int)(xscale*control.Size.Width), (int)(yScale*control.Size.Height));
 			}
 		}
 	}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Where a registry finding points; the registry scanners report every finding as System.
+/// </summary>
+public enum FileLocation
+{
+    System
+}
