@@ -75,7 +75,7 @@ public sealed class AddItemForm : KryptonForm
     {
         foreach (KryptonListItem item in mainForm.Items)
         {
-            if (item.GetShortText().Equals(texs, StringComparison.InvariantCultureIgnoreCase))
+            if (item.ShortText.Equals(texs, StringComparison.InvariantCultureIgnoreCase))
             {
                 return true;
             }

@@ -1,0 +1,44 @@
+// Stand-in for ObjectListView (BrightIdeasSoftware), which no package registry here serves. Own
+// code written from the callers in 002_RegCleaner: only the types and members they use, on a plain
+// Windows Forms ColumnHeader.
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace BrightIdeasSoftware
+{
+    /// <summary>
+    /// A column of an ObjectListView: its cell shows the model's AspectName property; the model's
+    /// ImageAspectName property gives the row's image (an index or a key of the image list).
+    /// </summary>
+    public class OLVColumn : ColumnHeader
+    {
+        public string AspectName { get; set; }
+
+        public string ImageAspectName { get; set; }
+
+        /// <summary>Kept: a ListView cell has no padding of its own.</summary>
+        public Rectangle? CellPadding { get; set; }
+
+        internal string GetText(object model)
+        {
+            return Read(model, AspectName)?.ToString() ?? string.Empty;
+        }
+
+        internal object GetImage(object model)
+        {
+            return Read(model, ImageAspectName);
+        }
+
+        /// <summary>The value of the model's named public property, or null.</summary>
+        internal static object Read(object model, string propertyName)
+        {
+            if (model == null || string.IsNullOrEmpty(propertyName))
+            {
+                return null;
+            }
+            PropertyInfo property = model.GetType().GetProperty(propertyName);
+            return property?.GetValue(model, null);
+        }
+    }
+}
