@@ -47,7 +47,7 @@ public sealed class DuplicateCleanupForm : Form
 			});
 			Thread.Sleep(5);
 			// A failed delete leaves the path in the result instead of stopping the loop.
-			if (Mutual.DeleteDupFile(keyValuePair.Key))
+			if (Mutual.DeleteFile(keyValuePair.Key))
 			{
 				dictionary.Remove(keyValuePair.Key);
 			}
