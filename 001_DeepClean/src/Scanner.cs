@@ -11,6 +11,22 @@ namespace DeepClean
     public abstract class Scanner
     {
         private readonly List<IItem> items = new List<IItem>();
+        private readonly string appName;
+        private readonly string processToClose;
+
+        protected Scanner()
+        {
+        }
+
+        /// <summary>
+        /// For a category whose targets the program appName holds open while it runs: RequireClosing
+        /// is true, and the page asks to close processToClose before cleaning.
+        /// </summary>
+        protected Scanner(string appName, string processToClose)
+        {
+            this.appName = appName;
+            this.processToClose = processToClose;
+        }
 
         public event FoundEventHandler Found;
 
@@ -35,11 +51,11 @@ namespace DeepClean
         /// True when the program named by AppName holds the targets open, so it must be closed
         /// (ProcessToClose is its process name) before they can be deleted.
         /// </summary>
-        public virtual bool RequireClosing { get { return false; } }
+        public virtual bool RequireClosing { get { return processToClose != null; } }
 
-        public virtual string AppName { get { return null; } }
+        public virtual string AppName { get { return appName; } }
 
-        public virtual string ProcessToClose { get { return null; } }
+        public virtual string ProcessToClose { get { return processToClose; } }
 
         /// <summary>
         /// The category's name.
