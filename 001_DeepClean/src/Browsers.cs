@@ -58,7 +58,10 @@ namespace DeepClean
             return Folders(Path.Combine(Environment.GetFolderPath(root), "Mozilla", "Firefox", "Profiles"), "*");
         }
 
-        private static IEnumerable<string> Folders(string folder, string pattern)
+        /// <summary>
+        /// The folders in folder whose names match pattern; none when folder is missing.
+        /// </summary>
+        public static IEnumerable<string> Folders(string folder, string pattern)
         {
             return Directory.Exists(folder) ? Directory.EnumerateDirectories(folder, pattern) : Enumerable.Empty<string>();
         }
