@@ -184,7 +184,7 @@ public sealed class ActivationForm : Form
 	private void BuyButton_Click(object sender, EventArgs e)
 	{
 		// Needs SetProductInfo to have been called first; GetProductInfo returns null until then.
-		Mutual.GotoWebConditional(this.GetProductInfo().cyr.BuyLink, false);
+		Mutual.GotoWebConditional(this.GetProductInfo().License.BuyLink, false);
 	}
 
 	private void ClipboardTimer_Tick(object sender, EventArgs e)
@@ -414,7 +414,7 @@ public sealed class ActivationForm : Form
 				this.GetProductInfo().dbr();
 				base.Close();
 				this.closeAboutTimer.Stop();
-				this.GetProductInfo().dby(default(EntryGroup), null, null);
+				this.GetProductInfo().ShowSection(default(EntryGroup), null, null);
 			}
 		};
 		((Control)this.titleLabel).AutoSize = false;

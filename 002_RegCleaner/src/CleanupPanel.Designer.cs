@@ -47,7 +47,7 @@ public sealed partial class CleanupPanel : UserControl
 
 	private void ShowContextMenu(object sender, EventArgs e)
 	{
-		this.GetScanHost().LinkContextMenu.Show(this.websiteLink);
+		this.GetScanHost().OptionsContextMenu.Show(this.websiteLink);
 	}
 
 	private void ApplyNormalLabelImages(object sender, EventArgs e)

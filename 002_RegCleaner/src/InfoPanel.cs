@@ -82,11 +82,11 @@ public sealed class InfoPanel : System.Windows.Forms.UserControl {
     }
 
     private void OnPanelMouseClick(object _, System.Windows.Forms.MouseEventArgs e) {
-        GetMainForm().dbv(e);
+        GetMainForm().OnChildMouseClick(e);
     }
 
     private void OnPanelMouseDown(object _, System.Windows.Forms.MouseEventArgs e) {
-        GetMainForm().dbu(e);
+        GetMainForm().OnChildMouseDown(e);
     }
 
     protected override void Dispose(bool disposing) {
@@ -271,7 +271,7 @@ public sealed class InfoPanel : System.Windows.Forms.UserControl {
         ((KryptonLabel)menuLink).StateCommon.ShortText.Color2 = Color.White;
         menuLink.TabIndex = 121;
         ((KryptonLabel)menuLink).Values.Text = ResourceStrings.LocalizedString023();
-        menuLink.LinkClicked += (sender, args) => GetMainForm().dak.Show(menuLink);
+        menuLink.LinkClicked += (sender, args) => GetMainForm().OptionsContextMenu.Show(menuLink);
 
         bulletIcon1.BackColor = Color.Transparent;
         bulletIcon1.Image = ImageResources.GetImage16();

@@ -79,7 +79,7 @@ public sealed class ItemListPanel : UserControl
     {
         // Mouse-downs on the page are passed to the host form. SetCommandHost must be called
         // before any input arrives, or this throws.
-        this.GetCommandHost().HandleChildMouseDown(e);
+        this.GetCommandHost().OnChildMouseDown(e);
     }
 
     public void RefreshState()
@@ -181,7 +181,7 @@ public sealed class ItemListPanel : UserControl
 
     private void kryptonLink_Options_Click(object sender, EventArgs e)
     {
-        this.GetCommandHost().contextMenu_Krypton1.Show(this.kryptonLink_Options);
+        this.GetCommandHost().OptionsContextMenu.Show(this.kryptonLink_Options);
     }
 
     private void Load_OtherOptions(object sender, EventArgs e)
@@ -460,7 +460,7 @@ public sealed class ItemListPanel : UserControl
         base.Load += this.Load_OtherOptions;
         base.MouseClick += delegate(object e, MouseEventArgs x)
         {
-            this.GetCommandHost().HandleChildMouseClick(x);
+            this.GetCommandHost().OnChildMouseClick(x);
         };
         base.MouseDown += this.OnChildFormMouseDown;
         ((ISupportInitialize)this.pictureBox_WinLogo).EndInit();

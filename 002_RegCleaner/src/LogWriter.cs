@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using SystemCarePro;
 
 /// <summary>
 /// Text log whose file is created on the first write; a header block is written once per open.

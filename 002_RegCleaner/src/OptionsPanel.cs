@@ -95,7 +95,7 @@ public sealed class OptionsPanel : UserControl
 
     private void Panel_MouseDown(object sender, MouseEventArgs e)
     {
-        this.GetMainForm().dbu(e);
+        this.GetMainForm().OnChildMouseDown(e);
     }
 
     /// <summary>
@@ -260,12 +260,12 @@ public sealed class OptionsPanel : UserControl
 
     private void TrayOption_MouseClick(object sender, MouseEventArgs e)
     {
-        this.GetMainForm().dbx(ClickTarget.ELEVATE_FOR_CLEANING);
+        this.GetMainForm().NavigateTo(ClickTarget.FirstTab);
     }
 
     private void StartupOption_MouseClick(object sender, MouseEventArgs e)
     {
-        this.GetMainForm().dbx(ClickTarget.ELEVATE_FOR_RESOURCE);
+        this.GetMainForm().NavigateTo(ClickTarget.SecondTab);
     }
 
     /// <summary>
@@ -407,7 +407,7 @@ public sealed class OptionsPanel : UserControl
 
     private void Help_LinkClicked(object sender, EventArgs e)
     {
-        bool shown = this.GetMainForm().dak.Show(this.helpLink);
+        bool shown = this.GetMainForm().OptionsContextMenu.Show(this.helpLink);
     }
 
     /// <summary>
@@ -517,7 +517,7 @@ public sealed class OptionsPanel : UserControl
         this.contextOptionLabel.StateCommon.TextColor = Color.Black;
         this.contextOptionLabel.Text = StringResolver.ResolveString(-1703023627);
         this.contextOptionLabel.TextAlign = ContentAlignment.MiddleCenter;
-        this.contextOptionLabel.MouseClick += (sender, e) => GetMainForm().dbx(ClickTarget.ELEVATE_FOR_BACKUP);
+        this.contextOptionLabel.MouseClick += (sender, e) => GetMainForm().NavigateTo(ClickTarget.ThirdTab);
         this.startupOptionLabel.AutoSize = false;
         this.startupOptionLabel.Font = new Font(StringResolver.ResolveString(-1703049215), 10f, FontStyle.Bold, GraphicsUnit.Point, 0xee);
         this.startupOptionLabel.ForeColor = Color.Black;
@@ -768,7 +768,7 @@ public sealed class OptionsPanel : UserControl
         base.Load += delegate (object sender, EventArgs e) {
             ScaleControls();
         };
-        base.MouseClick += (sender, e) => GetMainForm().dbv(e);
+        base.MouseClick += (sender, e) => GetMainForm().OnChildMouseClick(e);
         base.MouseDown += new MouseEventHandler(this.Panel_MouseDown);
         this.closeActionComboBox.EndInit();
         this.languageComboBox.EndInit();

@@ -1,8 +1,11 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
+using Setup;
 
 /// <summary>
-/// Starts the program.
+/// Starts the program in the language the user chose. The scheduled task starts it with
+/// /schedule.
 /// </summary>
 internal static class Program
 {
@@ -11,5 +14,7 @@ internal static class Program
 	{
 		Application.EnableVisualStyles();
 		Application.SetCompatibleTextRenderingDefault(false);
+		ResourceStrings.SetCulture(new CultureInfo(Mutual.MyCultureInfo()));
+		Application.Run(new MainForm(Array.IndexOf(args, "/schedule") >= 0));
 	}
 }

@@ -147,7 +147,7 @@ using Setup;
           return;
 
       {
-          this.GetHandle().dbt(StringResolver.ResolveString(-1703048670) + event_log.Name + StringResolver.ResolveString(-1703048622));
+          this.GetHandle().SetStatus(StringResolver.ResolveString(-1703048670) + event_log.Name + StringResolver.ResolveString(-1703048622));
        
           try
           {
@@ -265,7 +265,7 @@ using Setup;
               if (clsid == null) 
                   return;
 
-                this.GetHandle().dbt(StringResolver.ResolveString(-1703048670) + clsid.Name + StringResolver.ResolveString(-1703047737));
+                this.GetHandle().SetStatus(StringResolver.ResolveString(-1703048670) + clsid.Name + StringResolver.ResolveString(-1703047737));
       
             try
             {
@@ -325,7 +325,7 @@ using Setup;
             if (componenets == null) 
                 return;
 
-            this.GetHandle().dbt(StringResolver.ResolveString(-1703048670) + componenets.Name + StringResolver.ResolveString(-1703047702));
+            this.GetHandle().SetStatus(StringResolver.ResolveString(-1703048670) + componenets.Name + StringResolver.ResolveString(-1703047702));
       
             try
             {
@@ -431,7 +431,7 @@ using Setup;
         {
             using(RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(StringResolver.ResolveString(-1703047862)))
             {
-                this.GetHandle().dbt(StringResolver.ResolveString(-1703048006));
+                this.GetHandle().SetStatus(StringResolver.ResolveString(-1703048006));
                 if (registryKey != null)
                 {
                     foreach (string str in registryKey.GetSubKeyNames())
@@ -454,7 +454,7 @@ using Setup;
 
             using(RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(StringResolver.ResolveString(-1703047996)))
             {
-                this.GetHandle().dbt(StringResolver.ResolveString(-1703048169));
+                this.GetHandle().SetStatus(StringResolver.ResolveString(-1703048169));
                 if (registryKey != null)
                 {
                     // This block iterates value names, not subkeys. Each value name is treated as
@@ -473,7 +473,7 @@ using Setup;
 
             using (RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(StringResolver.ResolveString(-1703048128)))
             {
-                this.GetHandle().dbt(StringResolver.ResolveString(-1703047282));
+                this.GetHandle().SetStatus(StringResolver.ResolveString(-1703047282));
 
                 if (registryKey != null)
                 {
@@ -490,7 +490,7 @@ using Setup;
 
             using (RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(StringResolver.ResolveString(-1703047203)))
             {
-                this.GetHandle().dbt(StringResolver.ResolveString(-1703047393));
+                this.GetHandle().SetStatus(StringResolver.ResolveString(-1703047393));
            
 
                 if (registryKey == null)

@@ -92,7 +92,7 @@ public sealed class RegistryKeyCleaner : ComponentBase
 			{
 				return;
 			}
-			GetHandle().dbt(StringResolver.ResolveString(-1703022621));
+			GetHandle().SetStatus(StringResolver.ResolveString(-1703022621));
 			string[] valueNames = registryKey.GetValueNames();
 			foreach (string valueName in valueNames)
 			{

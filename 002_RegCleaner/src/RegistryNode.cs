@@ -59,7 +59,7 @@ public sealed class RegistryNode : RegistryNodeBase
         this.checkState = state;
         if (propagateDown && this.checkState != CheckState.Indeterminate)
         {
-            foreach (var item in bun())
+            foreach (var item in Items())
             {
                 var child = (RegistryNode)item;
                 // Children don't propagate upward, so the parent isn't recomputed once per child.
@@ -78,9 +78,9 @@ public sealed class RegistryNode : RegistryNodeBase
     private void UpdateFromChildren()
     {
         var state = CheckState.Indeterminate;
-        for (int i = 0; i < bun().Count; i++)
+        for (int i = 0; i < Items().Count; i++)
         {
-            var child = bun()[i] as RegistryNode;
+            var child = Items()[i] as RegistryNode;
             var childState = child.GetCheckState();
             if (i == 0)
             {

@@ -174,10 +174,10 @@ public sealed class ScanResultsPanel : System.Windows.Forms.UserControl
         int rowIndex = 0;
         // Clearing first keeps rows from a previous fill out of the table.
         this.resultsTable.Rows.Clear();
-        for (int i = 0; i < (int)this.tree.dtz().Count; i++)
+        for (int i = 0; i < (int)this.tree.Entities().Count; i++)
         {
-            category = this.tree.dtz()[i] as RegistryNode;
-            IEnumerator<RegistryNodeBase> enumerator = category.bun().GetEnumerator();
+            category = this.tree.Entities()[i] as RegistryNode;
+            IEnumerator<RegistryNodeBase> enumerator = category.Items().GetEnumerator();
             try
             {
                 while (enumerator.MoveNext())
@@ -190,7 +190,7 @@ public sealed class ScanResultsPanel : System.Windows.Forms.UserControl
                     newRow[StringResolver.ResolveString(-1703029598)] = i;
                     // The check state comes from the node, so the grid opens with the choices
                     // already stored in the tree.
-                    newRow[StringResolver.ResolveString(-1703029546)] = current.__n95b3162c63021cd8d0d70afc();
+                    newRow[StringResolver.ResolveString(-1703029546)] = current.GetCheckState();
                     newRow[StringResolver.ResolveString(-1703038972)] = current.GetName();
                     newRow[StringResolver.ResolveString(-1703029558)] = ImageResources.GetImage19();
                     newRow[StringResolver.ResolveString(-1703038954)] = current.GetAlias();
@@ -273,7 +273,7 @@ public sealed class ScanResultsPanel : System.Windows.Forms.UserControl
                     // whenever the category number changes, so categories 0,0,1 map to nodes 0 and
                     // 1 of category 0, then node 0 of category 1. This holds only while the table
                     // keeps the order in which the worker filled it.
-                    this.tree.dtz()[item].bun()[nodeIndex].__n6460e80934c06410144c99df((CheckState)this.resultsTable.Rows[i][StringResolver.ResolveString(-1703029546)]);
+                    ((RegistryNode)this.tree.Entities()[item].Items()[nodeIndex]).SetCheckState((CheckState)this.resultsTable.Rows[i][StringResolver.ResolveString(-1703029546)]);
                     nodeIndex = nodeIndex + 1;
                 }
             }

@@ -96,7 +96,7 @@ public sealed partial class ScheduleControl : UserControl
 
     private void ScheduleControl_MouseDown(object sender, MouseEventArgs e)
     {
-        GetMainForm().dbu(e);
+        GetMainForm().OnChildMouseDown(e);
     }
 
     private void ScheduleControl_MouseClick(object sender, MouseEventArgs e)
@@ -106,7 +106,7 @@ public sealed partial class ScheduleControl : UserControl
 
     private void ForwardMouseClick(MouseEventArgs e)
     {
-        GetMainForm().dbv(e);
+        GetMainForm().OnChildMouseClick(e);
     }
 
     public void RefreshSchedule()
@@ -175,12 +175,12 @@ public sealed partial class ScheduleControl : UserControl
 
     private void StopLabel_MouseClick(object sender, MouseEventArgs e)
     {
-        GetMainForm().dbx(ClickTarget.Stop);
+        GetMainForm().NavigateTo(ClickTarget.SecondTab);
     }
 
     private void RunLabel_MouseClick(object sender, MouseEventArgs e)
     {
-        GetMainForm().dbx(ClickTarget.Run);
+        GetMainForm().NavigateTo(ClickTarget.FirstTab);
     }
 
     private void SetDaysEnabled(bool enabled)
@@ -345,7 +345,7 @@ public sealed partial class ScheduleControl : UserControl
 
     private void klHelpLink_LinkClicked(object sender, EventArgs e)
     {
-        GetMainForm().dak.Show(this.klHelpLink);
+        GetMainForm().OptionsContextMenu.Show(this.klHelpLink);
     }
 
     private void ScheduleControl_Load(object sender, EventArgs e)
@@ -430,7 +430,7 @@ public sealed partial class ScheduleControl : UserControl
         this.RemoveLabel.StateCommon.TextColor = System.Drawing.Color.Black;
         this.RemoveLabel.Text = "Which Type Task";
         this.RemoveLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-        this.RemoveLabel.MouseClick += new System.Windows.Forms.MouseEventHandler((sender, e) => GetMainForm().dbx(ClickTarget.Remove));
+        this.RemoveLabel.MouseClick += new System.Windows.Forms.MouseEventHandler((sender, e) => GetMainForm().NavigateTo(ClickTarget.FourthTab));
         // 
         // SecondaryLabel
         // 

@@ -181,7 +181,7 @@ public sealed class SettingsPanel : UserControl
 
 	private void Panel_MouseDown(object sender, MouseEventArgs e)
 	{
-		GetController().dbu(e);
+		GetController().OnChildMouseDown(e);
 	}
 
 	private void CancelButton_Click(object sender, EventArgs e)
@@ -205,12 +205,12 @@ public sealed class SettingsPanel : UserControl
 
 	private void TitleLabelMiddle_MouseClick(object sender, MouseEventArgs e)
 	{
-		GetController().dbx(ClickTarget.Business);
+		GetController().NavigateTo(ClickTarget.SecondTab);
 	}
 
 	private void LinkLabelMenu_LinkClicked(object sender, EventArgs e)
 	{
-		GetController().dak.Show(linkLabelMenu);
+		GetController().OptionsContextMenu.Show(linkLabelMenu);
 	}
 
 	/// <summary>
@@ -462,7 +462,7 @@ public sealed class SettingsPanel : UserControl
 		this.TitleLabelRight.TextAlign = ContentAlignment.MiddleCenter;
 		this.TitleLabelRight.MouseClick += delegate(object sender, MouseEventArgs e)
 		{
-			this.GetController().dbx(ClickTarget.Health);
+			this.GetController().NavigateTo(ClickTarget.ThirdTab);
 		};
 		this.TitleLabelFar.AutoSize = false;
 		this.TitleLabelFar.Font = new Font(StringResolver.ResolveString(-1703049215), 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
@@ -476,7 +476,7 @@ public sealed class SettingsPanel : UserControl
 		this.TitleLabelFar.TextAlign = ContentAlignment.MiddleCenter;
 		this.TitleLabelFar.MouseClick += delegate(object sender, MouseEventArgs e)
 		{
-			this.GetController().dbx(ClickTarget.Speed);
+			this.GetController().NavigateTo(ClickTarget.FourthTab);
 		};
 		this.FooterLabel.Location = new System.Drawing.Point(278, 536);
 		this.FooterLabel.Name = StringResolver.ResolveString(-1703050500);
@@ -928,7 +928,7 @@ public sealed class SettingsPanel : UserControl
 		base.Load += new EventHandler(this.Panel_Load);
 		base.MouseClick += delegate(object sender, MouseEventArgs e)
 		{
-			this.GetController().dbv(e);
+			this.GetController().OnChildMouseClick(e);
 		};
 		base.MouseDown += new MouseEventHandler(this.Panel_MouseDown);
 		((ISupportInitialize)this.pictureBoxLogo).EndInit();

@@ -454,11 +454,10 @@ public static class SettingsStore
             }
         }
 
-        // The TH total goes to sumTH. Note that sumBL receives the CS total and sumCS receives the
-        // BL total, so callers get the two swapped.
+        // Each total goes out under its own name.
         sumTH = Mutual.StrFormatByteSize(sizeTH);
-        sumBL = Mutual.StrFormatByteSize(sizeCS);
-        sumCS = Mutual.StrFormatByteSize(sizeBL);
+        sumBL = Mutual.StrFormatByteSize(sizeBL);
+        sumCS = Mutual.StrFormatByteSize(sizeCS);
     }
 
     #endregion

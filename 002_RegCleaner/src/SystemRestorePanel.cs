@@ -114,33 +114,33 @@ public sealed class SystemRestorePanel : UserControl
 			a = this.restoreList.CheckedItems.Count;
 			// The dialog is told how many points were checked, so the count can appear in its
 			// text.
-			var windowForm = new ActionChoiceDialog(a, string.Empty, GetMainWindow().proLicense.NeedsRenewal, false, false, true, null);
-			GetMainWindow().PopMainFormForShare();
+			var windowForm = new ActionChoiceDialog(a, string.Empty, GetMainWindow().License.NeedsRenewal, false, false, true, null);
+			GetMainWindow().PrepareForDialog();
 			windowForm.ShowDialog(GetMainWindow());
 			switch (windowForm.GetMessageBoxResult())
 			{
 				case ActionChoiceDialog.ChoiceKind.Return:
 				case ActionChoiceDialog.ChoiceKind.Activate:
-					activationForm = new ActivationForm(GetMainWindow().proLicense.NeedsRenewal);
+					activationForm = new ActivationForm(GetMainWindow().License.NeedsRenewal);
 					activationForm.SetProductInfo(GetMainWindow());
 					activationForm.ShowDialog(GetMainWindow());
-					GetMainWindow().CloseMainFormForShare();
+					GetMainWindow().RestoreAfterDialog();
 					break;
 				case ActionChoiceDialog.ChoiceKind.BuyNow:
-					Mutual.GotoWebConditional(GetMainWindow().proLicense.BuyLink, false);
-					activationForm = new ActivationForm(GetMainWindow().proLicense.NeedsRenewal);
+					Mutual.GotoWebConditional(GetMainWindow().License.BuyLink, false);
+					activationForm = new ActivationForm(GetMainWindow().License.NeedsRenewal);
 					activationForm.SetProductInfo(GetMainWindow());
 					activationForm.ShowDialog(GetMainWindow());
-					GetMainWindow().CloseMainFormForShare();
+					GetMainWindow().RestoreAfterDialog();
 					break;
 				case ActionChoiceDialog.ChoiceKind.Update:
-					GetMainWindow().CloseMainFormForShare();
+					GetMainWindow().RestoreAfterDialog();
 					break;
 				default:
 					// Any choice not listed here throws.
 					throw new ArgumentOutOfRangeException();
 			}
-			GetMainWindow().CloseMainFormForShare();
+			GetMainWindow().RestoreAfterDialog();
 		}
 	}
 
@@ -172,17 +172,17 @@ public sealed class SystemRestorePanel : UserControl
 
 	private void _deleteSetLb_Click(object sender, EventArgs e)
 	{
-		GetMainWindow().ShowEntryGroup(EntryGroup.StartupManager, null, null);
+		GetMainWindow().ShowSection(EntryGroup.StartupManager, null, null);
 	}
 
 	private void _deleteSetResLb_Click(object sender, EventArgs e)
 	{
-		GetMainWindow().ShowEntryGroup(EntryGroup.RegistryCleaner, null, null);
+		GetMainWindow().ShowSection(EntryGroup.Programs, null, null);
 	}
 
 	private void _goLink_LinkClicked(object sender, EventArgs e)
 	{
-		GetMainWindow().mainContextMenu.Show(this._goLink);
+		GetMainWindow().OptionsContextMenu.Show(this._goLink);
 	}
 
 	public void ReloadRestorePoints()

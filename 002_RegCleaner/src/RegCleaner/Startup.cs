@@ -114,12 +114,12 @@ namespace RegCleaner
 
         private void Startup_MouseDown(object sender, MouseEventArgs e)
         {
-            GetMainForm().HandleMouseDown(e);
+            GetMainForm().OnChildMouseDown(e);
         }
 
         private void Startup_MouseClick(object sender, MouseEventArgs e)
         {
-            GetMainForm().HandleMouseClick(e);
+            GetMainForm().OnChildMouseClick(e);
         }
 
         private void kryptonLinkLabel1_LinkClicked(object sender, EventArgs e)
