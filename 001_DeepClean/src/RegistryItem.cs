@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Security;
 using Microsoft.Win32;
 
@@ -57,6 +59,15 @@ namespace DeepClean
         /// Deletes the item from the registry.
         /// </summary>
         protected abstract void Remove();
+
+        /// <summary>
+        /// Every value of the key and every key below it, one item each, for a history that
+        /// Windows keeps in both; a missing key gives nothing.
+        /// </summary>
+        public static IEnumerable<RegistryItem> FindContents(RegistryKey root, string keyPath)
+        {
+            return RegistryValueItem.Find(root, keyPath).Concat<RegistryItem>(RegistryKeyItem.Find(root, keyPath));
+        }
 
         /// <summary>
         /// What names reads from the key (the names of its values or subkeys), or none when the
