@@ -1,6 +1,9 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using Setup;
@@ -15,9 +18,11 @@ public sealed class MainForm : Form
 	private readonly bool scheduled;
 	private Control currentPage;
 	private InfoPanel homePage;
+	private ScanResultsPanel resultsPage;
 	private ParentFormMirror mirror;
 	private MessageDialog messageDialog;
 	private Label statusLabel;
+	private KryptonContextMenuItems menuItems;
 
 	/// <summary>
 	/// The menu that each page's help link opens.
@@ -95,11 +100,165 @@ public sealed class MainForm : Form
 	}
 
 	/// <summary>
-	/// The registry cleaner. scheduled is true when the scheduled task started the scan.
+	/// The registry cleaner: runs the registry scanners on a worker with the wait window up and
+	/// then shows what they found for review. scheduled is true when the scheduled task started
+	/// the scan.
 	/// </summary>
 	public void dcb(bool scheduled)
 	{
+		TreeModel tree = LicenseInfo.baj();
+		tree.Entities().Clear();
+		statusLabel.Visible = true;
+		statusLabel.BringToFront();
+		ScanSessionManager.StartSession();
+		BackgroundWorker worker = new BackgroundWorker();
+		worker.DoWork += (sender, e) => ScanRegistry(tree);
+		worker.RunWorkerCompleted += (sender, e) =>
+		{
+			ScanSessionManager.StopSession();
+			statusLabel.Visible = false;
+			SettingsStore.SetLastScan(DateTime.Now);
+			ShowScanResults();
+		};
+		worker.RunWorkerAsync();
+	}
+
+	/// <summary>
+	/// Runs each registry scanner with the exclusion list and the removable-media choice. The
+	/// empty-key scan is left out when the exclusions page says to skip empty keys.
+	/// </summary>
+	private void ScanRegistry(TreeModel tree)
+	{
+		RegistryCleaner cleaner = new RegistryCleaner();
+		cleaner.AddValueFound(SetStatus);
+		cleaner.AddItemDetected((category, keyPath, valueName, location) => AddFinding(tree, category, keyPath, valueName));
+		RegistryCleaner3 classes = new RegistryCleaner3();
+		classes.AddLogListener(SetStatus);
+		classes.AddFindingListener((category, keyPath, valueName, location) => AddFinding(tree, category, keyPath, valueName));
+		RegistryKeyCleaner keys = new RegistryKeyCleaner();
+		keys.AddRegistryValueFound(SetStatus);
+		keys.AddRegistryItemFound((category, keyPath, valueName, location) => AddFinding(tree, category, keyPath, valueName));
+		RegistryLogCleaner emptyKeys = new RegistryLogCleaner();
+		emptyKeys.KeyVisited += SetStatus;
+		emptyKeys.KeyFound += (category, keyPath, valueName, location) => AddFinding(tree, category, keyPath, valueName);
+		RegistryScanner userKeys = new RegistryScanner();
+		userKeys.AddKeyVisited(SetStatus);
+		userKeys.AddMissingFile((category, keyPath, valueName, location) => AddFinding(tree, category, keyPath, valueName));
+		RegistryValueCleaner values = new RegistryValueCleaner();
+		values.ValueVisited += SetStatus;
+		values.ValueFound += (category, keyPath, valueName, location) => AddFinding(tree, category, keyPath, valueName);
+		RegistryCleanup startup = new RegistryCleanup();
+		startup.AddMessageHandler(SetStatus);
+		startup.AddFilterHandler((category, keyPath, valueName, location) => AddFinding(tree, category, keyPath, valueName));
+		foreach (ComponentBase scanner in new ComponentBase[] { cleaner, classes, keys, emptyKeys, userKeys, values, startup })
+		{
+			if (scanner == emptyKeys && SettingsStore.GetSkipEmpty())
+			{
+				continue;
+			}
+			scanner.SetHandle(this);
+			scanner.SetLabel(SettingsStore.GetExclusionList());
+			scanner.SetIsActive(SettingsStore.GetScanRemovableMedia());
+			scanner.Refresh();
+		}
+	}
+
+	/// <summary>
+	/// Files a finding under its category's node, made when the category is first met. The key
+	/// path's first segment is the hive.
+	/// </summary>
+	private static bool AddFinding(TreeModel tree, string category, string keyPath, string valueName)
+	{
+		RegistryNodeBase categoryNode = tree.Entities().FirstOrDefault(node => ((RegistryNode)node).GetAlias() == category);
+		if (categoryNode == null)
+		{
+			RegistryNode node = new RegistryNode();
+			node.SetAlias(category);
+			tree.Entities().Add(node);
+			categoryNode = node;
+		}
+		int separator = keyPath.IndexOf('\\');
+		string root = separator < 0 ? keyPath : keyPath.Substring(0, separator);
+		string subKey = separator < 0 ? string.Empty : keyPath.Substring(separator + 1);
+		categoryNode.Add(new RegistryNode(category, root, subKey, valueName));
+		return true;
+	}
+
+	private void ShowScanResults()
+	{
+		if (resultsPage == null)
+		{
+			resultsPage = new ScanResultsPanel();
+			resultsPage.SetOwner(this);
+			resultsPage.VisibleChanged += OnResultsReviewed;
+		}
+		resultsPage.Visible = true;
+		ShowPage(resultsPage);
+		resultsPage.ReloadResults(true);
+	}
+
+	/// <summary>
+	/// The results panel hides itself once the user's choices are written back to the tree.
+	/// </summary>
+	private void OnResultsReviewed(object sender, EventArgs e)
+	{
+		if (!resultsPage.Visible && currentPage == resultsPage)
+		{
+			FixCheckedEntries();
+		}
+	}
+
+	/// <summary>
+	/// Backs up the checked findings into a file in the documents folder, deletes them and tells
+	/// how many were fixed.
+	/// </summary>
+	private void FixCheckedEntries()
+	{
+		ItemCollection items = new ItemCollection();
+		foreach (RegistryNodeBase category in LicenseInfo.baj().Entities())
+		{
+			foreach (RegistryNode node in category.Items())
+			{
+				if (node.GetCheckState() == CheckState.Checked)
+				{
+					items.Add(node);
+				}
+			}
+		}
+		if (items.Count > 0)
+		{
+			RegistryHelper helper = new RegistryHelper();
+			LogWriter writer = new LogWriter();
+			writer.SetFilePath(Path.Combine(Mutual.DocumentsFolder, "Backup " + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".xml"));
+			foreach (RegistryNode node in items)
+			{
+				helper.ExportKey(writer, false, node.BuildDisplayName(), node.GetValueName(), node.GetName());
+			}
+			writer.Close3();
+			helper.ProcessItems(items, null, null, null);
+		}
 		ShowSection(EntryGroup.Home, null, null);
+		homePage.RefreshLabels(null, null);
+		ResultDialog dialog = new ResultDialog(items.Count, true, License.BuyLink, License.NeedsRenewal);
+		dialog.SetOwner(this);
+		PrepareForDialog();
+		dialog.ShowDialog(this);
+		RestoreAfterDialog();
+	}
+
+	/// <summary>
+	/// Writes a backup that FixCheckedEntries made back into the registry.
+	/// </summary>
+	private void RestoreBackup()
+	{
+		using (OpenFileDialog dialog = new OpenFileDialog())
+		{
+			dialog.InitialDirectory = Mutual.DocumentsFolder;
+			if (dialog.ShowDialog(this) == DialogResult.OK)
+			{
+				new RegistryHelper().ImportRegistry(new MarkupReader(), dialog.FileName);
+			}
+		}
 	}
 
 	/// <summary>
@@ -207,14 +366,29 @@ public sealed class MainForm : Form
 		}
 	}
 
+	private void AddMenuItem(string text, EventHandler click)
+	{
+		KryptonContextMenuItem item = new KryptonContextMenuItem();
+		item.Text = text;
+		item.Click += click;
+		menuItems.Items.Add(item);
+	}
+
 	private void InitializeComponent()
 	{
 		statusLabel = new Label();
 		OptionsContextMenu = new KryptonContextMenu();
+		menuItems = new KryptonContextMenuItems();
+		OptionsContextMenu.Items.Add(menuItems);
+		AddMenuItem("Home", (sender, e) => ShowSection(EntryGroup.Home, null, null));
+		AddMenuItem("Scan the registry", (sender, e) => dcb(false));
+		AddMenuItem("Restore a registry backup", (sender, e) => RestoreBackup());
+		AddMenuItem("Exit", (sender, e) => Close());
 		SuspendLayout();
 		statusLabel.AutoSize = false;
 		statusLabel.Dock = DockStyle.Bottom;
 		statusLabel.Height = 18;
+		statusLabel.Visible = false;
 		AutoScaleMode = AutoScaleMode.None;
 		ClientSize = new Size(900, 567);
 		Controls.Add(statusLabel);

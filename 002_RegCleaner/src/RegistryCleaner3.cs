@@ -661,8 +661,7 @@ using Setup;
         }
 
         /// <summary>
-        /// Each lookup only counts a hit when the key exists and its path is on the ignore list. A
-        /// key that merely exists returns false.
+        /// The application counts as registered when its key exists under one of the roots.
         /// </summary>
         private bool IsApplicationRegistered(string application)
         {
@@ -690,7 +689,7 @@ using Setup;
 
                     using (RegistryKey registryKey = baseKey.OpenSubKey(application))
                     {
-                        if (registryKey != null && Mutual.IsOnIgnoreList(registryKey.ToString(), this.GetLabel()))
+                        if (registryKey != null)
                             return true;
                     }
                 }
@@ -703,8 +702,7 @@ using Setup;
         }
 
         /// <summary>
-        /// Same lookup pattern as IsApplicationRegistered, over the ID roots, with the same
-        /// ignore-list condition for a hit.
+        /// Same lookup pattern as IsApplicationRegistered, over the ID roots.
         /// </summary>
         private bool IsClsidRegistered(string clsid)
         {
@@ -730,7 +728,7 @@ using Setup;
 
                         using (RegistryKey registryKey = baseKey.OpenSubKey(clsid))
                         {
-                            if (registryKey != null && Mutual.IsOnIgnoreList(registryKey?.ToString(), this.GetLabel()))
+                            if (registryKey != null)
                                 return true;
                         }
                     }
@@ -769,7 +767,7 @@ using Setup;
 
                     using (RegistryKey registryKey = baseKey.OpenSubKey(component))
                     {
-                       if (registryKey != null && Mutual.IsOnIgnoreList(registryKey?.ToString(), this.GetLabel()))
+                       if (registryKey != null)
                             return true;
                     }
                 }
@@ -808,7 +806,7 @@ using Setup;
 
                     using (RegistryKey registryKey = baseKey.OpenSubKey(progid))
                     {
-                        if (registryKey != null && Mutual.IsOnIgnoreList(registryKey?.ToString(), this.GetLabel()))
+                        if (registryKey != null)
                             return true;
                     }
                 }

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using System.Text;
+using SystemCarePro;
 using System.Threading;
 using Microsoft.Win32;
 
@@ -248,8 +249,8 @@ public sealed class RegistryHelper {
         for (int i = 0; i < text.Length; i++)
         {
             char c = text[i];
-            // Only '&', '"' and '<' are escaped. UnescapeText must undo these same three
-            // sequences.
+            // '&', '"', '<', '\'' and '>' are escaped, since MarkupReader ends an attribute value at
+            // each quote and at '>'. UnescapeText must undo these same five sequences.
             if (c == '&')
             {
                 result += StringResolver.ResolveString(-1703056001);
@@ -261,6 +262,14 @@ public sealed class RegistryHelper {
             else if (c == '<')
             {
                 result += StringResolver.ResolveString(-1703056032);
+            }
+            else if (c == '\'')
+            {
+                result += "&apos;";
+            }
+            else if (c == '>')
+            {
+                result += "&gt;";
             }
             else
             {
@@ -290,8 +299,8 @@ public sealed class RegistryHelper {
         {
             return result;
         }
-        // The replacement strings are cut with fixed lengths of 4, 6 and 5 characters, which must
-        // match the escape sequences that EscapeText produces. Ampersand is undone last, so an
+        // The replacement strings are cut with fixed lengths of 4, 6 and 5 characters (6 and 4 for
+        // the apostrophe and '>'), which must match the escape sequences that EscapeText produces. Ampersand is undone last, so an
         // escaped '&' is not decoded a second time into another character.
         result = Utf8ToAscii(text);
         int position;
@@ -302,6 +311,14 @@ public sealed class RegistryHelper {
         while ((position = result.IndexOf(StringResolver.ResolveString(-1703056013), 0)) > -1)
         {
             result = result.Substring(0, position) + StringResolver.ResolveString(-1703018845) + result.Substring(position + 6);
+        }
+        while ((position = result.IndexOf("&apos;", 0)) > -1)
+        {
+            result = result.Substring(0, position) + "'" + result.Substring(position + 6);
+        }
+        while ((position = result.IndexOf("&gt;", 0)) > -1)
+        {
+            result = result.Substring(0, position) + ">" + result.Substring(position + 4);
         }
         while ((position = result.IndexOf(StringResolver.ResolveString(-1703056001), 0)) > -1)
         {

@@ -45,7 +45,7 @@ public sealed class ResultDialog : Form
 
 	private ActionPanel normalButton;
 
-	private ActionButton premiumButton;
+	private KryptonButtonPanel premiumButton;
 
 	private MainForm owner = null;
 
@@ -267,7 +267,7 @@ public sealed class ResultDialog : Form
 		checkPicture3 = new PictureBox();
 		checkPicture2 = new PictureBox();
 		serverStatusLabel = new KryptonWrapLabel();
-		premiumButton = new ActionButton();
+		premiumButton = new KryptonButtonPanel();
 		normalButton = new ActionPanel();
 		((ISupportInitialize)threatLampPicture).BeginInit();
 		((ISupportInitialize)logoPicture).BeginInit();
@@ -427,14 +427,14 @@ public sealed class ResultDialog : Form
 		serverStatusLabel.TextAlign = ContentAlignment.MiddleCenter;
 		premiumButton.BackColor = Color.Transparent;
 		premiumButton.Font = new Font("Segoe UI", 11f, FontStyle.Bold, GraphicsUnit.Point, 204);
-		premiumButton.cuy(false);
+		premiumButton.SetFirstFlag(false);
 		premiumButton.Location = new Point(341, 288);
 		premiumButton.Name = "premium";
-		premiumButton.cva(false);
+		premiumButton.SetSecondFlag(false);
 		premiumButton.Size = new Size(130, 30);
 		premiumButton.TabIndex = 64;
-		premiumButton.cuw(Color.White);
-		premiumButton.cus(OnPremiumClick);
+		premiumButton.SetTextColor(Color.White);
+		premiumButton.AddClickHandler(OnPremiumClick);
 		normalButton.BackColor = Color.Transparent;
 		normalButton.Font = new Font("Segoe UI", 11f, FontStyle.Bold, GraphicsUnit.Point, 238);
 		normalButton.SetActive(false);

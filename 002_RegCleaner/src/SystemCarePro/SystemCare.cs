@@ -380,10 +380,7 @@ namespace SystemCarePro
                 num2++;
             }
 
-            str = str + "</";
-            str = str + elementName;
-
-            str += ">";
+            str += " />";
             if (newLine)
             {
                 str += "\r\n";
