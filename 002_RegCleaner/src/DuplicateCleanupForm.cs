@@ -91,12 +91,13 @@ public sealed class DuplicateCleanupForm : Form
 		this.worker = new BackgroundWorker();
 		this.titleLabel = new KryptonLabel();
 		this.statusLabel = new KryptonLabel();
-		this.cancelButton = new ActionButton();
+		this.cancelButton = new KryptonButtonPanel();
 		base.SuspendLayout();
 		this.progressBar.Location = new Point(10, 61);
 		this.progressBar.Name = "Progress";
 		this.progressBar.Size = new Size(360, 16);
 		this.progressBar.TabIndex = 2;
+		this.worker.WorkerSupportsCancellation = true;
 		this.worker.DoWork += this.Worker_DoWork;
 		this.worker.RunWorkerCompleted += this.Worker_RunWorkerCompleted;
 		this.titleLabel.AutoSize = false;
@@ -116,14 +117,14 @@ public sealed class DuplicateCleanupForm : Form
 		this.statusLabel.Values.Text = "manual files";
 		this.cancelButton.BackColor = Color.Transparent;
 		this.cancelButton.Font = new Font("Verdana", 9f, FontStyle.Bold);
-		this.cancelButton.cuy(false);
+		this.cancelButton.SetFirstFlag(false);
 		this.cancelButton.Location = new Point(278, 110);
 		this.cancelButton.Name = "btnCancel";
-		this.cancelButton.cva(false);
+		this.cancelButton.SetSecondFlag(false);
 		this.cancelButton.Size = new Size(90, 25);
 		this.cancelButton.TabIndex = 8;
-		this.cancelButton.cuw(Color.White);
-		this.cancelButton.cus(new EventHandler(this.CancelButton_Click));
+		this.cancelButton.SetTextColor(Color.White);
+		this.cancelButton.AddClickHandler(new EventHandler(this.CancelButton_Click));
 		base.AutoScaleDimensions = new SizeF(6f, 13f);
 		base.AutoScaleMode = AutoScaleMode.Font;
 		this.BackgroundImage = ImageResources.GetImage88();
@@ -158,7 +159,7 @@ public sealed class DuplicateCleanupForm : Form
 
 	private KryptonLabel statusLabel;
 
-	private ActionButton cancelButton;
+	private KryptonButtonPanel cancelButton;
 
 	private delegate void ProgressCallback(int value);
 }

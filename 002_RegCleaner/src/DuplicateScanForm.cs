@@ -23,7 +23,7 @@ public sealed class DuplicateScanForm : Form
     private IContainer components = null;
     private BackgroundWorker backgroundWorker;
     private KryptonLabel filesCounterLabel;
-    private ActionButton cancelButton;
+    private KryptonButtonPanel cancelButton;
     private ProgressBar progressBar;
     private KryptonLabel statusLabel;
     private DsDuplicates results;
@@ -209,7 +209,7 @@ public sealed class DuplicateScanForm : Form
         backgroundWorker = new BackgroundWorker();
         filesCounterLabel = new KryptonLabel();
         progressBar = new ProgressBar();
-        cancelButton = new ActionButton();
+        cancelButton = new KryptonButtonPanel();
         statusLabel = new KryptonLabel();
         SuspendLayout();
         #region Background
@@ -235,14 +235,14 @@ public sealed class DuplicateScanForm : Form
         #region Cancel button
         cancelButton.BackColor = System.Drawing.Color.Transparent;
         cancelButton.Font = new System.Drawing.Font("Segoe UI", 9f, System.Drawing.FontStyle.Bold);
-        cancelButton.cuy(false);
+        cancelButton.SetFirstFlag(false);
         cancelButton.Location = new System.Drawing.Point(278, 110);
         cancelButton.Name = "cb00";
-        cancelButton.cva(false);
+        cancelButton.SetSecondFlag(false);
         cancelButton.Size = new System.Drawing.Size(90, 25);
         cancelButton.TabIndex = 7;
-        cancelButton.cuw(System.Drawing.Color.White);
-        cancelButton.cus(new EventHandler(OnCancelClick));
+        cancelButton.SetTextColor(System.Drawing.Color.White);
+        cancelButton.AddClickHandler(new EventHandler(OnCancelClick));
         #endregion
         #region Scan Status Label
         statusLabel.AutoSize = false;

@@ -15,9 +15,11 @@ public sealed class MainForm : Form
 	private readonly bool scheduled;
 	private Control currentPage;
 	private InfoPanel homePage;
+	private Duplicates duplicatesPage;
 	private ParentFormMirror mirror;
 	private MessageDialog messageDialog;
 	private Label statusLabel;
+	private KryptonContextMenuItems menuItems;
 
 	/// <summary>
 	/// The menu that each page's help link opens.
@@ -92,6 +94,19 @@ public sealed class MainForm : Form
 				ShowPage(homePage);
 				break;
 		}
+	}
+
+	/// <summary>
+	/// The duplicate file finder.
+	/// </summary>
+	private void ShowDuplicates()
+	{
+		if (duplicatesPage == null)
+		{
+			duplicatesPage = new Duplicates();
+			duplicatesPage.SetMainForm(this);
+		}
+		ShowPage(duplicatesPage);
 	}
 
 	/// <summary>
@@ -207,10 +222,21 @@ public sealed class MainForm : Form
 		}
 	}
 
+	private void AddMenuItem(string text, EventHandler click)
+	{
+		KryptonContextMenuItem item = new KryptonContextMenuItem();
+		item.Text = text;
+		item.Click += click;
+		menuItems.Items.Add(item);
+	}
+
 	private void InitializeComponent()
 	{
 		statusLabel = new Label();
 		OptionsContextMenu = new KryptonContextMenu();
+		menuItems = new KryptonContextMenuItems();
+		OptionsContextMenu.Items.Add(menuItems);
+		AddMenuItem("Find duplicate files", (sender, e) => ShowDuplicates());
 		SuspendLayout();
 		statusLabel.AutoSize = false;
 		statusLabel.Dock = DockStyle.Bottom;
