@@ -19,6 +19,7 @@ public sealed class MainForm : Form
 	private Control currentPage;
 	private InfoPanel homePage;
 	private ScanResultsPanel resultsPage;
+	private Duplicates duplicatesPage;
 	private ParentFormMirror mirror;
 	private MessageDialog messageDialog;
 	private Label statusLabel;
@@ -97,6 +98,19 @@ public sealed class MainForm : Form
 				ShowPage(homePage);
 				break;
 		}
+	}
+
+	/// <summary>
+	/// The duplicate file finder.
+	/// </summary>
+	private void ShowDuplicates()
+	{
+		if (duplicatesPage == null)
+		{
+			duplicatesPage = new Duplicates();
+			duplicatesPage.SetMainForm(this);
+		}
+		ShowPage(duplicatesPage);
 	}
 
 	/// <summary>
@@ -383,6 +397,7 @@ public sealed class MainForm : Form
 		AddMenuItem("Home", (sender, e) => ShowSection(EntryGroup.Home, null, null));
 		AddMenuItem("Scan the registry", (sender, e) => dcb(false));
 		AddMenuItem("Restore a registry backup", (sender, e) => RestoreBackup());
+		AddMenuItem("Find duplicate files", (sender, e) => ShowDuplicates());
 		AddMenuItem("Exit", (sender, e) => Close());
 		SuspendLayout();
 		statusLabel.AutoSize = false;
