@@ -5,6 +5,7 @@ using Xunit;
 /// <summary>
 /// SettingsStore over the program's per-user settings file; each test puts back what it changed.
 /// </summary>
+[Collection(ExclusionListTests.SettingsFile)]
 public class SettingsStoreTests
 {
 	[Fact]

@@ -409,7 +409,7 @@ public sealed class ActivationForm : Form
 					this.resultHandler.Invoke(saved);
 				}
 				Mutual.EnableDisableOnStartup(false, Assembly.GetExecutingAssembly().Location);
-				((Control)this.GetProductInfo().czv.bpt).Enabled = (this.GetProductInfo().czv.bpt.Checked = true);
+				((Control)this.GetProductInfo().czv.startupCheckBox).Enabled = (this.GetProductInfo().czv.startupCheckBox.Checked = true);
 				SettingsStore.SetLaunchAtStartup(false);
 				this.GetProductInfo().dbr();
 				base.Close();

@@ -15,6 +15,10 @@ public sealed class MainForm : Form
 	private readonly bool scheduled;
 	private Control currentPage;
 	private InfoPanel homePage;
+	private SettingsPanel settingsPage;
+	private ItemListPanel exclusionsPage;
+	private ScheduleControl schedulePage;
+	private OptionsPanel optionsPage;
 	private ParentFormMirror mirror;
 	private MessageDialog messageDialog;
 	private Label statusLabel;
@@ -34,6 +38,22 @@ public sealed class MainForm : Form
 	}
 
 	public ProductLicense License { get; private set; }
+
+	/// <summary>
+	/// The general options page (the options area's fourth tab); made on first use.
+	/// </summary>
+	public OptionsPanel czv
+	{
+		get
+		{
+			if (optionsPage == null)
+			{
+				optionsPage = new OptionsPanel();
+				optionsPage.SetController(this);
+			}
+			return optionsPage;
+		}
+	}
 
 	/// <summary>
 	/// The yes/no dialog that WindowUtilities.ShowOwnerDialog fills and shows; made on first use.
@@ -91,6 +111,77 @@ public sealed class MainForm : Form
 				}
 				ShowPage(homePage);
 				break;
+		}
+	}
+
+	/// <summary>
+	/// The options area: shows the page of one of its four tabs with the stored settings.
+	/// </summary>
+	public void NavigateTo(ClickTarget target)
+	{
+		switch (target)
+		{
+			case ClickTarget.FirstTab:
+				if (settingsPage == null)
+				{
+					settingsPage = new SettingsPanel();
+					settingsPage.SetController(this);
+				}
+				settingsPage.ApplyCheckStates();
+				ShowPage(settingsPage);
+				break;
+			case ClickTarget.SecondTab:
+				if (exclusionsPage == null)
+				{
+					exclusionsPage = new ItemListPanel();
+					exclusionsPage.SetCommandHost(this);
+				}
+				exclusionsPage.RefreshState();
+				ShowPage(exclusionsPage);
+				break;
+			case ClickTarget.ThirdTab:
+				if (schedulePage == null)
+				{
+					schedulePage = new ScheduleControl();
+					schedulePage.SetMainForm(this);
+				}
+				schedulePage.RefreshSchedule();
+				ShowPage(schedulePage);
+				break;
+			case ClickTarget.FourthTab:
+				czv.LoadSettings();
+				ShowPage(czv);
+				break;
+		}
+	}
+
+	/// <summary>
+	/// The options page saved another language: texts are read in it from now on, and the pages
+	/// made so far are made again, so that they read theirs anew. The old ones are disposed once
+	/// the save that called this has returned.
+	/// </summary>
+	public void dch()
+	{
+		ResourceStrings.SetCulture(new CultureInfo(Mutual.MyCultureInfo()));
+		Control[] oldPages = { homePage, settingsPage, exclusionsPage, schedulePage, optionsPage };
+		homePage = null;
+		settingsPage = null;
+		exclusionsPage = null;
+		schedulePage = null;
+		optionsPage = null;
+		NavigateTo(ClickTarget.FourthTab);
+		BeginInvoke(new Action(() => Array.ForEach(oldPages, page => page?.Dispose())));
+	}
+
+	/// <summary>
+	/// The answer of the options page's update check.
+	/// </summary>
+	public void dcq(bool updateAvailable)
+	{
+		string text = updateAvailable ? "A newer version of " + LabelSetup.LabelName + " is available." : "This is the latest version of " + LabelSetup.LabelName + ".";
+		using (MessageForm2 message = new MessageForm2(text, this, false))
+		{
+			message.ShowDialog(this);
 		}
 	}
 
@@ -207,10 +298,26 @@ public sealed class MainForm : Form
 		}
 	}
 
+	/// <summary>
+	/// Adds an entry to the options menu (its one group, made with the first entry).
+	/// </summary>
+	private void AddMenuItem(string text, EventHandler click)
+	{
+		if (OptionsContextMenu.Items.Count == 0)
+		{
+			OptionsContextMenu.Items.Add(new KryptonContextMenuItems());
+		}
+		KryptonContextMenuItem item = new KryptonContextMenuItem();
+		item.Text = text;
+		item.Click += click;
+		OptionsContextMenu.Items[0].Items.Add(item);
+	}
+
 	private void InitializeComponent()
 	{
 		statusLabel = new Label();
 		OptionsContextMenu = new KryptonContextMenu();
+		AddMenuItem("Options", (sender, e) => NavigateTo(ClickTarget.FirstTab));
 		SuspendLayout();
 		statusLabel.AutoSize = false;
 		statusLabel.Dock = DockStyle.Bottom;

@@ -492,10 +492,10 @@ public sealed class OptionsPanel : UserControl
         this.saveButton = new KryptonButtonPanel();
         this.closeActionComboBox.BeginInit();
         this.languageComboBox.BeginInit();
-        this.thirdFeatureIcon.BeginInit();
-        this.secondFeatureIcon.BeginInit();
-        this.firstFeatureIcon.BeginInit();
-        this.helpIcon.BeginInit();
+        ((ISupportInitialize)this.thirdFeatureIcon).BeginInit();
+        ((ISupportInitialize)this.secondFeatureIcon).BeginInit();
+        ((ISupportInitialize)this.firstFeatureIcon).BeginInit();
+        ((ISupportInitialize)this.helpIcon).BeginInit();
         base.SuspendLayout();
         this.scheduleOptionLabel.AutoSize = false;
         this.scheduleOptionLabel.Font = new Font(StringResolver.ResolveString(-1703049215), 10f, FontStyle.Bold, GraphicsUnit.Point, 0xee);
@@ -772,10 +772,10 @@ public sealed class OptionsPanel : UserControl
         base.MouseDown += new MouseEventHandler(this.Panel_MouseDown);
         this.closeActionComboBox.EndInit();
         this.languageComboBox.EndInit();
-        this.thirdFeatureIcon.EndInit();
-        this.secondFeatureIcon.EndInit();
-        this.firstFeatureIcon.EndInit();
-        this.helpIcon.EndInit();
+        ((ISupportInitialize)this.thirdFeatureIcon).EndInit();
+        ((ISupportInitialize)this.secondFeatureIcon).EndInit();
+        ((ISupportInitialize)this.firstFeatureIcon).EndInit();
+        ((ISupportInitialize)this.helpIcon).EndInit();
         base.ResumeLayout(false);
         base.PerformLayout();
     }

@@ -138,8 +138,8 @@ public sealed class SettingsPanel : UserControl
 	/// <summary>
 	/// Fills the ticks from SettingsStore and also writes the linked settings back at once.
 	/// SystemFonts and VirtualDevices follow SystemHelp, ControlScan follows SharedLibraries, and
-	/// UserScan, InstallationStrings and HistoryStart follow SystemSoft. This happens before the
-	/// user presses save.
+	/// UserScan, InstallationStrings and HistoryStart follow SystemSoft, as save links them too.
+	/// This happens before the user presses save.
 	/// </summary>
 	public void ApplyCheckStates()
 	{
@@ -858,7 +858,7 @@ public sealed class SettingsPanel : UserControl
 			SettingsStore.SetSystemHelp(this.checkBoxSystemHelp.Checked);
 			SettingsStore.SetControlScan(this.checkBoxSharedLibraries.Checked);
 			SettingsStore.SetSharedLibraries(this.checkBoxSharedLibraries.Checked);
-			SettingsStore.SetHistoryStart(this.checkBoxSharedLibraries.Checked);
+			SettingsStore.SetHistoryStart(this.checkBoxSystemSoft.Checked);
 			SettingsStore.SetInstallationStrings(this.checkBoxSystemSoft.Checked);
 			SettingsStore.SetUserScan(this.checkBoxSystemSoft.Checked);
 			SettingsStore.SetSystemSoft(this.checkBoxSystemSoft.Checked);
