@@ -35,7 +35,7 @@ public sealed class ActivationForm : Form
 
 	private ButtonPanel activateButton;
 
-	private ActionButton buyButton;
+	private KryptonButtonPanel buyButton;
 
 	private KryptonWrapLabel rightHeaderLabel;
 
@@ -326,7 +326,7 @@ public sealed class ActivationForm : Form
 		this.keyPart2Box = new KryptonTextBox();
 		this.keyPart1Box = new KryptonTextBox();
 		this.clipboardTimer = new Timer(this.components);
-		this.buyButton = new ActionButton();
+		this.buyButton = new KryptonButtonPanel();
 		this.activateButton = new ButtonPanel();
 		base.SuspendLayout();
 		((Control)this.leftHeaderLabel).AutoSize = false;
@@ -384,7 +384,7 @@ public sealed class ActivationForm : Form
 			bool valid = (bool)args.Result;
 			if (!valid)
 			{
-				MessageForm invalidForm = new MessageForm();
+				MessageForm2 invalidForm = new MessageForm2(ResourceStrings.LocalizedString314(), this.GetProductInfo(), true);
 				invalidForm.ShowDialog();
 			}
 			else
@@ -400,7 +400,7 @@ public sealed class ActivationForm : Form
 				}
 				else
 				{
-					MessageForm failedForm = new MessageForm();
+					MessageForm2 failedForm = new MessageForm2(ResourceStrings.LocalizedString314(), this.GetProductInfo(), true);
 					failedForm.ShowDialog();
 					return;
 				}
@@ -507,14 +507,14 @@ public sealed class ActivationForm : Form
 		this.clipboardTimer.Tick += new EventHandler(this.ClipboardTimer_Tick);
 		((Control)this.buyButton).BackColor = Color.Transparent;
 		((Control)this.buyButton).Font = new Font(StringResolver.ResolveString(-1703049215), 13f, FontStyle.Bold, GraphicsUnit.Point, 204);
-		this.buyButton.cuy(false);
+		this.buyButton.SetFirstFlag(false);
 		((Control)this.buyButton).Location = new Point(258, 249);
 		((Control)this.buyButton).Name = StringResolver.ResolveString(-1703029426);
-		this.buyButton.cva(false);
+		this.buyButton.SetSecondFlag(false);
 		((Control)this.buyButton).Size = new Size(191, 40);
 		((Control)this.buyButton).TabIndex = 16;
-		this.buyButton.cuw(Color.White);
-		this.buyButton.cus(new EventHandler(this.BuyButton_Click));
+		this.buyButton.SetTextColor(Color.White);
+		this.buyButton.AddClickHandler(new EventHandler(this.BuyButton_Click));
 		((Control)this.activateButton).BackColor = Color.Transparent;
 		((Control)this.activateButton).Font = new Font(StringResolver.ResolveString(-1703049215), 13f, FontStyle.Bold, GraphicsUnit.Point, 204);
 		((Control)this.activateButton).Location = new Point(21, 249);

@@ -559,9 +559,8 @@ public sealed partial class CleanupPanel : UserControl
         ActivationForm activationForm;
         switch (choiceDialog.GetResult())
         {
-            // Register and Force take the same path: open the activation form straight away.
-            case ActionChoiceDialog.ChoiceKind.Register:
-            case ActionChoiceDialog.ChoiceKind.Force:
+            // Activate opens the activation form straight away.
+            case ActionChoiceDialog.ChoiceKind.Activate:
                 activationForm = new ActivationForm(GetScanHost().License.NeedsRenewal);
                 activationForm.SetProductInfo(GetScanHost());
                 activationForm.ShowDialog(GetScanHost());

@@ -20,7 +20,7 @@ partial class ExpiryForm
     private LinkLabel kllb_HOW_TO_DEACTIVATE;
     private ButtonPanel kbtn_Cancel;
     private KryptonButtonPanel kbtn_Purchase;
-    private ActionButton kbtn_Activate;
+    private KryptonButtonPanel kbtn_Activate;
     private KryptonWrapLabel kwl_DDL;
     private ExitChoice _buttonClicked;
     private IContainer components = null;
@@ -59,7 +59,7 @@ partial class ExpiryForm
         klbl_YearsL4 = new KryptonWrapLabel();
         kllb_HOW_TO_DEACTIVATE = new LinkLabel();
         kwl_DDL = new KryptonWrapLabel();
-        kbtn_Activate = new ActionButton();
+        kbtn_Activate = new KryptonButtonPanel();
         kbtn_Purchase = new KryptonButtonPanel();
         kbtn_Cancel = new ButtonPanel();
         ((System.ComponentModel.ISupportInitialize)(pic_Prog)).BeginInit();

@@ -81,6 +81,36 @@ public sealed class MainForm : Form
 		{
 			ShowSection(EntryGroup.Home, null, null);
 		}
+		if (License.NeedsRenewal)
+		{
+			ShowExpiry();
+		}
+	}
+
+	/// <summary>
+	/// The back office no longer accepts the registered key: the expiry dialog shows its expired
+	/// state (a day count below 0) and the user may activate another key or buy one.
+	/// </summary>
+	private void ShowExpiry()
+	{
+		ExitChoice choice;
+		using (ExpiryForm expiry = new ExpiryForm(-1, License.NeedsRenewal))
+		{
+			expiry.ShowDialog(this);
+			choice = expiry.GetSelection();
+		}
+		if (choice == ExitChoice.Activate)
+		{
+			using (ActivationForm activation = new ActivationForm(License.NeedsRenewal))
+			{
+				activation.SetProductInfo(this);
+				activation.ShowDialog(this);
+			}
+		}
+		else if (choice == ExitChoice.Purchase)
+		{
+			Mutual.GotoWebConditional(License.BuyLink, false);
+		}
 	}
 
 	private void ShowPage(Control page)
@@ -298,6 +328,14 @@ public sealed class MainForm : Form
 		}
 	}
 
+	private void ShowAbout()
+	{
+		using (SystemCarePro.AboutForm about = new SystemCarePro.AboutForm())
+		{
+			about.ShowDialog(this);
+		}
+	}
+
 	/// <summary>
 	/// Adds an entry to the options menu (its one group, made with the first entry).
 	/// </summary>
@@ -318,6 +356,7 @@ public sealed class MainForm : Form
 		statusLabel = new Label();
 		OptionsContextMenu = new KryptonContextMenu();
 		AddMenuItem("Options", (sender, e) => NavigateTo(ClickTarget.FirstTab));
+		AddMenuItem("About", (sender, e) => ShowAbout());
 		SuspendLayout();
 		statusLabel.AutoSize = false;
 		statusLabel.Dock = DockStyle.Bottom;

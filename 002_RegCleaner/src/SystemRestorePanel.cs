@@ -117,9 +117,8 @@ public sealed class SystemRestorePanel : UserControl
 			var windowForm = new ActionChoiceDialog(a, string.Empty, GetMainWindow().License.NeedsRenewal, false, false, true, null);
 			GetMainWindow().PrepareForDialog();
 			windowForm.ShowDialog(GetMainWindow());
-			switch (windowForm.GetMessageBoxResult())
+			switch (windowForm.GetResult())
 			{
-				case ActionChoiceDialog.ChoiceKind.Return:
 				case ActionChoiceDialog.ChoiceKind.Activate:
 					activationForm = new ActivationForm(GetMainWindow().License.NeedsRenewal);
 					activationForm.SetProductInfo(GetMainWindow());
@@ -133,7 +132,7 @@ public sealed class SystemRestorePanel : UserControl
 					activationForm.ShowDialog(GetMainWindow());
 					GetMainWindow().RestoreAfterDialog();
 					break;
-				case ActionChoiceDialog.ChoiceKind.Update:
+				case ActionChoiceDialog.ChoiceKind.Skip:
 					GetMainWindow().RestoreAfterDialog();
 					break;
 				default:
