@@ -20,6 +20,10 @@ public sealed class MainForm : Form
 	private InfoPanel homePage;
 	private ScanResultsPanel resultsPage;
 	private Duplicates duplicatesPage;
+	private SettingsPanel settingsPage;
+	private ItemListPanel exclusionsPage;
+	private ScheduleControl schedulePage;
+	private OptionsPanel optionsPage;
 	private ParentFormMirror mirror;
 	private MessageDialog messageDialog;
 	private Label statusLabel;
@@ -40,6 +44,22 @@ public sealed class MainForm : Form
 	}
 
 	public ProductLicense License { get; private set; }
+
+	/// <summary>
+	/// The general options page (the options area's fourth tab); made on first use.
+	/// </summary>
+	public OptionsPanel czv
+	{
+		get
+		{
+			if (optionsPage == null)
+			{
+				optionsPage = new OptionsPanel();
+				optionsPage.SetController(this);
+			}
+			return optionsPage;
+		}
+	}
 
 	/// <summary>
 	/// The yes/no dialog that WindowUtilities.ShowOwnerDialog fills and shows; made on first use.
@@ -66,6 +86,36 @@ public sealed class MainForm : Form
 		else
 		{
 			ShowSection(EntryGroup.Home, null, null);
+		}
+		if (License.NeedsRenewal)
+		{
+			ShowExpiry();
+		}
+	}
+
+	/// <summary>
+	/// The back office no longer accepts the registered key: the expiry dialog shows its expired
+	/// state (a day count below 0) and the user may activate another key or buy one.
+	/// </summary>
+	private void ShowExpiry()
+	{
+		ExitChoice choice;
+		using (ExpiryForm expiry = new ExpiryForm(-1, License.NeedsRenewal))
+		{
+			expiry.ShowDialog(this);
+			choice = expiry.GetSelection();
+		}
+		if (choice == ExitChoice.Activate)
+		{
+			using (ActivationForm activation = new ActivationForm(License.NeedsRenewal))
+			{
+				activation.SetProductInfo(this);
+				activation.ShowDialog(this);
+			}
+		}
+		else if (choice == ExitChoice.Purchase)
+		{
+			Mutual.GotoWebConditional(License.BuyLink, false);
 		}
 	}
 
@@ -111,6 +161,79 @@ public sealed class MainForm : Form
 			duplicatesPage.SetMainForm(this);
 		}
 		ShowPage(duplicatesPage);
+	}
+
+	/// <summary>
+	/// The options area: shows the page of one of its four tabs with the stored settings.
+	/// </summary>
+	public void NavigateTo(ClickTarget target)
+	{
+		switch (target)
+		{
+			case ClickTarget.FirstTab:
+				if (settingsPage == null)
+				{
+					settingsPage = new SettingsPanel();
+					settingsPage.SetController(this);
+				}
+				settingsPage.ApplyCheckStates();
+				ShowPage(settingsPage);
+				break;
+			case ClickTarget.SecondTab:
+				if (exclusionsPage == null)
+				{
+					exclusionsPage = new ItemListPanel();
+					exclusionsPage.SetCommandHost(this);
+				}
+				exclusionsPage.RefreshState();
+				ShowPage(exclusionsPage);
+				break;
+			case ClickTarget.ThirdTab:
+				if (schedulePage == null)
+				{
+					schedulePage = new ScheduleControl();
+					schedulePage.SetMainForm(this);
+				}
+				schedulePage.RefreshSchedule();
+				ShowPage(schedulePage);
+				break;
+			case ClickTarget.FourthTab:
+				czv.LoadSettings();
+				ShowPage(czv);
+				break;
+		}
+	}
+
+	/// <summary>
+	/// The options page saved another language: texts are read in it from now on, and the pages
+	/// made so far are made again, so that they read theirs anew. The old ones are disposed once
+	/// the save that called this has returned.
+	/// </summary>
+	public void dch()
+	{
+		ResourceStrings.SetCulture(new CultureInfo(Mutual.MyCultureInfo()));
+		Control[] oldPages = { homePage, resultsPage, duplicatesPage, settingsPage, exclusionsPage, schedulePage, optionsPage };
+		homePage = null;
+		resultsPage = null;
+		duplicatesPage = null;
+		settingsPage = null;
+		exclusionsPage = null;
+		schedulePage = null;
+		optionsPage = null;
+		NavigateTo(ClickTarget.FourthTab);
+		BeginInvoke(new Action(() => Array.ForEach(oldPages, page => page?.Dispose())));
+	}
+
+	/// <summary>
+	/// The answer of the options page's update check.
+	/// </summary>
+	public void dcq(bool updateAvailable)
+	{
+		string text = updateAvailable ? "A newer version of " + LabelSetup.LabelName + " is available." : "This is the latest version of " + LabelSetup.LabelName + ".";
+		using (MessageForm2 message = new MessageForm2(text, this, false))
+		{
+			message.ShowDialog(this);
+		}
 	}
 
 	/// <summary>
@@ -380,6 +503,14 @@ public sealed class MainForm : Form
 		}
 	}
 
+	private void ShowAbout()
+	{
+		using (SystemCarePro.AboutForm about = new SystemCarePro.AboutForm())
+		{
+			about.ShowDialog(this);
+		}
+	}
+
 	private void AddMenuItem(string text, EventHandler click)
 	{
 		KryptonContextMenuItem item = new KryptonContextMenuItem();
@@ -398,6 +529,8 @@ public sealed class MainForm : Form
 		AddMenuItem("Scan the registry", (sender, e) => dcb(false));
 		AddMenuItem("Restore a registry backup", (sender, e) => RestoreBackup());
 		AddMenuItem("Find duplicate files", (sender, e) => ShowDuplicates());
+		AddMenuItem("Options", (sender, e) => NavigateTo(ClickTarget.FirstTab));
+		AddMenuItem("About", (sender, e) => ShowAbout());
 		AddMenuItem("Exit", (sender, e) => Close());
 		SuspendLayout();
 		statusLabel.AutoSize = false;
