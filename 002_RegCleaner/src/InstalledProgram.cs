@@ -39,11 +39,13 @@ public sealed class InstalledProgram : IComparable<InstalledProgram>
     public readonly int NoRepair;
     public readonly bool IsSystemComponent;
     private readonly int windowsInstaller;
+    private readonly RegistryKey hive;
     public InstalledProgram(RegistryKey key)
     {
         // Keeps only the last path segment of the full key name, which RemoveRegistryEntry appends
-        // to a fixed base path to find the key again.
+        // to a fixed base path, under the hive the record was read from, to find the key again.
         this.KeyName = key.Name.Substring(key.Name.LastIndexOf('\\') + 1);
+        this.hive = key.Name.StartsWith(Registry.CurrentUser.Name) ? Registry.CurrentUser : Registry.LocalMachine;
         try
         {
             // Each "as string" yields null when a value is missing or not a string, so any of
@@ -225,9 +227,11 @@ public sealed class InstalledProgram : IComparable<InstalledProgram>
                 }
                 else
                 {
-                    // Process.Start with a single string treats the whole command line as a file
-                    // name, so commands that carry arguments fail here and reach the catch.
-                    process = Process.Start(text);
+                    // The command line is split into its file and arguments, since Process.Start
+                    // takes a single string as a file name.
+                    string file, arguments;
+                    Setup.Mutual.ExtractArguments(text, out file, out arguments, string.Empty, true);
+                    process = Process.Start(file, arguments);
                     process.WaitForExit();
                 }
             }
@@ -247,12 +251,11 @@ public sealed class InstalledProgram : IComparable<InstalledProgram>
         string keyName = StringResolver.ResolveString(-1703050141) + this.KeyName;
         try
         {
-            // Opened writable only to test that the key exists; that handle is never closed. Only
-            // the local-machine branch is searched.
-            bool flag = Registry.LocalMachine.OpenSubKey(keyName, true) != null;
+            // Opened writable only to test that the key exists; that handle is never closed.
+            bool flag = this.hive.OpenSubKey(keyName, true) != null;
             if (flag)
             {
-                Registry.LocalMachine.DeleteSubKeyTree(keyName);
+                this.hive.DeleteSubKeyTree(keyName);
             }
         }
         catch (Exception ex)

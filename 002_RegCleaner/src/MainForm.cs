@@ -15,6 +15,7 @@ public sealed class MainForm : Form
 	private readonly bool scheduled;
 	private Control currentPage;
 	private InfoPanel homePage;
+	private InstalledProgramsPanel programsPage;
 	private ParentFormMirror mirror;
 	private MessageDialog messageDialog;
 	private Label statusLabel;
@@ -90,6 +91,15 @@ public sealed class MainForm : Form
 					homePage.SetController(this);
 				}
 				ShowPage(homePage);
+				break;
+			case EntryGroup.Programs:
+				if (programsPage == null)
+				{
+					programsPage = new InstalledProgramsPanel();
+					programsPage.SetMainForm(this);
+				}
+				programsPage.ReloadPrograms();
+				ShowPage(programsPage);
 				break;
 		}
 	}

@@ -24,17 +24,17 @@ public sealed class SystemRestorePanel : UserControl
 	private System.Windows.Forms.PictureBox _ntPbox;
 	private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel _goLink;
 	public System.Windows.Forms.Label titleLabel;
-	private ActionButton _createIcoPic;
-	private ButtonHostControl _deleteSetIco;
-	private ButtonHostControl _deleteSetResLb;
-	private ButtonHostControl _deleteSetLb;
+	private KryptonButtonPanel _createIcoPic;
+	private ButtonPanel _deleteSetIco;
+	private ButtonPanel _deleteSetResLb;
+	private ButtonPanel _deleteSetLb;
 	private ComponentFactory.Krypton.Toolkit.KryptonLabel _sys_Lb;
 	public BrightIdeasSoftware.ObjectListView restoreList;
 	private BrightIdeasSoftware.OLVColumn _olvColumnName;
 	private BrightIdeasSoftware.OLVColumn _olvColumnCtime;
 	private System.Windows.Forms.ImageList _imageList;
 	private ComponentFactory.Krypton.Toolkit.KryptonWrapLabel _lb_ListDesc;
-	private ActionButton _CreateRestorePointBtn;
+	private KryptonButtonPanel _CreateRestorePointBtn;
 	private ComponentFactory.Krypton.Toolkit.KryptonTextBox _tb_RestorePointName;
 	private ComponentFactory.Krypton.Toolkit.KryptonWrapLabel _lbl_DailyCheckDesc;
 	private System.ComponentModel.BackgroundWorker _backgroundWorker;
@@ -410,7 +410,7 @@ public sealed class SystemRestorePanel : UserControl
 			// The snapshot must be taken before CreateRestorePoint so the loop below has a
 			// baseline count to compare against.
 			originaItems = new List<SystemRestore.RestorePoint>(SystemRestore.Enumerate());
-			_CreateRestorePointBtn.SetBusy(true);
+			_CreateRestorePointBtn.SetFirstFlag(true);
 			long sequenceNumber;
 			// The stored point's description is the user's name plus " - " and
 			// LabelSetup.LabelName, for example "Before update - " followed by that label.
@@ -662,11 +662,11 @@ public sealed class SystemRestorePanel : UserControl
 		this._backgroundWorker = new System.ComponentModel.BackgroundWorker();
 		this._disabledLbl = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
 		this._dailyCheckUpCb = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
-		this._CreateRestorePointBtn = new ActionButton();
-		this._deleteSetIco = new ButtonHostControl();
-		this._deleteSetResLb = new ButtonHostControl();
-		this._deleteSetLb = new ButtonHostControl();
-		this._createIcoPic = new ActionButton();
+		this._CreateRestorePointBtn = new KryptonButtonPanel();
+		this._deleteSetIco = new ButtonPanel();
+		this._deleteSetResLb = new ButtonPanel();
+		this._deleteSetLb = new ButtonPanel();
+		this._createIcoPic = new KryptonButtonPanel();
 		this._lb_DailyCheck = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
 		((System.ComponentModel.ISupportInitialize)(this._ntPbox)).BeginInit();
 		((System.ComponentModel.ISupportInitialize)(this.restoreList)).BeginInit();
@@ -857,20 +857,20 @@ public sealed class SystemRestorePanel : UserControl
 		// 
 		this._CreateRestorePointBtn.BackColor = System.Drawing.Color.Transparent;
 		this._CreateRestorePointBtn.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-		this._CreateRestorePointBtn.SetBusy(false);
+		this._CreateRestorePointBtn.SetFirstFlag(false);
 		this._CreateRestorePointBtn.Location = new System.Drawing.Point(252, 480);
 		this._CreateRestorePointBtn.Name = "_CreateRestorePointBtn";
-		this._CreateRestorePointBtn.SetDrawBorder(false);
+		this._CreateRestorePointBtn.SetSecondFlag(false);
 		this._CreateRestorePointBtn.Size = new System.Drawing.Size(124, 30);
 		this._CreateRestorePointBtn.TabIndex = 312;
-		this._CreateRestorePointBtn.SetShortTextColor(System.Drawing.Color.White);
+		this._CreateRestorePointBtn.SetTextColor(System.Drawing.Color.White);
 		this._CreateRestorePointBtn.AddClickHandler(new System.EventHandler(this._CreateRestorePointBtn_Click));
 		// 
 		// _deleteSetIco
 		// 
 		this._deleteSetIco.BackColor = System.Drawing.Color.Transparent;
 		this._deleteSetIco.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-		this._deleteSetIco.SetShortTextColor(System.Drawing.Color.White);
+		this._deleteSetIco.SetButtonTextColor(System.Drawing.Color.White);
 		this._deleteSetIco.Cursor = System.Windows.Forms.Cursors.Hand;
 		this._deleteSetIco.Location = new System.Drawing.Point(735, 87);
 		this._deleteSetIco.Name = "_deleteSetIco";
@@ -881,7 +881,7 @@ public sealed class SystemRestorePanel : UserControl
 		// 
 		this._deleteSetResLb.BackColor = System.Drawing.Color.Transparent;
 		this._deleteSetResLb.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-		this._deleteSetResLb.SetShortTextColor(System.Drawing.Color.White);
+		this._deleteSetResLb.SetButtonTextColor(System.Drawing.Color.White);
 		this._deleteSetResLb.Cursor = System.Windows.Forms.Cursors.Hand;
 		this._deleteSetResLb.Location = new System.Drawing.Point(579, 87);
 		this._deleteSetResLb.Name = "_deleteSetResLb";
@@ -893,7 +893,7 @@ public sealed class SystemRestorePanel : UserControl
 		// 
 		this._deleteSetLb.BackColor = System.Drawing.Color.Transparent;
 		this._deleteSetLb.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-		this._deleteSetLb.SetShortTextColor(System.Drawing.Color.White);
+		this._deleteSetLb.SetButtonTextColor(System.Drawing.Color.White);
 		this._deleteSetLb.Cursor = System.Windows.Forms.Cursors.Hand;
 		this._deleteSetLb.Location = new System.Drawing.Point(423, 87);
 		this._deleteSetLb.Name = "_deleteSetLb";
@@ -905,13 +905,13 @@ public sealed class SystemRestorePanel : UserControl
 		// 
 		this._createIcoPic.BackColor = System.Drawing.Color.Transparent;
 		this._createIcoPic.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-		this._createIcoPic.SetBusy(false);
+		this._createIcoPic.SetFirstFlag(false);
 		this._createIcoPic.Location = new System.Drawing.Point(751, 480);
 		this._createIcoPic.Name = "_createIcoPic";
-		this._createIcoPic.SetDrawBorder(false);
+		this._createIcoPic.SetSecondFlag(false);
 		this._createIcoPic.Size = new System.Drawing.Size(124, 30);
 		this._createIcoPic.TabIndex = 129;
-		this._createIcoPic.SetShortTextColor(System.Drawing.Color.White);
+		this._createIcoPic.SetTextColor(System.Drawing.Color.White);
 		this._createIcoPic.AddClickHandler(new System.EventHandler(this._deleteIcoPic_Click));
 		// 
 		// _lb_DailyCheck

@@ -8,8 +8,8 @@ using System.Windows.Forms;
 namespace BrightIdeasSoftware
 {
     /// <summary>
-    /// A column of an ObjectListView: its cell shows the model's AspectName property; the model's
-    /// ImageAspectName property gives the row's image (an index or a key of the image list).
+    /// A column of an ObjectListView: its cell shows the model's AspectName property (or field); the
+    /// model's ImageAspectName property gives the row's image (an index or a key of the image list).
     /// </summary>
     public class OLVColumn : ColumnHeader
     {
@@ -30,7 +30,7 @@ namespace BrightIdeasSoftware
             return Read(model, ImageAspectName);
         }
 
-        /// <summary>The value of the model's named public property, or null.</summary>
+        /// <summary>The value of the model's named public property or field, or null.</summary>
         internal static object Read(object model, string propertyName)
         {
             if (model == null || string.IsNullOrEmpty(propertyName))
@@ -38,7 +38,12 @@ namespace BrightIdeasSoftware
                 return null;
             }
             PropertyInfo property = model.GetType().GetProperty(propertyName);
-            return property?.GetValue(model, null);
+            if (property != null)
+            {
+                return property.GetValue(model, null);
+            }
+            FieldInfo field = model.GetType().GetField(propertyName);
+            return field?.GetValue(model);
         }
     }
 }

@@ -66,6 +66,13 @@ namespace BrightIdeasSoftware
             EndUpdate();
         }
 
+        /// <summary>Replaces the rows with one for each model.</summary>
+        public void SetObjects(ICollection models)
+        {
+            Items.Clear();
+            AddObjects(models);
+        }
+
         /// <summary>Removes the row of the model, if there is one.</summary>
         public void RemoveObject(object model)
         {
