@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace BrightIdeasSoftware
 {
     /// <summary>
-    /// A column of an ObjectListView: its cell shows the model's AspectName property (or field); the
+    /// A column of an ObjectListView: its cell shows the model's AspectName property or field; the
     /// model's ImageAspectName property gives the row's image (an index or a key of the image list).
     /// </summary>
     public class OLVColumn : ColumnHeader
@@ -42,8 +42,7 @@ namespace BrightIdeasSoftware
             {
                 return property.GetValue(model, null);
             }
-            FieldInfo field = model.GetType().GetField(propertyName);
-            return field?.GetValue(model);
+            return model.GetType().GetField(propertyName)?.GetValue(model);
         }
     }
 }
