@@ -15,10 +15,12 @@ public sealed class MainForm : Form
 	private readonly bool scheduled;
 	private Control currentPage;
 	private InfoPanel homePage;
+	private RegCleaner.Startup startupPage;
 	private InstalledProgramsPanel programsPage;
 	private ParentFormMirror mirror;
 	private MessageDialog messageDialog;
 	private Label statusLabel;
+	private KryptonContextMenuItems menuItems;
 
 	/// <summary>
 	/// The menu that each page's help link opens.
@@ -91,6 +93,15 @@ public sealed class MainForm : Form
 					homePage.SetController(this);
 				}
 				ShowPage(homePage);
+				break;
+			case EntryGroup.StartupManager:
+				if (startupPage == null)
+				{
+					startupPage = new RegCleaner.Startup();
+					startupPage.SetMainView(this);
+				}
+				startupPage.ReloadEntries();
+				ShowPage(startupPage);
 				break;
 			case EntryGroup.Programs:
 				if (programsPage == null)
@@ -217,10 +228,21 @@ public sealed class MainForm : Form
 		}
 	}
 
+	private void AddMenuItem(string text, EventHandler click)
+	{
+		KryptonContextMenuItem item = new KryptonContextMenuItem();
+		item.Text = text;
+		item.Click += click;
+		menuItems.Items.Add(item);
+	}
+
 	private void InitializeComponent()
 	{
 		statusLabel = new Label();
 		OptionsContextMenu = new KryptonContextMenu();
+		menuItems = new KryptonContextMenuItems();
+		OptionsContextMenu.Items.Add(menuItems);
+		AddMenuItem("Startup manager", (sender, e) => ShowSection(EntryGroup.StartupManager, null, null));
 		SuspendLayout();
 		statusLabel.AutoSize = false;
 		statusLabel.Dock = DockStyle.Bottom;

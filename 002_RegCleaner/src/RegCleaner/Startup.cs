@@ -40,9 +40,9 @@ namespace RegCleaner
         private ImageList imageList1;
         public Label StatusLabel;
         private ImageList imageList2;
-        private ButtonHostControl startupTabButton;
-        private ButtonHostControl programsTabButton;
-        private ButtonHostControl extensionsTabButton;
+        private ButtonPanel startupTabButton;
+        private ButtonPanel programsTabButton;
+        private ButtonPanel extensionsTabButton;
         public ObjectListView EntryList;
         private OLVColumn colIcon;
         private OLVColumn colDescription;
@@ -621,9 +621,9 @@ namespace RegCleaner
             this.colDescription = new OLVColumn();
             this.colEnabled = new OLVColumn();
             this.colPath = new OLVColumn();
-            this.extensionsTabButton = new ButtonHostControl();
-            this.programsTabButton = new ButtonHostControl();
-            this.startupTabButton = new ButtonHostControl();
+            this.extensionsTabButton = new ButtonPanel();
+            this.programsTabButton = new ButtonPanel();
+            this.startupTabButton = new ButtonPanel();
             this.applyButton = new KryptonButtonPanel();
             ((System.ComponentModel.ISupportInitialize)(this.menuPictureBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.EntryList)).BeginInit();
@@ -908,7 +908,7 @@ namespace RegCleaner
             // 
             this.extensionsTabButton.BackColor = Color.Transparent;
             this.extensionsTabButton.BackgroundImageLayout = ImageLayout.Stretch;
-            this.extensionsTabButton.SetShortTextColor(Color.White);
+            this.extensionsTabButton.SetButtonTextColor(Color.White);
             this.extensionsTabButton.Cursor = Cursors.Hand;
             this.extensionsTabButton.Location = new Point(735, 87);
             this.extensionsTabButton.Name = StringResolver.ResolveString(-1703043708);
@@ -920,7 +920,7 @@ namespace RegCleaner
             // 
             this.programsTabButton.BackColor = Color.Transparent;
             this.programsTabButton.BackgroundImageLayout = ImageLayout.Stretch;
-            this.programsTabButton.SetShortTextColor(Color.White);
+            this.programsTabButton.SetButtonTextColor(Color.White);
             this.programsTabButton.Cursor = Cursors.Hand;
             this.programsTabButton.Location = new Point(579, 87);
             this.programsTabButton.Name = StringResolver.ResolveString(-1703043661);
@@ -932,7 +932,7 @@ namespace RegCleaner
             // 
             this.startupTabButton.BackColor = Color.Transparent;
             this.startupTabButton.BackgroundImageLayout = ImageLayout.Stretch;
-            this.startupTabButton.SetShortTextColor(Color.White);
+            this.startupTabButton.SetButtonTextColor(Color.White);
             this.startupTabButton.Cursor = Cursors.Hand;
             this.startupTabButton.Location = new Point(423, 87);
             this.startupTabButton.Name = StringResolver.ResolveString(-1703043628);
