@@ -24,6 +24,9 @@ public sealed class MainForm : Form
 	private ItemListPanel exclusionsPage;
 	private ScheduleControl schedulePage;
 	private OptionsPanel optionsPage;
+	private RegCleaner.Startup startupPage;
+	private InstalledProgramsPanel programsPage;
+	private SystemRestorePanel restorePage;
 	private ParentFormMirror mirror;
 	private MessageDialog messageDialog;
 	private Label statusLabel;
@@ -147,6 +150,33 @@ public sealed class MainForm : Form
 				}
 				ShowPage(homePage);
 				break;
+			case EntryGroup.StartupManager:
+				if (startupPage == null)
+				{
+					startupPage = new RegCleaner.Startup();
+					startupPage.SetMainView(this);
+				}
+				startupPage.ReloadEntries();
+				ShowPage(startupPage);
+				break;
+			case EntryGroup.Programs:
+				if (programsPage == null)
+				{
+					programsPage = new InstalledProgramsPanel();
+					programsPage.SetMainForm(this);
+				}
+				programsPage.ReloadPrograms();
+				ShowPage(programsPage);
+				break;
+			case EntryGroup.Extensions:
+				if (restorePage == null)
+				{
+					restorePage = new SystemRestorePanel();
+					restorePage.SetMainForm(this);
+				}
+				restorePage.ReloadRestorePoints();
+				ShowPage(restorePage);
+				break;
 		}
 	}
 
@@ -212,10 +242,13 @@ public sealed class MainForm : Form
 	public void dch()
 	{
 		ResourceStrings.SetCulture(new CultureInfo(Mutual.MyCultureInfo()));
-		Control[] oldPages = { homePage, resultsPage, duplicatesPage, settingsPage, exclusionsPage, schedulePage, optionsPage };
+		Control[] oldPages = { homePage, resultsPage, duplicatesPage, settingsPage, exclusionsPage, schedulePage, optionsPage, startupPage, programsPage, restorePage };
 		homePage = null;
 		resultsPage = null;
 		duplicatesPage = null;
+		startupPage = null;
+		programsPage = null;
+		restorePage = null;
 		settingsPage = null;
 		exclusionsPage = null;
 		schedulePage = null;
@@ -528,6 +561,7 @@ public sealed class MainForm : Form
 		AddMenuItem("Home", (sender, e) => ShowSection(EntryGroup.Home, null, null));
 		AddMenuItem("Scan the registry", (sender, e) => dcb(false));
 		AddMenuItem("Restore a registry backup", (sender, e) => RestoreBackup());
+		AddMenuItem("Startup manager", (sender, e) => ShowSection(EntryGroup.StartupManager, null, null));
 		AddMenuItem("Find duplicate files", (sender, e) => ShowDuplicates());
 		AddMenuItem("Options", (sender, e) => NavigateTo(ClickTarget.FirstTab));
 		AddMenuItem("About", (sender, e) => ShowAbout());
