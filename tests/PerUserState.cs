@@ -4,6 +4,10 @@ using Microsoft.Win32;
 using Setup;
 using Xunit;
 
+// The test classes share one home folder and one registry (the per-user places, the browsers'
+// profiles, HKCU), so the collections run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>
 /// The tests of this collection use the user's real per-user places (the records and summary
 /// files, the language and start-with-Windows values) and run one at a time. Afterwards this puts

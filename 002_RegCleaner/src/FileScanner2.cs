@@ -529,7 +529,9 @@ public sealed class FileScanner2
     {
         List<FileEntry> list = new List<FileEntry>();
         string tempPath = Path.GetTempPath();
-        string[] files = Directory.GetFiles(tempPath, StringResolver.ResolveString(-1703031998), SearchOption.AllDirectories);
+        // Only the folder's own files here; each subfolder's own files are listed below, so every
+        // file is listed once.
+        string[] files = Directory.GetFiles(tempPath, StringResolver.ResolveString(-1703031998), SearchOption.TopDirectoryOnly);
         foreach (string text in files)
         {
             try
@@ -551,7 +553,7 @@ public sealed class FileScanner2
             {
                 // A failure listing one subfolder is caught here, so only that subfolder's files
                 // are lost and the loop goes on to the next one.
-                string[] files2 = Directory.GetFiles(text2, StringResolver.ResolveString(-1703031998), SearchOption.AllDirectories);
+                string[] files2 = Directory.GetFiles(text2, StringResolver.ResolveString(-1703031998), SearchOption.TopDirectoryOnly);
                 foreach (string text3 in files2)
                 {
                     if (text3 != Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles))

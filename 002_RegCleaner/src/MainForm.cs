@@ -1,12 +1,15 @@
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
+using DeepClean;
 using Setup;
+using SystemCarePro;
 
 /// <summary>
 /// The main window. It is borderless and shows one 900×567 page at a time; the pages hand their
@@ -19,6 +22,7 @@ public sealed class MainForm : Form
 	private Control currentPage;
 	private InfoPanel homePage;
 	private ScanResultsPanel resultsPage;
+	private Scanner[] fileScanners = new Scanner[0];
 	private Duplicates duplicatesPage;
 	private SettingsPanel settingsPage;
 	private ItemListPanel exclusionsPage;
@@ -278,19 +282,88 @@ public sealed class MainForm : Form
 	{
 		TreeModel tree = LicenseInfo.baj();
 		tree.Entities().Clear();
+		DataTable rows = LicenseInfo.bah();
+		rows.Rows.Clear();
 		statusLabel.Visible = true;
 		statusLabel.BringToFront();
 		ScanSessionManager.StartSession();
 		BackgroundWorker worker = new BackgroundWorker();
-		worker.DoWork += (sender, e) => ScanRegistry(tree);
+		worker.DoWork += (sender, e) =>
+		{
+			ScanRegistry(tree);
+			e.Result = ScanFiles(rows);
+		};
 		worker.RunWorkerCompleted += (sender, e) =>
 		{
 			ScanSessionManager.StopSession();
-			statusLabel.Visible = false;
 			SettingsStore.SetLastScan(DateTime.Now);
+			string recycleBin, systemFiles, caches;
+			SettingsStore.GetDiskUsageSummary(rows, out recycleBin, out systemFiles, out caches);
+			SetStatus(string.Format("{0} registry problems, {1} files: recycle bin {2}, system files {3}, caches {4}", SettingsStore.CountTreeItems(tree), e.Result, recycleBin, systemFiles, caches));
 			ShowScanResults();
 		};
 		worker.RunWorkerAsync();
+	}
+
+	/// <summary>
+	/// The file categories the cleaning options choose, scanned beside the registry. Each find
+	/// becomes a row (category, path, size) of the results' extra table, with the category values
+	/// that the classes rebuilding from that table look for. Gives the number of files found.
+	/// </summary>
+	private int ScanFiles(DataTable rows)
+	{
+		string category = StringResolver.ResolveString(-1703038707);
+		string path = StringResolver.ResolveString(-1703038717);
+		string size = StringResolver.ResolveString(-1703038670);
+		if (rows.Columns.Count == 0)
+		{
+			rows.Columns.Add(category);
+			rows.Columns.Add(path);
+			rows.Columns.Add(size, typeof(long));
+		}
+		RecycleBinCleaner recycleBin = null;
+		if (SettingsStore.GetRecycle())
+		{
+			recycleBin = new RecycleBinCleaner();
+			recycleBin.CollectRecycleBinItems(false);
+			foreach (EntryInfo entry in recycleBin.Entries)
+			{
+				rows.Rows.Add(StringResolver.ResolveString(-1703038687), entry.Name, entry.Size);
+			}
+		}
+		int files = 0;
+		foreach (CleanupTarget target in new[] { CleanupTarget.TempFiles, CleanupTarget.InternetCache })
+		{
+			if (target == CleanupTarget.TempFiles ? SettingsStore.GetTemporaryFiles() : SettingsStore.GetTemporaryInternetFiles())
+			{
+				FileCleaner cleaner = new FileCleaner();
+				cleaner.ScanFolder(target, false);
+				foreach (FileInfo file in cleaner.GetFiles())
+				{
+					rows.Rows.Add(target == CleanupTarget.TempFiles ? "37" : "40", file.FullName, file.Length);
+				}
+				files += cleaner.GetFileCount();
+			}
+		}
+		SysLogScanner logs = SettingsStore.GetWindowsLogFiles() ? new SysLogScanner() : null;
+		SysMemoryDumpScanner dumps = SettingsStore.GetMemoryDumps() ? new SysMemoryDumpScanner() : null;
+		ExplorerThumbCacheScanner thumbnails = SettingsStore.GetThumbnailCaches() ? new ExplorerThumbCacheScanner() : null;
+		WinSearchScanner search = SettingsStore.GetMSSearch() ? new WinSearchScanner() : null;
+		Scanner[] scanners = { logs, dumps, thumbnails, search };
+		int[] categories = { -1703038606, -1703038820, -1703038834, -1703038786 };
+		for (int i = 0; i < scanners.Length; i++)
+		{
+			if (scanners[i] != null)
+			{
+				scanners[i].Analyse(null, null);
+				foreach (IItem item in scanners[i].Items)
+				{
+					rows.Rows.Add(StringResolver.ResolveString(categories[i]), item.Description, (long)item.Size);
+				}
+			}
+		}
+		fileScanners = Array.FindAll(scanners, scanner => scanner != null);
+		return files + SettingsStore.CountScannerResults(recycleBin, null, null, logs, dumps, thumbnails, search);
 	}
 
 	/// <summary>
@@ -407,13 +480,41 @@ public sealed class MainForm : Form
 			writer.Close3();
 			helper.ProcessItems(items, null, null, null);
 		}
+		DataTable rows = LicenseInfo.bah();
+		if (rows.Rows.Count > 0)
+		{
+			CleanFiles(rows);
+		}
+		statusLabel.Visible = false;
 		ShowSection(EntryGroup.Home, null, null);
 		homePage.RefreshLabels(null, null);
-		ResultDialog dialog = new ResultDialog(items.Count, true, License.BuyLink, License.NeedsRenewal);
+		ResultDialog dialog = new ResultDialog(items.Count + rows.Rows.Count, true, License.BuyLink, License.NeedsRenewal);
 		dialog.SetOwner(this);
 		PrepareForDialog();
 		dialog.ShowDialog(this);
 		RestoreAfterDialog();
+	}
+
+	/// <summary>
+	/// Deletes what the scan's file categories found: the recycle bin's and the temporary and
+	/// Internet cache files through the classes rebuilt from the results table, the rest through
+	/// the scanners that found them.
+	/// </summary>
+	private void CleanFiles(DataTable rows)
+	{
+		ScanSessionManager.StartSession();
+		RecycleBinCleaner recycleBin = new RecycleBinCleaner(rows);
+		if (recycleBin.GetItemCount() > 0)
+		{
+			recycleBin.DeleteItems(recycleBin.GetItemCount());
+		}
+		new FileCleaner(rows, CleanupTarget.TempFiles).DeleteFiles();
+		new FileCleaner(rows, CleanupTarget.InternetCache).DeleteFiles();
+		foreach (Scanner scanner in fileScanners)
+		{
+			scanner.DeleteTargets(false, null, null);
+		}
+		ScanSessionManager.StopSession();
 	}
 
 	/// <summary>
@@ -572,7 +673,7 @@ public sealed class MainForm : Form
 		statusLabel.Height = 18;
 		statusLabel.Visible = false;
 		AutoScaleMode = AutoScaleMode.None;
-		ClientSize = new Size(900, 567);
+		ClientSize = new System.Drawing.Size(900, 567);
 		Controls.Add(statusLabel);
 		FormBorderStyle = FormBorderStyle.None;
 		StartPosition = FormStartPosition.CenterScreen;

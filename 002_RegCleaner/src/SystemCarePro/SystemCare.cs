@@ -639,8 +639,9 @@ namespace SystemCarePro
                 if (changed != null) changed(null, null);
                 try
                 {
-                    Setup.Mutual.OnoStoJePocisceno((TipOcisceneStavke) 1, fileInfo.FullName, null, null);
+                    // Recorded only once deleted, so a file that could not be deleted is found again.
                     fileInfo.Delete();
+                    Setup.Mutual.OnoStoJePocisceno((TipOcisceneStavke) 1, fileInfo.FullName, null, null);
                 }
                 catch (Exception ex)
                 {
