@@ -301,6 +301,7 @@ public sealed class MainForm : Form
 			SettingsStore.GetDiskUsageSummary(rows, out recycleBin, out systemFiles, out caches);
 			SetStatus(string.Format("{0} registry problems, {1} files: recycle bin {2}, system files {3}, caches {4}", SettingsStore.CountTreeItems(tree), e.Result, recycleBin, systemFiles, caches));
 			ShowScanResults();
+			statusLabel.BringToFront();
 		};
 		worker.RunWorkerAsync();
 	}
