@@ -124,7 +124,7 @@ public sealed partial class CleanupPanel : UserControl
             countLabel.Visible = false;
             autoCleanBox.Enabled = false;
             clearLabel.Enabled = false;
-            LockOptions();
+            DisableOptionBoxes();
             #endregion
             scanButton.Enabled = false;
             footerNoteLabel1.Enabled = false;
@@ -304,17 +304,16 @@ public sealed partial class CleanupPanel : UserControl
                 Invoke(new Action(() => groupLabelG.Visible = true));
                 foreach (WipeItem item in freeSpaceWipe.Items)
                 {
-                    WipeStepContext context = new WipeStepContext();
-                    context.Owner = this;
-                    context.Item = item;
                     if (worker != null && worker.CancellationPending)
                         return;
-                    Invoke(new Action<int, int, int>(UpdateProgress), 0, context.Item.StepsToDo, 0);
-                    Invoke(new Action(context.Apply));
+                    Invoke(new Action<int, int, int>(UpdateProgress), 0, item.StepsToDo, 0);
+                    Invoke(new Action(() => groupLabelG.Text = item.Description));
                     // The step handler is attached before WipeFreeSpace starts, so every step of
-                    // that item is reported.
-                    context.Item.OnStepDone += OnWipeStepDone;
-                    context.Item.WipeFreeSpace(worker);
+                    // that item is reported; it is detached first, so a second clean of the same
+                    // analysis does not count each step twice.
+                    item.OnStepDone -= OnWipeStepDone;
+                    item.OnStepDone += OnWipeStepDone;
+                    item.WipeFreeSpace(worker);
                 }
             }
             finally
@@ -323,6 +322,15 @@ public sealed partial class CleanupPanel : UserControl
                 Invoke(new Action(() => groupLabelG.Visible = false));
             }
         }
+    }
+
+    /// <summary>
+    /// Raised on the cleaning worker after each step of a drive's free-space wipe. A step moves
+    /// the bar by one, as a deleted item does; UpdateProgress made the drive's steps its maximum.
+    /// </summary>
+    private void OnWipeStepDone(object sender, EventArgs e)
+    {
+        IncrementDeletedCount(sender, 0f);
     }
 
     /// <summary>
@@ -394,7 +402,7 @@ public sealed partial class CleanupPanel : UserControl
             {
                 if (checkedItem != null)
                 {
-                    if (completedScanners.Any(MatchesScannerFilter) &&
+                    if (completedScanners.Any(scanner => scanner.Count == 0) &&
                         completedScanners.Count == 1)
                     {
                         emptyText = String.Format(ResourceStrings.LocalizedString194());
@@ -413,7 +421,7 @@ public sealed partial class CleanupPanel : UserControl
                 // For a group label, every checked checkbox in its panel rebuilds the selection in
                 // turn. options ends up as the last checked box. When it stays null, no box was
                 // checked and the clean is refused.
-                if (scanButton == null && caller != null)
+                if (sender == null && caller != null)
                 {
                     completedScanners.Clear();
                     GetPanelForLabel(caller);
@@ -438,7 +446,7 @@ public sealed partial class CleanupPanel : UserControl
                         return;
                     }
                 }
-                LockOptions();
+                DisableOptionBoxes();
                 footerNoteLabel1.Enabled = false;
                 this.menuItems.Visible = false;
                 autoCleanBox.Enabled = false;
@@ -508,17 +516,17 @@ public sealed partial class CleanupPanel : UserControl
         Elapsed = NextRunTime - LastRunTime;
         SizeSummary = FormatElapsedText();
         this.elapsedLabel.Text = String.Format(StringResolver.ResolveString(-1703045285), SizeSummary);
-        this.optionLabel5.Text = String.Format(ResourceStrings.LocalizedString090(), TotalFileSize().Dynamic(1));
+        this.optionLabel5.Text = String.Format(ResourceStrings.LocalizedString090(), TotalSize().Dynamic(1));
         this.headerLabel.Visible = true;
         this.headerLabel.Text = ResourceStrings.LocalizedString094();
         this.optionLabel2.Visible = true;
-        this.optionLabel2.Text = String.Format(ResourceStrings.LocalizedString089(), TotalItems());
+        this.optionLabel2.Text = String.Format(ResourceStrings.LocalizedString089(), TotalCount());
         countLabel.Visible = true;
         countLabel.Text = ResourceStrings.LocalizedString095();
         countLabel.StateCommon.TextColor = Color.DarkOrange;
         autoCleanBox.Enabled = true;
         clearLabel.Enabled = true;
-        UnlockOptions();
+        EnableOptionBoxes();
         // Scanners that still report items are removed from the results list after cleaning.
         foreach (Scanner dataMover in completedScanners)
         {
@@ -554,9 +562,12 @@ public sealed partial class CleanupPanel : UserControl
             }
             Scanner scObj = selectedScanners[i];
             // Per-item Found events are hooked only for fewer than 10 scanners. Larger runs report
-            // progress only once per scanner.
+            // progress only once per scanner. Both handlers are detached first, so a scanner
+            // analysed again keeps one subscription and each find or deletion counts once.
+            scObj.Found -= OnItemFound;
             if (selectedScanners.Count < 10)
                 scObj.Found += OnItemFound;
+            scObj.Delete -= IncrementDeletedCount;
             scObj.Delete += IncrementDeletedCount;
             // Tracked scanners are analysed against the host's tracked paths, and only when they
             // are FileScanners. Any other tracked scanner is not analysed.
@@ -583,23 +594,24 @@ public sealed partial class CleanupPanel : UserControl
 
     private void ReportProgress(float progress, string description)
     {
-        ProgressNotifier notifier = new ProgressNotifier();
-        notifier.Progress = progress;
-        notifier.Owner = this;
-        mainPanel.Invoke(new Action<float, string>(notifier.Apply), notifier.Progress, description);
+        // The bar stands at the finished part of its maximum, and groupLabelG names what was
+        // last looked at.
+        mainPanel.Invoke(new Action<float, string>((done, text) =>
+        {
+            mainPanel.SetProgress((int)(done * mainPanel.GetProgressMaximum()));
+            groupLabelG.Text = text;
+        }), progress, description);
     }
 
     private void OnItemFound(object sender, FoundEventArgs e)
     {
-        // When the handle exists, the item is forwarded twice, once through mainPanel and once
-        // through groupLabelG. Each call advances the counter.
+        // When the handle exists, the item is forwarded once, through mainPanel, so each find
+        // advances the counter once.
         if (IsHandleCreated)
         {
             object[] p = { sender, e };
-            mainPanel.Invoke(new FoundEventForwarder(ShowFoundItem), p);
+            mainPanel.Invoke(new FoundEventHandler(ShowFoundItem), p);
         }
-        object[] param = { sender, e };
-        groupLabelG.Invoke(new FoundEventForwarder(ShowFoundItem), param);
     }
 
     private void ShowFoundItem(object sender, FoundEventArgs e)
@@ -615,7 +627,7 @@ public sealed partial class CleanupPanel : UserControl
         {
             // Each Delete event adds exactly one to the progress value. The fraction passed with
             // the event is not used.
-            mainPanel.Invoke(new DeleteEventForwarder((source, amount) => { mainPanel.SetProgress(mainPanel.GetProgress() + 1); }), p);
+            mainPanel.Invoke(new DeleteEventHandler((source, amount) => { mainPanel.SetProgress(mainPanel.GetProgress() + 1); }), p);
         }
     }
 

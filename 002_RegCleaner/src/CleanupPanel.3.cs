@@ -10,8 +10,6 @@ using ComponentFactory.Krypton.Toolkit;
 
 public sealed partial class CleanupPanel : UserControl
 {
-	private KryptonCheckBox GroupSixOption52;
-
 	private void OnScanCompleted2(object sender, RunWorkerCompletedEventArgs e)
 	{
 		// The options window may never have been opened, so it is closed only when it exists.
@@ -59,9 +57,9 @@ public sealed partial class CleanupPanel : UserControl
 		optionLabel5.Text = string.Format(ResourceStrings.LocalizedString108(), TotalSize().Dynamic(1));
 		autoCleanBox.Enabled = true;
 		clearLabel.Enabled = true;
-		// The result list is refreshed before WriteErrorsFile, so the view is updated even if
-		// writing the file fails.
-		RefreshScanResults();
+		// The option boxes are enabled again before WriteErrorsFile, as after a clean, so they
+		// can be changed even if writing the file fails.
+		EnableOptionBoxes();
 		// Receives the same selected-scanner totals that the labels above show.
 		WriteErrorsFile(TotalCount(), TotalSize());
 	}
@@ -179,14 +177,6 @@ public sealed partial class CleanupPanel : UserControl
 		return new Size(num);
 	}
 
-	private Size TotalFileSize()
-	{
-		List<Scanner> source = selectedScanners;
-		long seed = 0L;
-		long num = Enumerable.Aggregate(source, seed, (long sum, Scanner scanner) => sum + scanner.Count);
-		return new Size(num);
-	}
-
 	/// <summary>
 	/// Enumerable.Sum over int is checked arithmetic, so a total past int.MaxValue throws
 	/// OverflowException instead of wrapping around. An empty list gives 0.
@@ -195,13 +185,6 @@ public sealed partial class CleanupPanel : UserControl
 	{
 		List<Scanner> source = selectedScanners;
 		int num = Enumerable.Sum(source, (Scanner scanner) => scanner.Count);
-		return num;
-	}
-
-	private int TotalItems()
-	{
-		List<Scanner> source = selectedScanners;
-		int num = Enumerable.Sum(source, (Scanner scanner) => (int)scanner.Size);
 		return num;
 	}
 
@@ -431,11 +414,11 @@ public sealed partial class CleanupPanel : UserControl
 				selectedScanners.Add(ffDownloadHistoryScanner);
 			}
 		}
-		// The checkbox for this option is GroupSixOption52, not GroupSixOption5. GroupSixOption5
+		// The checkbox for this option is GroupSixOption51, not GroupSixOption5. GroupSixOption5
 		// is tied to chSavedPasswordsScanner further down.
 		if (options.FfSession)
 		{
-			if (GroupSixOption52.Checked)
+			if (GroupSixOption51.Checked)
 			{
 				selectedScanners.Add(ffSessionScanner);
 			}

@@ -22,81 +22,81 @@ public sealed partial class CleanupPanel : UserControl
         var x = new BackgroundWorker();
         // Clearing first means repeated calls rebuild the list rather than adding duplicates.
         this.pendingScanners.Clear();
-        var theEnd = fmVar.cbb || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieTempFilesScanner);
-        theEnd = fmVar.cbc || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieHistoryScanner);
-        theEnd = fmVar.cbd || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieCookieScanner);
-        theEnd = fmVar.cbe || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieRecentlyTypedUrlScanner);
-        theEnd = fmVar.cbf || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieIndexFilesScanner);
-        theEnd = fmVar.cbg || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieDownloadScanner);
-        theEnd = fmVar.cbh || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieAutocomplete);
-        theEnd = fmVar.cbi || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieSavedPasswordScanner);
-        theEnd = fmVar.cbj || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.explorerRecentScanner);
-        theEnd = fmVar.cbk || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.explorerRunScanner);
-        theEnd = fmVar.cbl || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.explorerMruScanner);
-        theEnd = fmVar.cbm || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.explorerThumbCacheScanner);
-        theEnd = fmVar.cbn || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.explorerNetworkCredentialScanner);
-        theEnd = fmVar.cbo || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysRecycleScanner);
-        theEnd = fmVar.cbp || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysTempScanner);
-        theEnd = fmVar.cbq || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysClipboardScanner);
-        theEnd = fmVar.cbr || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysMemoryDumpScanner);
-        theEnd = fmVar.cbs || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysChkScanner);
-        theEnd = fmVar.cbt || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysLogScanner);
-        theEnd = fmVar.cbu || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysWinErrorScanner);
-        theEnd = fmVar.cbv || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysDnsScanner);
-        theEnd = fmVar.cbw || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysFontCacheScanner);
-        theEnd = fmVar.cbx || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysStartMenuShortcutsScanner);
-        theEnd = fmVar.cby || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysDesktopShortcutsScanner);
-        theEnd = fmVar.cbz || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.advancedEventLogScanner);
-        theEnd = fmVar.cca || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.advancedEnvironmentPathScanner);
-        theEnd = fmVar.ccc || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.advancedIisLogScanner);
-        theEnd = fmVar.ccd || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffInternetCacheScanner);
-        theEnd = fmVar.cce || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffInternetHistoryScanner);
-        theEnd = fmVar.ccf || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffCookieScanner);
-        theEnd = fmVar.ccg || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffDownloadHistoryScanner);
-        theEnd = fmVar.cch || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffSessionScanner);
-        theEnd = fmVar.cci || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffSitePreferencesScanner);
-        theEnd = fmVar.ccj || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffSavedFormInfoScanner);
-        theEnd = fmVar.cck || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffSavedPasswordScanner);
-        theEnd = fmVar.ccl || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffCompactDatabaseScanner);
-        theEnd = fmVar.ccm || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chInternetCacheScanner);
-        theEnd = fmVar.ccn || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chInternetHistoryScanner);
-        theEnd = fmVar.cco || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chCookieScanner);
-        theEnd = fmVar.ccp || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chDownloadHistoryScanner);
-        theEnd = fmVar.ccq || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chSessionScanner);
-        theEnd = fmVar.ccr || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chDownloadScanner);
-        theEnd = fmVar.ccs || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chSavedFormDataScanner);
-        theEnd = fmVar.cct || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chSavedPasswordsScanner);
-        theEnd = fmVar.ccu || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chCompactDatabaseScanner);
+        var theEnd = fmVar.IeTempFiles || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieTempFilesScanner);
+        theEnd = fmVar.IeHistory || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieHistoryScanner);
+        theEnd = fmVar.IeCookies || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieCookieScanner);
+        theEnd = fmVar.IeRecentlyTypedUrls || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieRecentlyTypedUrlScanner);
+        theEnd = fmVar.IeIndexFiles || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieIndexFilesScanner);
+        theEnd = fmVar.IeDownloads || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieDownloadScanner);
+        theEnd = fmVar.IeAutocomplete || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieAutocomplete);
+        theEnd = fmVar.IeSavedPasswords || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieSavedPasswordScanner);
+        theEnd = fmVar.ExplorerRecent || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.explorerRecentScanner);
+        theEnd = fmVar.ExplorerRun || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.explorerRunScanner);
+        theEnd = fmVar.ExplorerMru || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.explorerMruScanner);
+        theEnd = fmVar.ExplorerThumbCache || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.explorerThumbCacheScanner);
+        theEnd = fmVar.ExplorerNetworkCredentials || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.explorerNetworkCredentialScanner);
+        theEnd = fmVar.SysRecycleBin || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysRecycleScanner);
+        theEnd = fmVar.SysTemp || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysTempScanner);
+        theEnd = fmVar.SysClipboard || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysClipboardScanner);
+        theEnd = fmVar.SysMemoryDumps || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysMemoryDumpScanner);
+        theEnd = fmVar.SysChkFiles || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysChkScanner);
+        theEnd = fmVar.SysLogs || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysLogScanner);
+        theEnd = fmVar.SysWinErrors || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysWinErrorScanner);
+        theEnd = fmVar.SysDnsCache || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysDnsScanner);
+        theEnd = fmVar.SysFontCache || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysFontCacheScanner);
+        theEnd = fmVar.SysStartMenuShortcuts || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysStartMenuShortcutsScanner);
+        theEnd = fmVar.SysDesktopShortcuts || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysDesktopShortcutsScanner);
+        theEnd = fmVar.AdvancedEventLogs || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.advancedEventLogScanner);
+        theEnd = fmVar.AdvancedEnvironmentPath || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.advancedEnvironmentPathScanner);
+        theEnd = fmVar.AdvancedIisLogs || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.advancedIisLogScanner);
+        theEnd = fmVar.FfInternetCache || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffInternetCacheScanner);
+        theEnd = fmVar.FfInternetHistory || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffInternetHistoryScanner);
+        theEnd = fmVar.FfCookies || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffCookieScanner);
+        theEnd = fmVar.FfDownloadHistory || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffDownloadHistoryScanner);
+        theEnd = fmVar.FfSession || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffSessionScanner);
+        theEnd = fmVar.FfSitePreferences || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffSitePreferencesScanner);
+        theEnd = fmVar.FfSavedFormInfo || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffSavedFormInfoScanner);
+        theEnd = fmVar.FfSavedPasswords || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffSavedPasswordScanner);
+        theEnd = fmVar.FfCompactDatabase || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffCompactDatabaseScanner);
+        theEnd = fmVar.ChInternetCache || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chInternetCacheScanner);
+        theEnd = fmVar.ChInternetHistory || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chInternetHistoryScanner);
+        theEnd = fmVar.ChCookies || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chCookieScanner);
+        theEnd = fmVar.ChDownloadHistory || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chDownloadHistoryScanner);
+        theEnd = fmVar.ChSession || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chSessionScanner);
+        theEnd = fmVar.ChDownloads || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chDownloadScanner);
+        theEnd = fmVar.ChSavedFormData || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chSavedFormDataScanner);
+        theEnd = fmVar.ChSavedPasswords || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chSavedPasswordsScanner);
+        theEnd = fmVar.ChCompactDatabase || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chCompactDatabaseScanner);
         // This one option controls two scanners, which are added together or not at all.
-        theEnd = fmVar.ccv || x.CancellationPending; if (!theEnd)
+        theEnd = fmVar.AppAdobeReader || x.CancellationPending; if (!theEnd)
         {
             this.pendingScanners.Add(this.appAdobeReaderScanner);
             this.pendingScanners.Add(this.appAdobeAcrobatScanner);
         }
-        theEnd = fmVar.ccw || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appOfficePictureManagerScanner);
-        theEnd = fmVar.ccx || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appNotepadPlusScanner);
-        theEnd = fmVar.ccy || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appOfficeScanner);
-        theEnd = fmVar.ccz || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appPaintDotNetScanner);
-        theEnd = fmVar.cda || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.internetOoVooScanner);
-        theEnd = fmVar.cdb || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.internetSkypeScanner);
-        theEnd = fmVar.cdc || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.internetMicroTorrentScanner);
-        theEnd = fmVar.cdd || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.internetYahooMsgScanner);
-        theEnd = fmVar.cde || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.internetYahooToolbarScanner);
-        theEnd = fmVar.cdf || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.mediaAdobeFlashScanner);
-        theEnd = fmVar.cdg || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appSilverlightScanner);
-        theEnd = fmVar.cdh || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appWinMediaCenterScanner);
-        theEnd = fmVar.cdi || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appWinMediaPlayerScanner);
-        theEnd = fmVar.cdj || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.app7zipScanner);
-        theEnd = fmVar.cdk || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appTeamViewerScanner);
-        theEnd = fmVar.cdl || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appWindowsDefenderScanner);
-        theEnd = fmVar.cdm || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.winPaintScanner);
-        theEnd = fmVar.cdn || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.winSearchScanner);
-        theEnd = fmVar.cdo || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.winWordpadScanner);
-        theEnd = fmVar.cdp || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.winRegeditScanner);
-        theEnd = fmVar.cdq || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.winRemoteDesktopScanner);
+        theEnd = fmVar.AppOfficePictureManager || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appOfficePictureManagerScanner);
+        theEnd = fmVar.AppNotepadPlus || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appNotepadPlusScanner);
+        theEnd = fmVar.AppOffice || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appOfficeScanner);
+        theEnd = fmVar.AppPaintDotNet || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appPaintDotNetScanner);
+        theEnd = fmVar.InternetOoVoo || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.internetOoVooScanner);
+        theEnd = fmVar.InternetSkype || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.internetSkypeScanner);
+        theEnd = fmVar.InternetMicroTorrent || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.internetMicroTorrentScanner);
+        theEnd = fmVar.InternetYahooMsg || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.internetYahooMsgScanner);
+        theEnd = fmVar.InternetYahooToolbar || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.internetYahooToolbarScanner);
+        theEnd = fmVar.MediaAdobeFlash || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.mediaAdobeFlashScanner);
+        theEnd = fmVar.AppSilverlight || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appSilverlightScanner);
+        theEnd = fmVar.AppWinMediaCenter || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appWinMediaCenterScanner);
+        theEnd = fmVar.AppWinMediaPlayer || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appWinMediaPlayerScanner);
+        theEnd = fmVar.App7zip || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.app7zipScanner);
+        theEnd = fmVar.AppTeamViewer || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appTeamViewerScanner);
+        theEnd = fmVar.AppWindowsDefender || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appWindowsDefenderScanner);
+        theEnd = fmVar.WinPaint || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.winPaintScanner);
+        theEnd = fmVar.WinSearch || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.winSearchScanner);
+        theEnd = fmVar.WinWordpad || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.winWordpadScanner);
+        theEnd = fmVar.WinRegedit || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.winRegeditScanner);
+        theEnd = fmVar.WinRemoteDesktop || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.winRemoteDesktopScanner);
         // This option is tested out of field order so that this scanner always comes last in
         // pendingScanners whenever it is included.
-        theEnd = fmVar.ccb || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.advancedWipeFreeSpace);
+        theEnd = fmVar.AdvancedWipeFreeSpace || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.advancedWipeFreeSpace);
     }
 
     /// <summary>
@@ -211,9 +211,9 @@ public sealed partial class CleanupPanel : UserControl
     /// </summary>
     private bool HasCheckedScanner()
     {
-        foreach (var control in this.ContentPanel.Controls.Cast<Control>().Where(MatchControlFilterB1))
+        foreach (var control in this.ContentPanel.Controls.Cast<Control>().Where(c => c.GetType() == typeof(KryptonPanel)))
         {
-            foreach (var control2 in control.Controls.Cast<Control>().Where(MatchChildControlFilter).Where(MatchCheckedChildFilter))
+            foreach (var control2 in control.Controls.Cast<Control>().Where(c => c.GetType() == typeof(KryptonCheckBox)).Where(c => ((KryptonCheckBox)c).Checked))
             {
                 this.filterActive = true;
                 // This break leaves only the inner loop. The outer loop still visits the remaining
@@ -232,8 +232,8 @@ public sealed partial class CleanupPanel : UserControl
     private bool CheckLabelSelection(KryptonWrapLabel wrapLabel)
     {
         this.GetPanelForLabel(wrapLabel);
-        foreach (var control in this.scannerPanel.Controls.Cast<Control>().Where(MatchControlFilterB4).
-            Where(MatchControlFilterB5))
+        foreach (var control in this.scannerPanel.Controls.Cast<Control>().Where(c => c.GetType() == typeof(KryptonCheckBox)).
+            Where(c => ((KryptonCheckBox)c).Checked))
         {
             this.filterActive = true;
             break;

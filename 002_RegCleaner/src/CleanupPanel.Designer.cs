@@ -292,7 +292,7 @@ public sealed partial class CleanupPanel : UserControl
 			bool checked2 = ((KryptonCheckBox)control).Checked || !enable;
 			if (!checked2)
 			{
-				((KryptonCheckBox)control).CheckedChanged -= this.OnOptionCheckedChanged;
+				((KryptonCheckBox)control).CheckedChanged -= this.OptionCheckedChanged;
 				((KryptonCheckBox)control).Checked = true;
 				((KryptonCheckBox)control).StateCommon.ShortText.Color1 = Color.Black;
 				((KryptonCheckBox)control).Images.CheckedNormal = ImageResources.GetImage80();
@@ -301,7 +301,7 @@ public sealed partial class CleanupPanel : UserControl
 				bool flag2 = control != this.GroupOneOption8 && control != this.GroupSixOption8 && control != this.GroupSixOption5 && control != this.GroupTwoOption5 && control != this.GroupFourOption1 && control != this.GroupFourOption3 && control != this.GroupOneOption7 && control != this.GroupSixOption7 && control != this.GroupSixOption42 && control != this.GroupThreeOption7 && control != this.GroupThreeOption8 && control != this.GroupThreeOption9 && control != this.GroupThreeOption10 && control != this.GroupThreeOption11 && control != this.GroupFourOption2 && control != this.GroupFourOption4 && control != this.GroupSixOption6 && control != this.GroupSixOption12 && control != this.GroupSixOption92;
 				if (!flag2)
 				{
-					this.OnOptionCheckedChanged((KryptonCheckBox)control, null);
+					this.OptionCheckedChanged((KryptonCheckBox)control, null);
 				}
 			}
 			else
@@ -309,7 +309,7 @@ public sealed partial class CleanupPanel : UserControl
 				checked2 = (!((KryptonCheckBox)control).Checked || enable);
 				if (!checked2)
 				{
-					((KryptonCheckBox)control).CheckedChanged -= this.OnOptionCheckedChanged;
+					((KryptonCheckBox)control).CheckedChanged -= this.OptionCheckedChanged;
 					((KryptonCheckBox)control).Checked = false;
 					((KryptonCheckBox)control).StateCommon.ShortText.Color1 = Color.Gray;
 					((KryptonCheckBox)control).Images.UncheckedNormal = ImageResources.GetImage83();
@@ -318,7 +318,7 @@ public sealed partial class CleanupPanel : UserControl
 					bool flag3 = control != this.GroupOneOption8 && control != this.GroupSixOption8 && control != this.GroupSixOption5 && control != this.GroupTwoOption5 && control != this.GroupFourOption1 && control != this.GroupFourOption3 && control != this.GroupOneOption7 && control != this.GroupSixOption7 && control != this.GroupSixOption42 && control != this.GroupThreeOption7 && control != this.GroupThreeOption8 && control != this.GroupThreeOption9 && control != this.GroupThreeOption10 && control != this.GroupThreeOption11 && control != this.GroupFourOption2 && control != this.GroupFourOption4 && control != this.GroupSixOption6 && control != this.GroupSixOption12 && control != this.GroupSixOption92;
 					if (!flag3)
 					{
-						this.OnOptionCheckedChanged((KryptonCheckBox)control, null);
+						this.OptionCheckedChanged((KryptonCheckBox)control, null);
 					}
 				}
 			}
@@ -542,7 +542,7 @@ public sealed partial class CleanupPanel : UserControl
 		this.GroupSixOption2.Checked = true;
 		this.GroupSixOption3.Checked = true;
 		this.GroupSixOption4.Checked = true;
-		this.GroupSixOption52.Checked = true;
+		this.GroupSixOption51.Checked = true;
 		this.GroupSixOption6.Checked = false;
 		this.GroupSixOption7.Checked = false;
 		this.GroupSixOption8.Checked = false;

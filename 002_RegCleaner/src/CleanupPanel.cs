@@ -164,8 +164,8 @@ public sealed partial class CleanupPanel : UserControl
     private BrightIdeasSoftware.OLVColumn sizeColumn;
     private BrightIdeasSoftware.OLVColumn pathColumn;
     private System.ComponentModel.BackgroundWorker scanWorker;
-    private HeaderLabel headerLabel2;
-    private ActionButton scanButton;
+    private ActionPanel headerLabel2;
+    private KryptonButtonPanel scanButton;
     public BrightIdeasSoftware.ObjectListView ScanResultsList;
     public KryptonPanel OptionGroupEleven;
     private KryptonCheckBox GroupElevenOption4;
@@ -478,10 +478,6 @@ public sealed partial class CleanupPanel : UserControl
                 // The menu is placed at the screen cursor position rather than relative to the
                 // checkbox, so it appears where the user clicked.
                 contextMenu.Show(sender, System.Windows.Forms.Cursor.Position);
-            }
-            else
-            {
-                contextMenu.Close();
             }
         }
         else if (e.Button == MouseButtons.Left && !GetSuppressMouseUp())

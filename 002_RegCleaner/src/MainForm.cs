@@ -24,6 +24,7 @@ public sealed class MainForm : Form
 	private ItemListPanel exclusionsPage;
 	private ScheduleControl schedulePage;
 	private OptionsPanel optionsPage;
+	private CleanupPanel junkPage;
 	private ParentFormMirror mirror;
 	private MessageDialog messageDialog;
 	private Label statusLabel;
@@ -161,6 +162,50 @@ public sealed class MainForm : Form
 			duplicatesPage.SetMainForm(this);
 		}
 		ShowPage(duplicatesPage);
+	}
+
+	/// <summary>
+	/// The junk cleaner.
+	/// </summary>
+	private void ShowJunkCleaner()
+	{
+		if (junkPage == null)
+		{
+			junkPage = new CleanupPanel();
+			junkPage.SetScanHost(this);
+		}
+		ShowPage(junkPage);
+		junkPage.FocusContent();
+	}
+
+	/// <summary>
+	/// The junk cleaner's categories that clean the files the registry scan's quick junk scan
+	/// cleans with FileCleaner: the temporary files and Internet Explorer's cache. The page
+	/// analyses them within GetTrackedPaths and records their cleaned files, which FileCleaner's
+	/// scan then passes over for five days.
+	/// </summary>
+	public bool ShouldTrack(DeepClean.Scanner scanner)
+	{
+		return scanner is DeepClean.SysTempScanner || scanner is DeepClean.IeTmpInternetFileScanner;
+	}
+
+	/// <summary>
+	/// The folders that FileCleaner.ScanFolder scans for the temporary files and the Internet
+	/// cache. GetFolderPath gives an empty path for a folder the system does not have (Mono has no
+	/// Internet cache), which would take in every file, so such a folder is left out.
+	/// </summary>
+	public System.Collections.Generic.IEnumerable<string> GetTrackedPaths()
+	{
+		return new[] { Path.GetTempPath(), Environment.GetFolderPath(Environment.SpecialFolder.InternetCache) }
+			.Where(path => path.Length > 0);
+	}
+
+	/// <summary>
+	/// The window's height against the 900×567 the pages are designed at.
+	/// </summary>
+	public float ddb()
+	{
+		return new LabelSetup(ClientSize).RelativeY;
 	}
 
 	/// <summary>
@@ -526,6 +571,7 @@ public sealed class MainForm : Form
 		menuItems = new KryptonContextMenuItems();
 		OptionsContextMenu.Items.Add(menuItems);
 		AddMenuItem("Home", (sender, e) => ShowSection(EntryGroup.Home, null, null));
+		AddMenuItem("Junk cleaner", (sender, e) => ShowJunkCleaner());
 		AddMenuItem("Scan the registry", (sender, e) => dcb(false));
 		AddMenuItem("Restore a registry backup", (sender, e) => RestoreBackup());
 		AddMenuItem("Find duplicate files", (sender, e) => ShowDuplicates());

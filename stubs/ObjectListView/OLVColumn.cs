@@ -8,12 +8,16 @@ using System.Windows.Forms;
 namespace BrightIdeasSoftware
 {
     /// <summary>
-    /// A column of an ObjectListView: its cell shows the model's AspectName property or field; the
-    /// model's ImageAspectName property gives the row's image (an index or a key of the image list).
+    /// A column of an ObjectListView: its cell shows the model's AspectName property or field, or
+    /// what its AspectGetter gives; the model's ImageAspectName property gives the row's image (an
+    /// index or a key of the image list).
     /// </summary>
     public class OLVColumn : ColumnHeader
     {
         public string AspectName { get; set; }
+
+        /// <summary>Gives the cell's value from the model; when set, AspectName is not read.</summary>
+        public AspectGetterDelegate AspectGetter { get; set; }
 
         public string ImageAspectName { get; set; }
 
@@ -22,7 +26,7 @@ namespace BrightIdeasSoftware
 
         internal string GetText(object model)
         {
-            return Read(model, AspectName)?.ToString() ?? string.Empty;
+            return (AspectGetter != null ? AspectGetter(model) : Read(model, AspectName))?.ToString() ?? string.Empty;
         }
 
         internal object GetImage(object model)
