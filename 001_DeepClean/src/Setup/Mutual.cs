@@ -257,14 +257,13 @@ namespace Setup
         public static RegistryKey RegOpenKey(string root, string subKey)
         {
             RegistryKey hive;
-            switch ((root ?? string.Empty).ToUpperInvariant())
+            try
             {
-                case "HKEY_CLASSES_ROOT": case "HKCR": hive = Registry.ClassesRoot; break;
-                case "HKEY_CURRENT_USER": case "HKCU": hive = Registry.CurrentUser; break;
-                case "HKEY_LOCAL_MACHINE": case "HKLM": hive = Registry.LocalMachine; break;
-                case "HKEY_USERS": case "HKU": hive = Registry.Users; break;
-                case "HKEY_CURRENT_CONFIG": case "HKCC": hive = Registry.CurrentConfig; break;
-                default: return null;
+                hive = RegistryKey.OpenBaseKey(DeepClean.Win32.ShortStringToHive(root ?? string.Empty), RegistryView.Default);
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return null;
             }
             if (string.IsNullOrEmpty(subKey))
             {
@@ -272,7 +271,10 @@ namespace Setup
             }
             try
             {
-                return hive.OpenSubKey(subKey, true);
+                using (hive)
+                {
+                    return hive.OpenSubKey(subKey, true);
+                }
             }
             catch (Exception ex)
             {
