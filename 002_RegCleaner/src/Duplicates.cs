@@ -334,7 +334,7 @@ public sealed class Duplicates : UserControl
         menuLink.OverrideNotVisited.ShortText.Color1 = Color.Black;
         menuLink.OverridePressed.ShortText.Color1 = Color.Black;
         menuLink.TabIndex = 7;
-        menuLink.Values.Text = "Menu";
+        menuLink.Values.Text = ResourceStrings.LocalizedString023();
         menuLink.LinkClicked += (sender, args) => GetMainForm().OptionsContextMenu.Show(menuLink);
 
         AutoScaleMode = AutoScaleMode.None;

@@ -13,8 +13,6 @@ using Microsoft.Win32;
 /// </summary>
 public sealed class InstalledProgramsPanel : UserControl
 {
-	private const string UninstallKeyPath = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall";
-
 	public KryptonLabel VersionLabel;
 	private PictureBox menuPictureBox;
 	private KryptonLinkLabel menuLink;
@@ -67,7 +65,7 @@ public sealed class InstalledProgramsPanel : UserControl
 
 	private static void ReadPrograms(RegistryKey hive, List<InstalledProgram> programs)
 	{
-		using (RegistryKey uninstall = hive.OpenSubKey(UninstallKeyPath))
+		using (RegistryKey uninstall = hive.OpenSubKey(StringResolver.ResolveString(-1703050141)))
 		{
 			if (uninstall == null)
 			{

@@ -414,10 +414,13 @@ public sealed class MainForm : Form
 	}
 
 	/// <summary>
-	/// Runs each registry scanner with the exclusion list and the removable-media choice. The
-	/// empty-key scan is left out when the exclusions page says to skip empty keys.
+	/// Runs each registry scanner that the cleaning options choose, with the exclusion list and
+	/// the removable-media choice. A scanner is left out when the setting of its box is off (the
+	/// SystemHelp box: the help-file and file-path lists; SharedLibraries: the shared libraries and
+	/// class registrations; SystemSoft: the user's branch, empty keys and startup values). The
+	/// empty-key scan is also left out when the exclusions page says to skip empty keys.
 	/// </summary>
-	private void ScanRegistry(TreeModel tree)
+	internal void ScanRegistry(TreeModel tree)
 	{
 		RegistryCleaner cleaner = new RegistryCleaner();
 		cleaner.AddValueFound(SetStatus);
@@ -440,9 +443,12 @@ public sealed class MainForm : Form
 		RegistryCleanup startup = new RegistryCleanup();
 		startup.AddMessageHandler(SetStatus);
 		startup.AddFilterHandler((category, keyPath, valueName, location) => AddFinding(tree, category, keyPath, valueName));
-		foreach (ComponentBase scanner in new ComponentBase[] { cleaner, classes, keys, emptyKeys, userKeys, values, startup })
+		ComponentBase[] scanners = { cleaner, classes, keys, emptyKeys, userKeys, values, startup };
+		bool[] chosen = { SettingsStore.GetSystemHelp(), SettingsStore.GetControlScan(), SettingsStore.GetSharedLibraries(), SettingsStore.GetSystemSoft() && !SettingsStore.GetSkipEmpty(), SettingsStore.GetUserScan(), SettingsStore.GetSystemHelp(), SettingsStore.GetHistoryStart() };
+		for (int i = 0; i < scanners.Length; i++)
 		{
-			if (scanner == emptyKeys && SettingsStore.GetSkipEmpty())
+			ComponentBase scanner = scanners[i];
+			if (!chosen[i])
 			{
 				continue;
 			}
