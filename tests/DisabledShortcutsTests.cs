@@ -68,5 +68,11 @@ public class DisabledShortcutsTests : IDisposable
 		Assert.Equal("shortcut", File.ReadAllText(shortcut));
 		Assert.False(File.Exists(entry.StoredPath));
 		Assert.False(Startup.DisabledShortcuts.Load().IsDisabled(shortcut));
+
+		// A shortcut that can't be moved is not listed as set aside.
+		string missing = Path.Combine(dir, "Gone.lnk");
+		Startup.DisabledShortcuts store = Startup.DisabledShortcuts.Load();
+		Assert.ThrowsAny<IOException>(() => store.MoveToDisabled(missing, "Startup"));
+		Assert.False(store.IsDisabled(missing));
 	}
 }

@@ -20,13 +20,13 @@ public class ExclusionListTests
 	{
 		string exclusions = SettingsStore.GetExclusionList();
 		string folder = Path.Combine(Path.GetTempPath(), "Keep");
-		// As AddItemForm stores an entry: the type and the path, each twice.
-		string entry = string.Format("{0}#{1}#{0}#{1}", "Folder", folder);
+		// As AddItemForm stores an entry: the type and the path.
+		string entry = string.Format("{0}#{1}", "Folder", folder);
 		string file = Path.Combine(folder, "app.dll");
 		try
 		{
 			SettingsStore.ClearExclusions();
-			SettingsStore.AddExclusion("File#/elsewhere#File#/elsewhere");
+			SettingsStore.AddExclusion("File#/elsewhere");
 			Assert.False(Mutual.IsOnIgnoreList(file, SettingsStore.GetExclusionList()));
 
 			SettingsStore.AddExclusion(entry);

@@ -31,7 +31,7 @@ public class MarkupReaderTests
 	[Fact]
 	public void ReadsBackupStyleFileInOrder()
 	{
-		string path = WriteTemp("<key name=\"Software\" path='HKCU'>\n<!-- saved -->\nsome text\n<value name=\"a b\" data=\"1\"/>\n</key>\n");
+		string path = WriteTemp("<key name=\"Software\" path='HKCU'>\n<!-- saved -->\nsome text\n<value name=\"a b\" data=\"1\" text=\"it's\"/>\n</key>\n");
 		var reader = new MarkupReader();
 		reader.SetFilePath(path);
 		var tokens = ReadAll(reader);
@@ -41,7 +41,7 @@ public class MarkupReaderTests
 		Assert.Equal(new[]
 		{
 			"start key", "name=Software", "path=HKCU", "comment", "text",
-			"start value", "name=a b", "data=1", "end value", "end key"
+			"start value", "name=a b", "data=1", "text=it's", "end value", "end key"
 		}, tokens);
 	}
 

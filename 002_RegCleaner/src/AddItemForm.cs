@@ -54,9 +54,8 @@ public sealed class AddItemForm : KryptonForm
 
     private void saveButton(object sender, EventArgs e)
     {
-        // The type and the path are each written twice: type "A" and path "C:\x" give
-        // "A#C:\x#A#C:\x".
-        string texs = string.Format("{0}#{1}#{0}#{1}", texts.Text, text.Text);
+        // The type and then the path: type "A" and path "C:\x" give "A#C:\x".
+        string texs = string.Format("{0}#{1}", texts.Text, text.Text);
         if (Isbool(texs))
         {
             KryptonMessageBox.Show(ResourceStrings.LocalizedString241(), LabelSetup.LabelName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

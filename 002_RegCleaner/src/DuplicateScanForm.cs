@@ -71,8 +71,7 @@ public sealed class DuplicateScanForm : Form
         cancelButton.Visible = false;
     }
     /// <summary>
-    /// Runs on the worker thread, so every control update goes through Invoke; statusLabel is the
-    /// one exception here.
+    /// Runs on the worker thread, so every control update goes through Invoke.
     /// </summary>
     private void OnDoWork(object sender, DoWorkEventArgs e)
     {
@@ -174,15 +173,16 @@ public sealed class DuplicateScanForm : Form
                 continue;
             DuplicateFileRecord2 fe = new DuplicateFileRecord2(r);
             progressBar.Invoke(new ProgressCallback(UpdateProgress), j, count_rows, fe);
-            statusLabel.Text = ResourceStrings.LocalizedString301();
+            statusLabel.Invoke(new Action(() => statusLabel.Text = ResourceStrings.LocalizedString301()));
         }
     }
     /// <summary>
-    /// Runs on completion, including after a cancel, so a partial table is still returned.
+    /// Runs on completion, including after a cancel, so a partial table is still returned; a scan
+    /// that failed returns none.
     /// </summary>
     private void OnWorkCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
-        SetResults(duplicatesData);
+        SetResults(e.Error == null ? duplicatesData : null);
         Close();
     }
     private void OnCancelClick(object sender, EventArgs e)

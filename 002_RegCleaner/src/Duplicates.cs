@@ -134,6 +134,11 @@ public sealed class Duplicates : UserControl
             results = scanForm.GetResults();
         }
         GetMainForm().RestoreAfterDialog();
+        if (results == null)
+        {
+            statusLabel.Text = "The search for duplicates failed.";
+            return;
+        }
         groups = ReadGroups(results);
         statusLabel.Text = string.Format("{0} groups of duplicates among {1} files.", groups.Count, files.Count);
     }

@@ -359,19 +359,17 @@ public sealed class FileScanner2
                 if ((wIN32_FIND_DATA.Attributes & FileAttributes.ReparsePoint) != 0)
                     continue;
 
-                // In this overload, the exclusion checks are made only when the entry is a
-                // directory. Files are filtered afterwards by extension, name and extension lists.
+                // As in the other overload, nothing in an excluded folder is taken, file or
+                // folder. Files are filtered afterwards by extension, name and extension lists.
+                if (PathHelper.IsExcludedPath(path))
+                    continue;
+
+                if (excludeFolders != null && excludeFolders.Contains(path))
+                {
+                    continue;
+                }
                 if ((wIN32_FIND_DATA.Attributes & FileAttributes.Directory) == FileAttributes.Directory)
                 {
-                    if (PathHelper.IsExcludedPath(path))
-                        continue;
-
-                    // The excluded-folder list is compared against the parent of the current path,
-                    // not the path itself.
-                    if (excludeFolders != null && excludeFolders.Contains(Path.GetDirectoryName(path)))
-                    {
-                        continue;
-                    }
                     if (wIN32_FIND_DATA.FileName != StringResolver.ResolveString(-1703032693) && wIN32_FIND_DATA.FileName != StringResolver.ResolveString(-1703032701))
                     {
                         numberoffolders++;

@@ -242,7 +242,10 @@ public sealed class MarkupReader
 			else
 			{
 				int valueStart = i;
-				while (i <= last && this.line[i] != '"' && this.line[i] != '\'' && this.line[i] != '\n' && this.line[i] != '\r' && this.line[i] != '>')
+				// A quoted value ends only at its own quote, so the other quote may stand inside it.
+				char quote = this.attrValue[0];
+				bool quoted = quote == '"' || quote == '\'';
+				while (i <= last && (quoted ? this.line[i] != quote : this.line[i] != '"' && this.line[i] != '\'') && this.line[i] != '\n' && this.line[i] != '\r' && this.line[i] != '>')
 				{
 					i++;
 				}
@@ -257,9 +260,9 @@ public sealed class MarkupReader
 					this.position = i;
 					return true;
 				}
-				// Removes the leading quote or quotes. The closing quote is never appended,
-				// because the scan stops before it.
-				while (this.attrValue.Length != 0 && (this.attrValue[0] == '"' || this.attrValue[0] == '\''))
+				// Removes the opening quote. The closing quote is never appended, because the scan
+				// stops before it.
+				if (quoted)
 				{
 					this.attrValue = this.attrValue.Substring(1);
 				}

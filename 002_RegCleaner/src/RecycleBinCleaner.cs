@@ -178,11 +178,11 @@ public sealed class RecycleBinCleaner
 	{
 		try
 		{
-			// A folder reporting size 0 is measured as a file first; if that throws, the item
-			// counts as 0 bytes.
+			// A folder reporting size 0 is measured on disk, its files summed; if that throws, the
+			// item counts as 0 bytes.
 			if (item.IsFolder && item.Size == 0)
 			{
-				return new FileInfo(item.Path).Length;
+				return GetPathSize(item.Path);
 			}
 		}
 		catch (Exception ex)

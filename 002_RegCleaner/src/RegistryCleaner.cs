@@ -151,8 +151,9 @@ public sealed class RegistryCleaner : ComponentBase
 			return true;
 		}
 		// Last resort tries the data as a directory holding a file named by the value, e.g. data
-		// "C:\App" and name "a.exe" give "C:\App\a.exe".
-		bool combinedExists = Setup.Mutual.FileExists(Path.Combine(valueData, valueName), GetLabel(), GetIsActive());
+		// "C:\App" and name "a.exe" give "C:\App\a.exe". Data or a name that can't be part of a
+		// path, such as a quoted command line, names no such file.
+		bool combinedExists = valueData.IndexOfAny(Path.GetInvalidPathChars()) < 0 && valueName.IndexOfAny(Path.GetInvalidPathChars()) < 0 && Setup.Mutual.FileExists(Path.Combine(valueData, valueName), GetLabel(), GetIsActive());
 		return combinedExists;
 	}
 }

@@ -170,9 +170,7 @@ using Setup;
                             break;
 
                         this.logHandler(subKey.ToString());
-                        // This value is read from the parent key, not from subKey, so every subkey
-                        // in the pass tests the same value.
-                        string progId = event_log.GetValue(StringResolver.ResolveString(-1703048485)) as string;
+                        string progId = subKey.GetValue(StringResolver.ResolveString(-1703048485)) as string;
 
                         if (!string.IsNullOrEmpty(progId) && !IsProgIdRegistered(progId))
                             this.findingHandler(ResourceStrings.LocalizedString017(), subKey.ToString(), StringResolver.ResolveString(-1703048485), FileLocation.System);
@@ -572,8 +570,7 @@ using Setup;
                 string menuImg = shlkey.GetValue(StringResolver.ResolveString(-1703047548)) as string;
                 if (!string.IsNullOrEmpty(menuName) && !Mutual.IconExists(menuName, this.GetLabel(), this.GetIsActive()))
                     findingHandler(ResourceStrings.LocalizedString030(), shlkey.ToString(), StringResolver.ResolveString(-1703047535), FileLocation.System);
-                // This value is reported whenever it is non-empty, with no existence test.
-                if (!string.IsNullOrEmpty(menuImg))
+                if (!string.IsNullOrEmpty(menuImg) && !Mutual.IconExists(menuImg, this.GetLabel(), this.GetIsActive()))
                     findingHandler(ResourceStrings.LocalizedString012(), shlkey.ToString(), StringResolver.ResolveString(-1703047548), FileLocation.System);
 
                 string f_LocalPath = shlkey.GetValue(StringResolver.ResolveString(-1703047503)) as string;

@@ -82,8 +82,18 @@ public sealed class RegistryLogCleaner : ComponentBase
             }
 
             // The subkey is opened writable; if that open returns null, IsEmptyKey treats it as
-            // not empty and nothing is reported.
-            if (IsEmptyKey(key.OpenSubKey(subKeyName, true)))
+            // not empty and nothing is reported. A subkey the user may not open writable, as a
+            // machine key without admin rights, is passed over the same way.
+            Microsoft.Win32.RegistryKey subKey;
+            try
+            {
+                subKey = key.OpenSubKey(subKeyName, true);
+            }
+            catch (System.Security.SecurityException)
+            {
+                continue;
+            }
+            if (IsEmptyKey(subKey))
             {
                 // KeyFound is raised without a null check, so a handler must be attached before
                 // Refresh.

@@ -8,7 +8,7 @@ using Microsoft.Win32.SafeHandles;
 public static partial class RegistryNative
 {
     [DllImport("advapi32.dll", EntryPoint = "RegOpenKeyEx", CharSet = CharSet.Auto)]
-    public static extern int RegOpenKeyEx(IntPtr hKey, string subKey, int options, int samDesired, out int result);
+    public static extern int RegOpenKeyEx(IntPtr hKey, string subKey, int options, int samDesired, out IntPtr result);
 
     /// <summary>
     /// Opens a subkey through the native call so extra open options can be passed in the access
@@ -28,7 +28,7 @@ public static partial class RegistryNative
             access = 0x20006;
         }
 
-        int handle;
+        IntPtr handle;
         int result = RegOpenKeyEx(GetHandle(parentKey), subKeyName, 0, access | (int)options, out handle);
         // A nonzero result is a Win32 error code, wrapped as the inner exception.
         if (result != 0)
@@ -37,7 +37,7 @@ public static partial class RegistryNative
         }
 
         // The returned key owns the native handle and closes it when disposed.
-        return WrapKey((IntPtr) handle, writable, true);
+        return WrapKey(handle, writable, true);
     }
 
     /// <summary>

@@ -71,7 +71,6 @@ public sealed class ResultDialog : Form
 		descriptionLabel.Text = string.Format(ResourceStrings.LocalizedString074(), LabelSetup.LabelName);
 		serverStatusLabel.Text = ResourceStrings.LocalizedString266();
 		threatTitleLabel.Text = ResourceStrings.LocalizedString267();
-		UpdateThreatStatus(threatCount);
 		threatValueLabel.Text = threatCount.ToString();
 		featureLabel1.Text = ResourceStrings.LocalizedString071();
 		featureLabel2.Text = ResourceStrings.LocalizedString073();
@@ -79,6 +78,8 @@ public sealed class ResultDialog : Form
 		protectionLabel.Text = ResourceStrings.LocalizedString077();
 		threatStatusLabel.Text = ResourceStrings.LocalizedString271();
 		threatLevelTitleLabel.Text = ResourceStrings.LocalizedString270();
+		// After the default status text, which the count's own text replaces.
+		UpdateThreatStatus(threatCount);
 		switch (Mutual.MyCultureInfo())
 		{
 		case "tr-TR":

@@ -102,7 +102,7 @@ public sealed class ScanResultsPanel : System.Windows.Forms.UserControl
 
     /// <summary>
     /// Builds a new table each call, takes the tree and extra rows, fills them on the worker and
-    /// binds the result. The cursor is reset even if loading throws.
+    /// binds the result. The cursor and the panel are reset even if loading throws.
     /// </summary>
     public void ReloadResults(bool reload)
     {
@@ -134,7 +134,9 @@ public sealed class ScanResultsPanel : System.Windows.Forms.UserControl
             this.LoadWorker.RunWorkerAsync();
             System.Threading.Thread.Sleep(100);
             // Pump messages until the worker is done, so the panel keeps painting while the caller
-            // still gets a full table when this method returns.
+            // still gets a full table when this method returns. The panel takes no clicks
+            // meanwhile, so nothing reads or changes the table the worker fills.
+            this.Enabled = false;
             while (true)
             {
                 System.Windows.Forms.Application.DoEvents();
@@ -149,6 +151,7 @@ public sealed class ScanResultsPanel : System.Windows.Forms.UserControl
         }
         finally
         {
+            this.Enabled = true;
             this.Cursor = Cursors.Default;
         }
     }

@@ -417,10 +417,10 @@ public sealed class SystemRestorePanel : UserControl
 			SpaceReporter.WaitForRestorePoint(sequenceNumber);
 			var initialResPoint = new List<SystemRestore.RestorePoint>(SystemRestore.Enumerate());
 
-			// This waits until the enumerated count differs from the snapshot taken before
-			// creation. Only cancellation from a second button click ends it otherwise. It polls
-			// every 200 ms.
-			while (initialResPoint.Count == originaItems.Count && !_backgroundWorker.CancellationPending)
+			// This waits until the new point, known by its sequence number, is listed; the count
+			// alone may stay the same when System Restore purges the oldest point. It polls every
+			// 200 ms.
+			while (!initialResPoint.Exists(point => point.SequenceNumber == sequenceNumber) && !_backgroundWorker.CancellationPending)
 			{
 				Thread.Sleep(200);
 				initialResPoint.Clear();
@@ -547,8 +547,8 @@ public sealed class SystemRestorePanel : UserControl
 		{
 			Cursor = Cursors.WaitCursor;
 			ControlsEnabled(false);
-			// Checked goes straight to OpenCloseSrDaily, where true takes the DisableSr branch and
-			// false takes the EnableSr branch.
+			// Checked goes straight to OpenCloseSrDaily, where true takes the EnableSr branch and
+			// false takes the DisableSr branch.
 			OpenCloseSrDaily(_dailyCheckUpCb.Checked);
 			ReloadRestorePoints();
 		}
@@ -570,12 +570,12 @@ public sealed class SystemRestorePanel : UserControl
 		_createIcoPic.Enabled = enable;
 	}
 
-	private void OpenCloseSrDaily(bool isToLock)
+	private void OpenCloseSrDaily(bool isToOpen)
 	{
 		// The calls target the root of the drive that holds the system directory, for example
-		// "C:\".
+		// "C:\". True turns system restore on, as the daily-check box and the XP reset mean it.
 		var strDrivePath = Path.GetPathRoot(Environment.SystemDirectory);
-		if (isToLock)
+		if (!isToOpen)
 		{
 			try
 			{

@@ -66,6 +66,12 @@ namespace BrightIdeasSoftware
             EndUpdate();
         }
 
+        /// <summary>Removes every row and its model.</summary>
+        public void ClearObjects()
+        {
+            Items.Clear();
+        }
+
         /// <summary>Replaces the rows with one for each model.</summary>
         public void SetObjects(ICollection models)
         {

@@ -122,7 +122,7 @@ namespace Setup
         /// <summary>
         /// True when the path (a file, folder or registry key path) starts with the path of an entry
         /// of the exclusion list. Entries are separated as SettingsStore keeps them; an entry made by
-        /// the exclusions page reads "type#path#type#path", and its path is the second field.
+        /// the exclusions page reads "type#path", and its path is the second field.
         /// </summary>
         public static bool IsOnIgnoreList(string path, string exclusionList)
         {

@@ -148,7 +148,7 @@ namespace RegCleaner
             // 0.
             RegistryCleanup.RepairRegistryEntries();
             mstrCollection.Clear();
-            EntryList.Items.Clear();
+            EntryList.ClearObjects();
             imageList1.Images.Clear();
 
             SearchEntries("HKCU");
@@ -1024,12 +1024,11 @@ namespace RegCleaner
                 // already in the list, so a shortcut is never stored twice.
                 if (this.IsDisabled(sPath)) return;
 
-                // The entry is recorded before File.Move. If the move throws, Save is skipped, so
-                // the file on disk does not list the entry, but the in-memory list does until it
-                // is reloaded.
-                Items.Add(new Entry { OriginalPath = sPath, StoredPath = newPath, Location = location });
-
+                // The entry is recorded only once File.Move has set the shortcut aside, so a move
+                // that throws leaves neither list naming it.
                 File.Move(sPath, newPath);
+
+                Items.Add(new Entry { OriginalPath = sPath, StoredPath = newPath, Location = location });
 
                 this.Save();
             }
