@@ -214,6 +214,7 @@ public sealed partial class CleanupPanel : UserControl
                 box.Images.CheckedPressed = ImageResources.GetImage83();
                 box.CheckedChanged += new System.EventHandler(this.OptionCheckedChanged);
             }
+            cleanOptions.Dispose();
         }
         else
         {

@@ -146,10 +146,10 @@ public sealed class DuplicateScanForm : Form
                     {
                         string destPath = files[j].bsa;
                         long destLen = files[j].bsb;
-                        string destCreationTime = files[j].bsd.CreationTime.ToShortDateString();
-                        string destLastAccessTime = files[j].bsl().ToShortDateString();
-                        // Later copies reuse the current id and pass dates as short-date strings,
-                        // unlike the DateTime values in the first-match branch.
+                        DateTime destCreationTime = files[j].bsd.CreationTime;
+                        DateTime destLastAccessTime = files[j].bsl();
+                        // Later copies reuse the current id; their dates are DateTime values, as in
+                        // the first-match branch.
                         duplicatesData.dot()["ParentFiles"].Rows.Add(id, 
                             parentId, 
                             destPath, destLen,

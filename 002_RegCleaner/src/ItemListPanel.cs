@@ -120,7 +120,7 @@ public sealed class ItemListPanel : UserControl
     {
         // The dialog receives the list box itself, so it can see the current entries. The page
         // refreshes only on OK.
-        AddItemForm addItemForm = new AddItemForm(this.kryptonList_Packages);
+        using (AddItemForm addItemForm = new AddItemForm(this.kryptonList_Packages))
         if (addItemForm.ShowDialog() == DialogResult.OK)
         {
             this.RefreshState();

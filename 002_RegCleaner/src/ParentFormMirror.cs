@@ -10,9 +10,12 @@ public sealed class ParentFormMirror : Form
 {
 	private IContainer components = null;
 
+	private Form parent;
+
 	public ParentFormMirror(Form parent)
 	{
 		InitializeComponent();
+		this.parent = parent;
 		base.Size = parent.ClientSize;
 		// PointToScreen(Point.Empty) is the client area's top-left in screen coordinates, so the
 		// overlay excludes the parent's title bar and border.
@@ -38,6 +41,12 @@ public sealed class ParentFormMirror : Form
 		if (disposing && components != null)
 		{
 			components.Dispose();
+		}
+		// The parent outlives the overlay, so it lets go of the overlay's handler.
+		if (disposing)
+		{
+			parent.Move -= OnParentBoundsChanged;
+			parent.SizeChanged -= OnParentBoundsChanged;
 		}
 		base.Dispose(disposing);
 	}

@@ -129,6 +129,7 @@ public sealed class RegistryCleaner : ComponentBase
 					itemDetected(ResourceStrings.LocalizedString030(), key.ToString(), valueName, FileLocation.System);
 				}
 			}
+			key.Close();
 		}
 	}
 

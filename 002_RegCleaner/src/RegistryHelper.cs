@@ -320,9 +320,12 @@ public sealed class RegistryHelper {
         {
             result = result.Substring(0, position) + ">" + result.Substring(position + 4);
         }
-        while ((position = result.IndexOf(StringResolver.ResolveString(-1703056001), 0)) > -1)
+        // The search goes on after each '&' put back, so a decoded '&' is not decoded again.
+        position = 0;
+        while ((position = result.IndexOf(StringResolver.ResolveString(-1703056001), position)) > -1)
         {
             result = result.Substring(0, position) + StringResolver.ResolveString(-1703056229) + result.Substring(position + 5);
+            position++;
         }
         return result;
     }
@@ -1222,7 +1225,10 @@ public sealed class RegistryHelper {
             Console.WriteLine(ex.Message);
             return -1;
         }
-        key.Close();
+        finally
+        {
+            key.Close();
+        }
         return removed;
     }
 

@@ -82,8 +82,7 @@ public sealed class RegistryKeyCleaner : ComponentBase
 
 	public override void Refresh()
 	{
-		// Declared outside the try, but Close runs only on the success path, so an exception
-		// mid-scan leaves the key open.
+		// Declared outside the try, so the finally closes the key whichever way the scan ends.
 		RegistryKey registryKey = null;
 		try
 		{
@@ -111,7 +110,6 @@ public sealed class RegistryKeyCleaner : ComponentBase
 					registryItemFound(ResourceStrings.LocalizedString030(), registryKey.Name, valueName, FileLocation.System);
 				}
 			}
-			registryKey.Close();
 		}
 		catch (SecurityException ex)
 		{
@@ -122,6 +120,13 @@ public sealed class RegistryKeyCleaner : ComponentBase
 		{
 			Logger.WriteErrorLog(string.Format(StringResolver.ResolveString(-1703022790), ex2.Message), 0);
 			Console.WriteLine(ex2.Message);
+		}
+		finally
+		{
+			if (registryKey != null)
+			{
+				registryKey.Close();
+			}
 		}
 	}
 }

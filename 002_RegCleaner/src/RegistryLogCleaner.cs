@@ -99,6 +99,10 @@ public sealed class RegistryLogCleaner : ComponentBase
                 // Refresh.
                 KeyFound(ResourceStrings.LocalizedString036(), key.Name + StringResolver.ResolveString(-1703044813) + subKeyName, string.Empty, FileLocation.System);
             }
+            if (subKey != null)
+            {
+                subKey.Close();
+            }
         }
 
         key.Close();

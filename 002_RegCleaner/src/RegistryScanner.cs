@@ -135,7 +135,7 @@ public sealed class RegistryScanner : ComponentBase
                     // level deep.
                     if (text.CompareTo(StringResolver.ResolveString(-1703056648)) != 0 && text.CompareTo(StringResolver.ResolveString(-1703056657)) != 0)
                     {
-                        RegistryKey registryKey = key.OpenSubKey(text);
+                        using (RegistryKey registryKey = key.OpenSubKey(text))
                         if (registryKey != null)
                         {
                             string text3 = registryKey.ToString();

@@ -143,7 +143,7 @@ public sealed partial class ScheduleControl : UserControl
                     int test = getTaskInfoDesc.IndexOf("VolumeSerialNumber = ",
                             StringComparison.InvariantCulture);
                     if (test >= 0)
-                        getTaskInfoDesc = getTaskInfoDesc.Remove(test, 5);
+                        getTaskInfoDesc = getTaskInfoDesc.Remove(test, "VolumeSerialNumber = ".Length);
                 }
 
                 this.klTaskDescription.Text = getTaskInfoDesc;
@@ -286,6 +286,8 @@ public sealed partial class ScheduleControl : UserControl
             {
                 Logger _logger = new Logger(Mutual.LogPath);
                 _logger.WriteLog(string.Format("Failed to register the scheduled task: {0}", x.Message));
+                KryptonMessageBox.Show(string.Format("Failed to register the scheduled task: {0}", x.Message), LabelSetup.LabelName, MessageBoxButtons.OK,
+                    MessageBoxIcon.Warning);
             }
         }
     }
@@ -364,7 +366,8 @@ public sealed partial class ScheduleControl : UserControl
             if (c.Name != nameof(this.RemoveLabel) && c.Name != nameof(this.SecondaryLabel) &&
                 c.Name != nameof(this.StopLabel) && c.Name != nameof(this.RunLabel) && c.Name != nameof(this.kcbAllDays) &&
                 c.Name != nameof(this.kcbWed) && c.Name != nameof(this.kcbSat) && c.Name != nameof(this.kcbTue) &&
-                c.Name != nameof(this.kcbThu) && c.Name != nameof(this.kcbFri) && c.Name != nameof(this.klTaskDescription))
+                c.Name != nameof(this.kcbThu) && c.Name != nameof(this.kcbFri) && c.Name != nameof(this.kcbMon) &&
+                c.Name != nameof(this.kcbSun) && c.Name != nameof(this.klTaskDescription))
                 continue;
             c.Location = new Point((int)(width * c.Location.X), (int)(height * c.Location.Y));
             c.Size = new Size((int)(width * c.Size.Width), (int)(height * c.Size.Height));

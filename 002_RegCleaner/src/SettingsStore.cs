@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using RegCleaner;
 using RegCleaner.Properties;
 using DeepClean;
@@ -292,13 +293,13 @@ public static class SettingsStore
         Settings.Default.Save();
     }
     /// <summary>
-    /// This removes every occurrence of value followed by the separator, including any duplicates.
-    /// The match is a plain substring match, so removing "C:\a" would also cut the matching tail
-    /// off an entry such as "D:\C:\a". A value that is not in the list leaves the list unchanged.
+    /// This removes every entry equal to value, including any duplicates; an entry that only ends
+    /// with value, such as "D:\C:\a" for "C:\a", stays. A value that is not in the list leaves the
+    /// list unchanged.
     /// </summary>
     internal static void RemoveExclusion(string value)
     {
-        Settings.Default.ExclusionList = Settings.Default.ExclusionList.Replace(value + ExclusionSeparator(), string.Empty);
+        Settings.Default.ExclusionList = string.Concat(Settings.Default.ExclusionList.Split(new[] { ExclusionSeparator() }, StringSplitOptions.RemoveEmptyEntries).Where(entry => entry != value).Select(entry => entry + ExclusionSeparator()));
         Settings.Default.Save();
     }
     internal static void ClearExclusions()

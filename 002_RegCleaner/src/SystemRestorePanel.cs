@@ -186,7 +186,7 @@ public sealed class SystemRestorePanel : UserControl
 
 	public void ReloadRestorePoints()
 	{
-		restoreList.Items.Clear();
+		restoreList.ClearObjects();
 		SystemRestore.RestorePoint[] restorePoints = SystemRestore.Enumerate();
 		restoreList.AddObjects(restorePoints);
 	}
@@ -384,7 +384,8 @@ public sealed class SystemRestorePanel : UserControl
 
 	private void _bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 	{
-		_disabledLbl.Text = ResourceStrings.LocalizedString044();
+		// A failed creation shows its error where success is told, and leaves the list as it was.
+		_disabledLbl.Text = e.Error == null ? ResourceStrings.LocalizedString044() : e.Error.Message;
 		Cursor = Cursors.Default;
 		_createIcoPic.Enabled = true;
 		_CreateRestorePointBtn.Enabled = true;
@@ -393,8 +394,12 @@ public sealed class SystemRestorePanel : UserControl
 		_CreateRestorePointBtn.Text = ResourceStrings.LocalizedString037();
 		_tb_RestorePointName.Enabled = true;
 		_tb_RestorePointName.Text = string.Empty;
+		if (e.Error != null)
+		{
+			return;
+		}
 		restoreList.BeginUpdate();
-		restoreList.Items.Clear();
+		restoreList.ClearObjects();
 		// The list is rebuilt from the worker's result inside BeginUpdate and EndUpdate, so it
 		// repaints once.
 		restoreList.AddObjects((SystemRestore.RestorePoint[]) e.Result);
@@ -431,6 +436,8 @@ public sealed class SystemRestorePanel : UserControl
 		catch (Exception exception)
 		{
 			Mlogger.Write(exception.Message, exception.StackTrace);
+			// Handed on to RunWorkerCompleted as its error, so the user is told.
+			throw;
 		}
 	}
 
