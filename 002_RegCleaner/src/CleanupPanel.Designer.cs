@@ -43,6 +43,7 @@ public sealed partial class CleanupPanel : UserControl
 		}
 		this.scanConfig = new MessageForm2(message, this.GetScanHost(), true);
 		this.scanConfig.ShowDialog();
+		this.scanConfig.Dispose();
 	}
 
 	private void ShowContextMenu(object sender, EventArgs e)

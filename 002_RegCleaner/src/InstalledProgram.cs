@@ -251,8 +251,12 @@ public sealed class InstalledProgram : IComparable<InstalledProgram>
         string keyName = StringResolver.ResolveString(-1703050141) + this.KeyName;
         try
         {
-            // Opened writable only to test that the key exists; that handle is never closed.
-            bool flag = this.hive.OpenSubKey(keyName, true) != null;
+            // Opened writable only to test that the key exists, and closed again.
+            bool flag;
+            using (RegistryKey key = this.hive.OpenSubKey(keyName, true))
+            {
+                flag = key != null;
+            }
             if (flag)
             {
                 this.hive.DeleteSubKeyTree(keyName);
@@ -290,11 +294,12 @@ public sealed class InstalledProgram : IComparable<InstalledProgram>
         return result;
     }
     /// <summary>
-    /// A null DisplayName compares equal to everything. A null other throws NullReferenceException.
+    /// A null DisplayName sorts before every name, whichever side it is on. A null other throws
+    /// NullReferenceException.
     /// </summary>
     public int CompareTo(InstalledProgram other)
     {
-        int result = (this.DisplayName == null) ? 0 : this.DisplayName.CompareTo(other.DisplayName);
+        int result = string.Compare(this.DisplayName, other.DisplayName);
         return result;
     }
     public bool IsSameKey(InstalledProgram other)

@@ -103,12 +103,12 @@ public abstract partial class RegistryCleaner2
                 switch (GetHive(entry))
                 {
                     case Hive.HKCU:
-                        key = Registry.CurrentUser.OpenSubKey(keyPath, true);
+                        using (key = Registry.CurrentUser.OpenSubKey(keyPath, true))
                         key.DeleteValue(valueName);
 
                         break;
                     case Hive.HKLM:
-                        key = Registry.LocalMachine.OpenSubKey(keyPath, true);
+                        using (key = Registry.LocalMachine.OpenSubKey(keyPath, true))
                         key.DeleteValue(valueName);
 
                         break;

@@ -158,9 +158,8 @@ using Setup;
                   string str2 = text1;
                   try
                   {
-                      // This subkey is never disposed. Only the child keys opened below sit in
-                      // using blocks.
-                      RegistryKey subKey = event_log.OpenSubKey(str2);
+                      // This subkey and the child keys opened below sit in using blocks.
+                      using (RegistryKey subKey = event_log.OpenSubKey(str2))
 
                     // The do/while(false) lets each check use break to skip the remaining checks
                     // for this subkey without leaving the foreach.
@@ -436,7 +435,6 @@ using Setup;
                     {
                         string kName = str;
                         
-                        // Child keys opened in this method are never disposed.
                         var validateKey = registryKey.OpenSubKey(kName);
 
                         if (validateKey == null)
@@ -446,6 +444,7 @@ using Setup;
 
                         if (!this.IsClsidRegistered(kName))
                             this.findingHandler(ResourceStrings.LocalizedString012(), validateKey.ToString(), string.Empty, FileLocation.System);
+                        validateKey.Close();
                     }
                 }
             }
@@ -481,6 +480,7 @@ using Setup;
                         {
                             this.logHandler(shlkeyK.ToString());
                             this.CheckShellKey(shlkeyK);
+                            shlkeyK.Close();
                         }
                     }
                 }
@@ -496,11 +496,12 @@ using Setup;
 
                 foreach (string strkeyKeys in registryKey.GetSubKeyNames())
                 {
-                    // Keys that open but do not start with a dot are opened and then skipped.
-                    if (registryKey.OpenSubKey(strkeyKeys) is RegistryKey usrkeyK && strkeyKeys[0] == '.')
+                    // Only keys that start with a dot are opened.
+                    if (strkeyKeys[0] == '.' && registryKey.OpenSubKey(strkeyKeys) is RegistryKey usrkeyK)
                     {
                         this.logHandler(usrkeyK.ToString());
                         this.CheckUserExtension(usrkeyK);
+                        usrkeyK.Close();
                     }
                 }
             }
@@ -512,8 +513,11 @@ using Setup;
         /// </summary>
         private void CheckUserExtension(RegistryKey ext)
         {
-            if (ext.OpenSubKey(StringResolver.ResolveString(-1703047381)) != null)
-                return;
+            using (RegistryKey registryKey = ext.OpenSubKey(StringResolver.ResolveString(-1703047381)))
+            {
+                if (registryKey != null)
+                    return;
+            }
 
             bool flag1 = false;
             bool flag2 = false;

@@ -845,10 +845,10 @@ public sealed class RegistryHelper {
                 int subKeyHandle = 0;
                 if (RegOpenKey(hKey, subKeyName, ref subKeyHandle) == 0)
                 {
-                    // A failing subtree stops the whole export at once, so its handle is not
-                    // closed on that path.
+                    // A failing subtree stops the whole export at once, its handle closed first.
                     if (!ExportValues(writer, flatFormat, subKeyName, subKeyHandle, valueFilter))
                     {
+                        RegCloseKey(subKeyHandle);
                         return false;
                     }
                     RegCloseKey(subKeyHandle);
@@ -1112,6 +1112,14 @@ public sealed class RegistryHelper {
                     break;
             }
         }
+        // Keys still open when the import stops, or when the file ends inside them, are closed.
+        foreach (KeyEntry open in keys)
+        {
+            if (open.Key != null)
+            {
+                open.Key.Close();
+            }
+        }
         reader.Close2();
         return success;
     }
@@ -1127,8 +1135,11 @@ public sealed class RegistryHelper {
         {
             try
             {
-                ReportCleaned(node.Root, node.SubKey, node.GetValueName());
-                DeleteItem(node.Root, node.SubKey, node.GetValueName());
+                // Recorded only once deleted, so an item that could not be deleted is found again.
+                if (DeleteItem(node.Root, node.SubKey, node.GetValueName()) >= 0)
+                {
+                    ReportCleaned(node.Root, node.SubKey, node.GetValueName());
+                }
                 // A short pause per item paces the progress callbacks. The value passed to them is
                 // a running count of processed items, not a percentage.
                 Thread.Sleep(30);

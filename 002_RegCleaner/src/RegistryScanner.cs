@@ -161,7 +161,7 @@ public sealed class RegistryScanner : ComponentBase
                     {
                         if (!string.IsNullOrEmpty(text))
                         {
-                            RegistryKey registryKey2 = key.OpenSubKey(text);
+                            using (RegistryKey registryKey2 = key.OpenSubKey(text))
                             if (registryKey2 != null)
                             {
                                 this.keyVisited.Invoke(registryKey2.ToString());

@@ -520,6 +520,8 @@ public sealed class SystemRestorePanel : UserControl
 					message = ResourceStrings.LocalizedString050();
 					winForm = new MessageForm2(message, GetMainWindow(), false);
 					winForm.ShowDialog();
+					// The points removed before this one leave the list.
+					ReloadRestorePoints();
 					Cursor = Cursors.Default;
 					return;
 				}
