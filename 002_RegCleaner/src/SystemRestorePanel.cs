@@ -16,7 +16,6 @@ public sealed class SystemRestorePanel : UserControl
 	#region private fields
 	private MessageForm2 winForm;
 	private MessageDialog simpleWarningForm;
-	private List<SystemRestore.RestorePoint> originaItems;
 	private string strDescription;
 	#endregion
 
@@ -411,9 +410,9 @@ public sealed class SystemRestorePanel : UserControl
 	{
 		try
 		{
-			// The snapshot must be taken before CreateRestorePoint so the loop below has a
-			// baseline count to compare against.
-			originaItems = new List<SystemRestore.RestorePoint>(SystemRestore.Enumerate());
+			// The points are listed once before CreateRestorePoint, so a System Restore that can't
+			// be listed stops here, before a point is made.
+			SystemRestore.Enumerate();
 			_CreateRestorePointBtn.SetFirstFlag(true);
 			long sequenceNumber;
 			// The stored point's description is the user's name plus " - " and
