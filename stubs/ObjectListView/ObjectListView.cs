@@ -75,7 +75,7 @@ namespace BrightIdeasSoftware
         /// <summary>Replaces the rows with one for each model.</summary>
         public void SetObjects(ICollection models)
         {
-            Items.Clear();
+            ClearObjects();
             AddObjects(models);
         }
 
