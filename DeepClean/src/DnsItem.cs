@@ -14,9 +14,9 @@ namespace DeepClean
         private bool deleted;
         private int imageIndex;
 
-        public DnsItem(string descritpion)
+        public DnsItem(string description)
         {
-            this.description = descritpion;
+            this.description = description;
         }
 
         public Size Size { get { return new Size(0); } }
