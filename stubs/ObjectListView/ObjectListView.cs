@@ -1,5 +1,5 @@
 // Stand-in for ObjectListView (BrightIdeasSoftware), which no package registry here serves. Own
-// code written from the callers in 002_RegCleaner: only the types and members they use, on a plain
+// code written from the callers in RegCleaner: only the types and members they use, on a plain
 // Windows Forms ListView.
 using System.Collections;
 using System.Collections.Generic;
