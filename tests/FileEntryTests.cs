@@ -23,7 +23,7 @@ public class FileEntryTests : IDisposable
 		return new FileEntry(path);
 	}
 
-	// The duplicate search counts a pair only when both bsp (same size) and bsn (same content) hold.
+	// The duplicate search counts a pair only when both HasSameLength (same size) and HasSameContent (same content) hold.
 	[Theory]
 	[InlineData("abcdef", "abcdef", true, true)]
 	[InlineData("abcdef", "abcdeg", true, false)]
@@ -33,7 +33,7 @@ public class FileEntryTests : IDisposable
 		FileEntry a = Make("a.txt", first);
 		FileEntry b = Make("b.txt", second);
 
-		Assert.Equal(sameSize, a.bsp(b));
-		Assert.Equal(sameContent, a.bsn(b));
+		Assert.Equal(sameSize, a.HasSameLength(b));
+		Assert.Equal(sameContent, a.HasSameContent(b));
 	}
 }

@@ -18,10 +18,10 @@ public class MarkupReaderTests
 		{
 			switch (reader.GetTokenKind())
 			{
-				case TokenKind.bki: tokens.Add("start " + reader.GetTagName()); break;
+				case TokenKind.StartTag: tokens.Add("start " + reader.GetTagName()); break;
 				case TokenKind.Attribute: tokens.Add(reader.GetAttrName() + "=" + reader.GetAttrValue()); break;
-				case TokenKind.bkg: tokens.Add("text"); break;
-				case TokenKind.bkf: tokens.Add("comment"); break;
+				case TokenKind.Text: tokens.Add("text"); break;
+				case TokenKind.Comment: tokens.Add("comment"); break;
 				case TokenKind.EndTag: tokens.Add("end " + reader.GetTagName()); break;
 			}
 		}

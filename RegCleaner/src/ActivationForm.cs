@@ -13,7 +13,7 @@ using Timer = System.Windows.Forms.Timer;
 /// <summary>
 /// Borderless dialog that collects a four-part key, checks it on a worker thread, saves the
 /// registration and then updates the owning main window through the MainForm set with
-/// SetProductInfo.
+/// SetMainForm.
 /// </summary>
 public sealed class ActivationForm : Form
 {
@@ -158,14 +158,14 @@ public sealed class ActivationForm : Form
 		this.registrationPending = e;
 	}
 
-	public MainForm GetProductInfo()
+	public MainForm GetMainForm()
 	{
 		return this.mainForm;
 	}
 
-	public void SetProductInfo(MainForm e)
+	public void SetMainForm(MainForm form)
 	{
-		this.mainForm = e;
+		this.mainForm = form;
 	}
 
 	private void Form_MouseClick(object sender, MouseEventArgs e)
@@ -183,8 +183,8 @@ public sealed class ActivationForm : Form
 
 	private void BuyButton_Click(object sender, EventArgs e)
 	{
-		// Needs SetProductInfo to have been called first; GetProductInfo returns null until then.
-		Mutual.GotoWebConditional(this.GetProductInfo().License.BuyLink, false);
+		// Needs SetMainForm to have been called first; GetMainForm returns null until then.
+		Mutual.GotoWebConditional(this.GetMainForm().License.BuyLink, false);
 	}
 
 	private void ClipboardTimer_Tick(object sender, EventArgs e)
@@ -384,7 +384,7 @@ public sealed class ActivationForm : Form
 			bool valid = (bool)args.Result;
 			if (!valid)
 			{
-				MessageForm2 invalidForm = new MessageForm2(ResourceStrings.LocalizedString314(), this.GetProductInfo(), true);
+				MessageForm2 invalidForm = new MessageForm2(ResourceStrings.LocalizedString314(), this.GetMainForm(), true);
 				invalidForm.ShowDialog();
 			}
 			else
@@ -400,7 +400,7 @@ public sealed class ActivationForm : Form
 				}
 				else
 				{
-					MessageForm2 failedForm = new MessageForm2(ResourceStrings.LocalizedString314(), this.GetProductInfo(), true);
+					MessageForm2 failedForm = new MessageForm2(ResourceStrings.LocalizedString314(), this.GetMainForm(), true);
 					failedForm.ShowDialog();
 					return;
 				}
@@ -409,12 +409,12 @@ public sealed class ActivationForm : Form
 					this.resultHandler.Invoke(saved);
 				}
 				Mutual.EnableDisableOnStartup(false, Assembly.GetExecutingAssembly().Location);
-				((Control)this.GetProductInfo().czv.startupCheckBox).Enabled = (this.GetProductInfo().czv.startupCheckBox.Checked = true);
+				((Control)this.GetMainForm().OptionsPage.startupCheckBox).Enabled = (this.GetMainForm().OptionsPage.startupCheckBox.Checked = true);
 				SettingsStore.SetLaunchAtStartup(false);
-				this.GetProductInfo().dbr();
+				this.GetMainForm().ReloadLicense();
 				base.Close();
 				this.closeAboutTimer.Stop();
-				this.GetProductInfo().ShowSection(default(EntryGroup), null, null);
+				this.GetMainForm().ShowSection(default(EntryGroup), null, null);
 			}
 		};
 		((Control)this.titleLabel).AutoSize = false;

@@ -63,7 +63,7 @@ public sealed partial class CleanupPanel : System.Windows.Forms.UserControl
 			}
 		}
 
-		float hr = GetScanHost().ddb();
+		float hr = GetScanHost().GetRelativeHeight();
 
 		foreach (Control c in this.ContentPanel.Controls)
 		{

@@ -620,9 +620,9 @@ public sealed partial class CleanupPanel : UserControl
         AdjustProgressCounter(false);
     }
 
-    private void IncrementDeletedCount(object sender, float deo)
+    private void IncrementDeletedCount(object sender, float fractionDone)
     {
-        object[] p = { sender, deo };
+        object[] p = { sender, fractionDone };
         if (IsHandleCreated)
         {
             // Each Delete event adds exactly one to the progress value. The fraction passed with

@@ -558,7 +558,7 @@ public sealed partial class CleanupPanel : UserControl
             // Activate opens the activation form straight away.
             case ActionChoiceDialog.ChoiceKind.Activate:
                 activationForm = new ActivationForm(GetScanHost().License.NeedsRenewal);
-                activationForm.SetProductInfo(GetScanHost());
+                activationForm.SetMainForm(GetScanHost());
                 activationForm.ShowDialog(GetScanHost());
                 GetScanHost().RestoreAfterDialog();
                 break;
@@ -567,7 +567,7 @@ public sealed partial class CleanupPanel : UserControl
             case ActionChoiceDialog.ChoiceKind.BuyNow:
                 Mutual.GotoWebConditional(GetScanHost().License.BuyLink, false);
                 activationForm = new ActivationForm(GetScanHost().License.NeedsRenewal);
-                activationForm.SetProductInfo(GetScanHost());
+                activationForm.SetMainForm(GetScanHost());
                 activationForm.ShowDialog(GetScanHost());
                 GetScanHost().RestoreAfterDialog();
                 break;

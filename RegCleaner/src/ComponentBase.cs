@@ -8,9 +8,9 @@ using Microsoft.Win32;
 public abstract class ComponentBase
 {
 	/// <summary>
-	/// This stays null until SetHandle is called.
+	/// This stays null until SetMainForm is called.
 	/// </summary>
-	private MainForm _handle;
+	private MainForm mainForm;
 	private string _label;
 	private bool _isActive;
 
@@ -31,14 +31,14 @@ public abstract class ComponentBase
 	{
 	}
 
-	public MainForm GetHandle()
+	public MainForm GetMainForm()
 	{
-		return this._handle;
+		return this.mainForm;
 	}
 
-	public void SetHandle(MainForm value)
+	public void SetMainForm(MainForm value)
 	{
-		this._handle = value;
+		this.mainForm = value;
 	}
 
 	public string GetLabel()

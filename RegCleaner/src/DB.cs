@@ -844,7 +844,7 @@ public sealed class RegistryCleanup : ComponentBase
         {
             return;
         }
-        GetHandle().SetStatus(StringResolver.ResolveString(-1703022069) + RegistryScan.Name);
+        GetMainForm().SetStatus(StringResolver.ResolveString(-1703022069) + RegistryScan.Name);
         var fileRefKeys = RegistryScan.GetValueNames();
         for (var RegistryFileCount = 0; RegistryFileCount < fileRefKeys.Length; RegistryFileCount++)
         {

@@ -98,20 +98,20 @@ public sealed class DuplicateScanForm : Form
                 // consecutive.
                 id++;
                 // A pair counts as duplicate only when both comparisons agree.
-                if (files[i].bsp(files[j]) && files[i].bsn(files[j]))
+                if (files[i].HasSameLength(files[j]) && files[i].HasSameContent(files[j]))
                 {
                     // The first match for source i opens a group: one header row plus a row for
                     // the source and a row for the copy.
                     if (lastSourceIndex != i)
                     {
-                        string sourcePath = files[i].bsa;
-                        long sourcelen = files[i].bsb;
-                        DateTime sourceCreationTime = files[i].bsd.CreationTime;
-                        DateTime sourceLastAccessTime = files[i].bsl();
-                        string destPath = files[j].bsa;
-                        long destLen = files[j].bsb;
-                        DateTime destCreationTime = files[j].bsd.CreationTime;
-                        DateTime destLastAccessTime = files[j].bsl();
+                        string sourcePath = files[i].FullName;
+                        long sourcelen = files[i].Length;
+                        DateTime sourceCreationTime = files[i].Info.CreationTime;
+                        DateTime sourceLastAccessTime = files[i].LastWriteTime();
+                        string destPath = files[j].FullName;
+                        long destLen = files[j].Length;
+                        DateTime destCreationTime = files[j].Info.CreationTime;
+                        DateTime destLastAccessTime = files[j].LastWriteTime();
                         lastSourceIndex = i;
                         parentId = id;
                         // The header row has ParentId 0, the bare file name and placeholder dates;
@@ -144,10 +144,10 @@ public sealed class DuplicateScanForm : Form
                     }
                     else
                     {
-                        string destPath = files[j].bsa;
-                        long destLen = files[j].bsb;
-                        DateTime destCreationTime = files[j].bsd.CreationTime;
-                        DateTime destLastAccessTime = files[j].bsl();
+                        string destPath = files[j].FullName;
+                        long destLen = files[j].Length;
+                        DateTime destCreationTime = files[j].Info.CreationTime;
+                        DateTime destLastAccessTime = files[j].LastWriteTime();
                         // Later copies reuse the current id; their dates are DateTime values, as in
                         // the first-match branch.
                         duplicatesData.dot()["ParentFiles"].Rows.Add(id, 

@@ -2,43 +2,43 @@ using System;
 using System.IO;
 
 /// <summary>
-/// A file for the duplicate and large-file searches: bsa is its full path, bsb its size, bsd
-/// its FileInfo, bsl() its last write time. bsp tells files of the same size and bsn files of
-/// the same content. Two entries are equal when they name the same file. The constructor throws
-/// for a path that is too long or a file that is gone.
+/// A file for the duplicate and large-file searches: FullName is its full path, Length its size,
+/// Info its FileInfo, LastWriteTime() its last write time. HasSameLength tells files of the same
+/// size and HasSameContent files of the same content. Two entries are equal when they name the
+/// same file. The constructor throws for a path that is too long or a file that is gone.
 /// </summary>
 public sealed class FileEntry
 {
     public FileEntry(string path)
     {
-        bsd = new FileInfo(path);
-        bsa = bsd.FullName;
-        bsb = bsd.Length;
+        Info = new FileInfo(path);
+        FullName = Info.FullName;
+        Length = Info.Length;
     }
 
-    public string bsa { get; }
+    public string FullName { get; }
 
-    public long bsb { get; }
+    public long Length { get; }
 
-    public FileInfo bsd { get; }
+    public FileInfo Info { get; }
 
-    public DateTime bsl()
+    public DateTime LastWriteTime()
     {
-        return bsd.LastWriteTime;
+        return Info.LastWriteTime;
     }
 
-    public bool bsp(FileEntry other)
+    public bool HasSameLength(FileEntry other)
     {
-        return bsb == other.bsb;
+        return Length == other.Length;
     }
 
     /// <summary>
     /// Compares the two files byte for byte, reading both from the start.
     /// </summary>
-    public bool bsn(FileEntry other)
+    public bool HasSameContent(FileEntry other)
     {
-        using (FileStream a = new FileStream(bsa, FileMode.Open, FileAccess.Read, FileShare.Read, 65536))
-        using (FileStream b = new FileStream(other.bsa, FileMode.Open, FileAccess.Read, FileShare.Read, 65536))
+        using (FileStream a = new FileStream(FullName, FileMode.Open, FileAccess.Read, FileShare.Read, 65536))
+        using (FileStream b = new FileStream(other.FullName, FileMode.Open, FileAccess.Read, FileShare.Read, 65536))
         {
             if (a.Length != b.Length)
                 return false;
@@ -57,11 +57,11 @@ public sealed class FileEntry
     public override bool Equals(object obj)
     {
         FileEntry other = obj as FileEntry;
-        return other != null && string.Equals(bsa, other.bsa, StringComparison.OrdinalIgnoreCase);
+        return other != null && string.Equals(FullName, other.FullName, StringComparison.OrdinalIgnoreCase);
     }
 
     public override int GetHashCode()
     {
-        return StringComparer.OrdinalIgnoreCase.GetHashCode(bsa);
+        return StringComparer.OrdinalIgnoreCase.GetHashCode(FullName);
     }
 }

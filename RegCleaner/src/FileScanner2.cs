@@ -156,7 +156,7 @@ public sealed class FileScanner2
                 result = ScanDirectory(current, -1, out _, out _, level, worker, excludeFolders, excludedfilenames, ignoreextensions);
             }
 
-        // CompareBySize orders by bsb ascending, so the smallest entries come first.
+        // CompareBySize orders by Length ascending, so the smallest entries come first.
         results.Sort(CompareBySize);
     }
 
@@ -233,21 +233,21 @@ public sealed class FileScanner2
                 if (pathFoundHandler != null)
                     pathFoundHandler(text2);
 
-                FileEntry fj = null;
+                FileEntry entry = null;
                 // Any exception while building the entry silently drops that file, so one
                 // unreadable file does not end the scan.
                 try
                 {
-                    // CreateIfLarger sets fj even when it returns null. The entry is added only
+                    // CreateIfLarger sets entry even when it returns null. The entry is added only
                     // when the call returns non-null.
-                    if (PathHelper.HasKnownExtension(text2) && CreateIfLarger(max, text2, out fj) != null)
+                    if (PathHelper.HasKnownExtension(text2) && CreateIfLarger(max, text2, out entry) != null)
                     {
                         numberoffiles++;
                         result += addendum;
-                        results.Add(fj);
+                        results.Add(entry);
 
                         if (fileFoundHandler != null)
-                            fileFoundHandler(fj);
+                            fileFoundHandler(entry);
                     }
                 }
                 catch (Exception) { }
@@ -276,7 +276,7 @@ public sealed class FileScanner2
     {
         long result = 0L;
         foreach (FileEntry entry in results)
-            result += entry.bsb;
+            result += entry.Length;
         return result;
     }
 
@@ -284,9 +284,9 @@ public sealed class FileScanner2
     {
         FileEntry entry = new FileEntry(path);
         f = entry;
-        // A file is kept only when bsd.Length is strictly greater than max. An equal value is
+        // A file is kept only when Info.Length is strictly greater than max. An equal value is
         // dropped.
-        return (entry.bsd.Length > max) ? entry : null;
+        return (entry.Info.Length > max) ? entry : null;
     }
 
     /// <summary>
@@ -308,7 +308,7 @@ public sealed class FileScanner2
 
     private static int CompareBySize(FileEntry e1, FileEntry e2)
     {
-        int result = e1.bsb.CompareTo(e2.bsb);
+        int result = e1.Length.CompareTo(e2.Length);
         return result;
     }
 
@@ -394,10 +394,10 @@ public sealed class FileScanner2
 
                 // entryFoundHandler receives every file under the length limit, before the
                 // known-extension and exclusion filters decide whether it goes into results.
-                FileEntry fj = new FileEntry(path3);
+                FileEntry entry = new FileEntry(path3);
                 if (entryFoundHandler != null)
                 {
-                    entryFoundHandler(fj);
+                    entryFoundHandler(entry);
                 }
 
                 if (!PathHelper.HasKnownExtension(path3))
@@ -426,10 +426,10 @@ public sealed class FileScanner2
                 long addendum = wIN32_FIND_DATA.SizeLow + wIN32_FIND_DATA.SizeHigh * 4294967296L;
                 numberoffiles++;
                 result += addendum;
-                results.Add(fj);
+                results.Add(entry);
                 if (fileFoundHandler != null)
                 {
-                    fileFoundHandler(fj);
+                    fileFoundHandler(entry);
                 }
 
             }
@@ -494,8 +494,8 @@ public sealed class FileScanner2
             FileInfo fileInfo = new FileInfo(candidate);
             long length = fileInfo.Length;
             FileEntry entry = new FileEntry(candidate);
-            // Only entries whose bsd.Length is strictly greater than 104 are returned.
-            if (entry.bsd.Length > 104L)
+            // Only entries whose Info.Length is strictly greater than 104 are returned.
+            if (entry.Info.Length > 104L)
                 entries.Add(entry);
         }
 

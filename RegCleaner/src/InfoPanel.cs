@@ -246,7 +246,7 @@ public sealed class InfoPanel : System.Windows.Forms.UserControl {
         ClickableBanner.SizeMode = PictureBoxSizeMode.StretchImage;
         ClickableBanner.TabIndex = 110;
         ClickableBanner.TabStop = false;
-        ClickableBanner.Click += (sender, args) => GetMainForm().dct();
+        ClickableBanner.Click += (sender, args) => GetMainForm().OpenBuyLink();
 
         menuIcon.BackColor = Color.Transparent;
         menuIcon.Image = ImageResources.GetImage52();
@@ -329,7 +329,7 @@ public sealed class InfoPanel : System.Windows.Forms.UserControl {
         cleanButton.SetTextColor(Color.White);
         cleanButton.AddClickHandler((sender, args) => {
             Setup.Mutual.ClearAndSaveAsNoRegistryErrors();
-            GetMainForm().dcb(false);
+            GetMainForm().StartRegistryScan(false);
         });
 
         AutoScaleMode = AutoScaleMode.None;

@@ -6,5 +6,5 @@ using System.Collections.Generic;
 /// </summary>
 internal static class LanguageIndexCache
 {
-    internal static Dictionary<string, int> dkm;
+    internal static Dictionary<string, int> CultureIndexes;
 }

@@ -1,20 +1,20 @@
 using System.Data;
 
 /// <summary>
-/// What the last scan found, for the results panel: baj() the registry findings by category,
-/// bah() the rows of the file categories.
+/// What the last scan found, for the results panel: GetRegistryTree() the registry findings by
+/// category, GetFileRows() the rows of the file categories.
 /// </summary>
 public static class LicenseInfo
 {
 	private static TreeModel tree = new TreeModel();
 	private static DataTable extraRows = new DataTable();
 
-	public static TreeModel baj()
+	public static TreeModel GetRegistryTree()
 	{
 		return tree;
 	}
 
-	public static DataTable bah()
+	public static DataTable GetFileRows()
 	{
 		return extraRows;
 	}

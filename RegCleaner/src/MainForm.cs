@@ -56,7 +56,7 @@ public sealed class MainForm : Form
 	/// <summary>
 	/// The general options page (the options area's fourth tab); made on first use.
 	/// </summary>
-	public OptionsPanel czv
+	public OptionsPanel OptionsPage
 	{
 		get
 		{
@@ -89,7 +89,7 @@ public sealed class MainForm : Form
 		base.OnShown(e);
 		if (scheduled)
 		{
-			dcb(true);
+			StartRegistryScan(true);
 		}
 		else
 		{
@@ -117,7 +117,7 @@ public sealed class MainForm : Form
 		{
 			using (ActivationForm activation = new ActivationForm(License.NeedsRenewal))
 			{
-				activation.SetProductInfo(this);
+				activation.SetMainForm(this);
 				activation.ShowDialog(this);
 			}
 		}
@@ -237,7 +237,7 @@ public sealed class MainForm : Form
 	/// <summary>
 	/// The window's height against the 900×567 the pages are designed at.
 	/// </summary>
-	public float ddb()
+	public float GetRelativeHeight()
 	{
 		return new LabelSetup(ClientSize).RelativeY;
 	}
@@ -277,8 +277,8 @@ public sealed class MainForm : Form
 				ShowPage(schedulePage);
 				break;
 			case ClickTarget.FourthTab:
-				czv.LoadSettings();
-				ShowPage(czv);
+				OptionsPage.LoadSettings();
+				ShowPage(OptionsPage);
 				break;
 		}
 	}
@@ -288,7 +288,7 @@ public sealed class MainForm : Form
 	/// made so far are made again, so that they read theirs anew. The old ones are disposed once
 	/// the save that called this has returned.
 	/// </summary>
-	public void dch()
+	public void OnLanguageChanged()
 	{
 		ResourceStrings.SetCulture(new CultureInfo(Mutual.MyCultureInfo()));
 		Control[] oldPages = { homePage, resultsPage, duplicatesPage, settingsPage, exclusionsPage, schedulePage, optionsPage, startupPage, programsPage, restorePage, junkPage };
@@ -310,7 +310,7 @@ public sealed class MainForm : Form
 	/// <summary>
 	/// The answer of the options page's update check.
 	/// </summary>
-	public void dcq(bool updateAvailable)
+	public void ShowUpdateAnswer(bool updateAvailable)
 	{
 		string text = updateAvailable ? "A newer version of " + LabelSetup.LabelName + " is available." : "This is the latest version of " + LabelSetup.LabelName + ".";
 		using (MessageForm2 message = new MessageForm2(text, this, false))
@@ -324,11 +324,11 @@ public sealed class MainForm : Form
 	/// then shows what they found for review. scheduled is true when the scheduled task started
 	/// the scan.
 	/// </summary>
-	public void dcb(bool scheduled)
+	public void StartRegistryScan(bool scheduled)
 	{
-		TreeModel tree = LicenseInfo.baj();
+		TreeModel tree = LicenseInfo.GetRegistryTree();
 		tree.Entities().Clear();
-		DataTable rows = LicenseInfo.bah();
+		DataTable rows = LicenseInfo.GetFileRows();
 		rows.Rows.Clear();
 		statusLabel.Visible = true;
 		statusLabel.BringToFront();
@@ -452,7 +452,7 @@ public sealed class MainForm : Form
 			{
 				continue;
 			}
-			scanner.SetHandle(this);
+			scanner.SetMainForm(this);
 			scanner.SetLabel(SettingsStore.GetExclusionList());
 			scanner.SetIsActive(SettingsStore.GetScanRemovableMedia());
 			scanner.Refresh();
@@ -511,7 +511,7 @@ public sealed class MainForm : Form
 	private void FixCheckedEntries()
 	{
 		ItemCollection items = new ItemCollection();
-		foreach (RegistryNodeBase category in LicenseInfo.baj().Entities())
+		foreach (RegistryNodeBase category in LicenseInfo.GetRegistryTree().Entities())
 		{
 			foreach (RegistryNode node in category.Items())
 			{
@@ -533,7 +533,7 @@ public sealed class MainForm : Form
 			writer.Close3();
 			helper.ProcessItems(items, null, null, null);
 		}
-		DataTable rows = LicenseInfo.bah();
+		DataTable rows = LicenseInfo.GetFileRows();
 		if (rows.Rows.Count > 0)
 		{
 			CleanFiles(rows);
@@ -588,7 +588,7 @@ public sealed class MainForm : Form
 	/// <summary>
 	/// The home page's banner: the purchase link.
 	/// </summary>
-	public void dct()
+	public void OpenBuyLink()
 	{
 		Mutual.GotoWebConditional(License.BuyLink, false);
 	}
@@ -596,7 +596,7 @@ public sealed class MainForm : Form
 	/// <summary>
 	/// After a registration: the licence is read again.
 	/// </summary>
-	public void dbr()
+	public void ReloadLicense()
 	{
 		License = new ProductLicense();
 	}
@@ -666,7 +666,7 @@ public sealed class MainForm : Form
 	/// <summary>
 	/// An error a registry scanner met and stepped over.
 	/// </summary>
-	public void dbs(string message)
+	public void LogScanError(string message)
 	{
 		Logger.WriteErrorLog(message);
 	}
@@ -714,7 +714,7 @@ public sealed class MainForm : Form
 		OptionsContextMenu.Items.Add(menuItems);
 		AddMenuItem("Home", (sender, e) => ShowSection(EntryGroup.Home, null, null));
 		AddMenuItem("Junk cleaner", (sender, e) => ShowJunkCleaner());
-		AddMenuItem("Scan the registry", (sender, e) => dcb(false));
+		AddMenuItem("Scan the registry", (sender, e) => StartRegistryScan(false));
 		AddMenuItem("Restore a registry backup", (sender, e) => RestoreBackup());
 		AddMenuItem("Startup manager", (sender, e) => ShowSection(EntryGroup.StartupManager, null, null));
 		AddMenuItem("Find duplicate files", (sender, e) => ShowDuplicates());

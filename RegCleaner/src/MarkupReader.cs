@@ -144,11 +144,11 @@ public sealed class MarkupReader
 
 	/// <summary>
 	/// Scans one token starting at position and leaves position just past it. Returning true with
-	/// kind bjv means nothing reportable was found and the caller should call again.
+	/// kind None means nothing reportable was found and the caller should call again.
 	/// </summary>
 	public bool ScanToken()
 	{
-		this.tokenKind = TokenKind.bjv;
+		this.tokenKind = TokenKind.None;
 		int i = this.position;
 		int last = this.line.Length - 1;
 		if (i > last)
@@ -181,7 +181,7 @@ public sealed class MarkupReader
 			}
 			if (i <= last - 2)
 			{
-				this.tokenKind = TokenKind.bjv;
+				this.tokenKind = TokenKind.None;
 				this.position = i + 2 + 1;
 				this.inTag = (this.inAttrValue = (this.inComment = (this.inCData = false)));
 				this.inText = true;
@@ -190,7 +190,7 @@ public sealed class MarkupReader
 			}
 			// No terminator on this line, so the rest of the line counts as comment and the next
 			// call moves on to a new line with inComment still set.
-			this.tokenKind = TokenKind.bkf;
+			this.tokenKind = TokenKind.Comment;
 			this.position = last + 1;
 			return true;
 		}
@@ -206,21 +206,21 @@ public sealed class MarkupReader
 			}
 			if (i <= last - 2)
 			{
-				this.tokenKind = TokenKind.bjv;
+				this.tokenKind = TokenKind.None;
 				this.position = i + 2 + 1;
 				this.inTag = (this.inAttrValue = (this.inComment = (this.inCData = false)));
 				this.inText = true;
 				this.text = string.Empty;
 				return true;
 			}
-			this.tokenKind = TokenKind.bkl;
+			this.tokenKind = TokenKind.CData;
 			this.position = last + 1;
 			return true;
 		}
 		else if (this.inAttrValue)
 		{
 			// An empty value means only the opening character has been seen. It is stored first,
-			// usually a quote, and later stripped at line 238.
+			// usually a quote, and stripped once the value is complete.
 			if (this.attrValue.Length == 0)
 			{
 				while (i <= last && (this.line[i] == ' ' || this.line[i] == '\n' || this.line[i] == '\r'))
@@ -229,13 +229,13 @@ public sealed class MarkupReader
 				}
 				if (i > last)
 				{
-					this.tokenKind = TokenKind.bjv;
+					this.tokenKind = TokenKind.None;
 					this.position = i;
 					return true;
 				}
 				char c = this.line[i++];
 				this.attrValue += c;
-				this.tokenKind = TokenKind.bjv;
+				this.tokenKind = TokenKind.None;
 				this.position = i;
 				return true;
 			}
@@ -256,7 +256,7 @@ public sealed class MarkupReader
 					// A value that runs past the end of a line continues on the next line, and the
 					// line break is kept as a single space.
 					this.attrValue += " ";
-					this.tokenKind = TokenKind.bjv;
+					this.tokenKind = TokenKind.None;
 					this.position = i;
 					return true;
 				}
@@ -293,11 +293,11 @@ public sealed class MarkupReader
 			this.text = this.line.Substring(textStart, textEnd - textStart);
 			if (this.text.Length == 0)
 			{
-				this.tokenKind = TokenKind.bjv;
+				this.tokenKind = TokenKind.None;
 			}
 			else
 			{
-				this.tokenKind = TokenKind.bkg;
+				this.tokenKind = TokenKind.Text;
 			}
 			this.position = i;
 			return true;
@@ -328,7 +328,7 @@ public sealed class MarkupReader
 				// named "!--".
 				if (last - i >= 2 && this.line[i] == '!' && this.line[i + 1] == '-' && this.line[i + 2] == '-')
 				{
-					this.tokenKind = TokenKind.bkf;
+					this.tokenKind = TokenKind.Comment;
 					this.inComment = true;
 					i += 3;
 					this.position = i;
@@ -336,7 +336,7 @@ public sealed class MarkupReader
 				}
 				if (last - i >= 7 && this.line[i] == '!' && this.line[i + 1] == '[' && this.line[i + 2] == 'C' && this.line[i + 3] == 'D' && this.line[i + 4] == 'A' && this.line[i + 5] == 'T' && this.line[i + 6] == 'A' && this.line[i + 7] == '[')
 				{
-					this.tokenKind = TokenKind.bkl;
+					this.tokenKind = TokenKind.CData;
 					this.inCData = true;
 					i += 8;
 					this.position = i;
@@ -358,7 +358,7 @@ public sealed class MarkupReader
 				}
 				if (this.tagName[0] == '?' || this.tagName[0] == '!')
 				{
-					this.tokenKind = TokenKind.bkj;
+					this.tokenKind = TokenKind.Declaration;
 					this.declaration = this.tagName;
 					this.tagName = string.Empty;
 				}
@@ -369,14 +369,14 @@ public sealed class MarkupReader
 				}
 				else
 				{
-					this.tokenKind = TokenKind.bki;
+					this.tokenKind = TokenKind.StartTag;
 				}
 				this.position = i;
 				return true;
 			}
 			else if (c == '?')
 			{
-				this.tokenKind = TokenKind.bjv;
+				this.tokenKind = TokenKind.None;
 				this.position = i + 1;
 				return true;
 			}
@@ -398,7 +398,7 @@ public sealed class MarkupReader
 				this.inTag = (this.inAttrValue = false);
 				this.inText = true;
 				this.text = string.Empty;
-				this.tokenKind = TokenKind.bjv;
+				this.tokenKind = TokenKind.None;
 				this.position = i + 1;
 				return true;
 			}
@@ -413,7 +413,7 @@ public sealed class MarkupReader
 				}
 				if (c == '=')
 				{
-					this.tokenKind = TokenKind.bjv;
+					this.tokenKind = TokenKind.None;
 					this.inAttrValue = true;
 					i++;
 					this.position = i;
@@ -432,7 +432,7 @@ public sealed class MarkupReader
 					return false;
 				}
 				this.attrValue = string.Empty;
-				this.tokenKind = TokenKind.bjv;
+				this.tokenKind = TokenKind.None;
 				this.position = i;
 				return true;
 			}

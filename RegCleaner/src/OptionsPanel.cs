@@ -115,9 +115,9 @@ public sealed class OptionsPanel : UserControl
             // The map is built once and kept in a static field, then reused on later loads. Its
             // capacity of 0x17 (23) covers the 18 base languages plus 3 from Vista on and 2 from
             // Windows 7 on.
-            if (LanguageIndexCache.dkm == null)
+            if (LanguageIndexCache.CultureIndexes == null)
             {
-                LanguageIndexCache.dkm = new Dictionary<string, int>(0x17) { 
+                LanguageIndexCache.CultureIndexes = new Dictionary<string, int>(0x17) { 
                     { StringResolver.ResolveString(-1703048834), 0 },
                     { StringResolver.ResolveString(-1703044773), 1 },
                     { StringResolver.ResolveString(-1703044750), 2 },
@@ -146,7 +146,7 @@ public sealed class OptionsPanel : UserControl
             // An unknown culture, or a null one, leaves languageIndex at 0, so the first list
             // entry is selected.
             int index;
-            if (LanguageIndexCache.dkm.TryGetValue(currentCulture, out index))
+            if (LanguageIndexCache.CultureIndexes.TryGetValue(currentCulture, out index))
             {
                 switch (index)
                 {
@@ -386,17 +386,17 @@ public sealed class OptionsPanel : UserControl
             Mutual.EnableDisableOnStartup(SettingsStore.GetLaunchAtStartup(), Assembly.GetExecutingAssembly().Location);
             this.hasChanged = false;
         }
-        // dch runs only when the language really changed. Saving with the same language keeps the
-        // page open.
+        // OnLanguageChanged runs only when the language really changed. Saving with the same
+        // language keeps the page open.
         if (currentCulture != selectedCulture)
         {
-            this.GetMainForm().dch();
+            this.GetMainForm().OnLanguageChanged();
         }
     }
 
     private void Update_Click(object sender, EventArgs e)
     {
-        this.GetMainForm().dcq(Mutual.UpdateAvailable());
+        this.GetMainForm().ShowUpdateAnswer(Mutual.UpdateAvailable());
     }
 
     private void Mute_CheckedChanged(object sender, EventArgs e)

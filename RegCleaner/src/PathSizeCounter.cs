@@ -33,7 +33,7 @@ public sealed class PathSizeCounter
 		sizeBytes = value;
 	}
 
-	public long abd()
+	public long GetSizeBytes()
 	{
 		return sizeBytes;
 	}

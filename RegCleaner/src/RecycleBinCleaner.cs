@@ -221,7 +221,7 @@ public sealed class RecycleBinCleaner
 		PathSizeCounter counter = new PathSizeCounter(path);
 		CompositeVisitor visitor = new CompositeVisitor();
 		visitor.Visit(counter);
-		return counter.abd();
+		return counter.GetSizeBytes();
 	}
 
 	public long GetTotalBytes()

@@ -108,7 +108,7 @@ public sealed class RegistryCleaner : ComponentBase
 	{
 		if (key != null)
 		{
-			GetHandle().SetStatus(StringResolver.ResolveString(-1703056557) + key.Name);
+			GetMainForm().SetStatus(StringResolver.ResolveString(-1703056557) + key.Name);
 			string[] valueNames = key.GetValueNames();
 			foreach (string valueName in valueNames)
 			{

@@ -147,7 +147,7 @@ using Setup;
           return;
 
       {
-          this.GetHandle().SetStatus(StringResolver.ResolveString(-1703048670) + event_log.Name + StringResolver.ResolveString(-1703048622));
+          this.GetMainForm().SetStatus(StringResolver.ResolveString(-1703048670) + event_log.Name + StringResolver.ResolveString(-1703048622));
        
           try
           {
@@ -262,7 +262,7 @@ using Setup;
               if (clsid == null) 
                   return;
 
-                this.GetHandle().SetStatus(StringResolver.ResolveString(-1703048670) + clsid.Name + StringResolver.ResolveString(-1703047737));
+                this.GetMainForm().SetStatus(StringResolver.ResolveString(-1703048670) + clsid.Name + StringResolver.ResolveString(-1703047737));
       
             try
             {
@@ -322,7 +322,7 @@ using Setup;
             if (componenets == null) 
                 return;
 
-            this.GetHandle().SetStatus(StringResolver.ResolveString(-1703048670) + componenets.Name + StringResolver.ResolveString(-1703047702));
+            this.GetMainForm().SetStatus(StringResolver.ResolveString(-1703048670) + componenets.Name + StringResolver.ResolveString(-1703047702));
       
             try
             {
@@ -428,7 +428,7 @@ using Setup;
         {
             using(RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(StringResolver.ResolveString(-1703047862)))
             {
-                this.GetHandle().SetStatus(StringResolver.ResolveString(-1703048006));
+                this.GetMainForm().SetStatus(StringResolver.ResolveString(-1703048006));
                 if (registryKey != null)
                 {
                     foreach (string str in registryKey.GetSubKeyNames())
@@ -451,7 +451,7 @@ using Setup;
 
             using(RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(StringResolver.ResolveString(-1703047996)))
             {
-                this.GetHandle().SetStatus(StringResolver.ResolveString(-1703048169));
+                this.GetMainForm().SetStatus(StringResolver.ResolveString(-1703048169));
                 if (registryKey != null)
                 {
                     // This block iterates value names, not subkeys. Each value name is treated as
@@ -470,7 +470,7 @@ using Setup;
 
             using (RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(StringResolver.ResolveString(-1703048128)))
             {
-                this.GetHandle().SetStatus(StringResolver.ResolveString(-1703047282));
+                this.GetMainForm().SetStatus(StringResolver.ResolveString(-1703047282));
 
                 if (registryKey != null)
                 {
@@ -488,7 +488,7 @@ using Setup;
 
             using (RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(StringResolver.ResolveString(-1703047203)))
             {
-                this.GetHandle().SetStatus(StringResolver.ResolveString(-1703047393));
+                this.GetMainForm().SetStatus(StringResolver.ResolveString(-1703047393));
            
 
                 if (registryKey == null)
@@ -587,7 +587,7 @@ using Setup;
             }
             catch (System.Security.SecurityException ex)
             {
-                this.GetHandle().dbs(ex.Message);
+                this.GetMainForm().LogScanError(ex.Message);
             }
         }
 

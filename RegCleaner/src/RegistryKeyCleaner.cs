@@ -91,7 +91,7 @@ public sealed class RegistryKeyCleaner : ComponentBase
 			{
 				return;
 			}
-			GetHandle().SetStatus(StringResolver.ResolveString(-1703022621));
+			GetMainForm().SetStatus(StringResolver.ResolveString(-1703022621));
 			string[] valueNames = registryKey.GetValueNames();
 			foreach (string valueName in valueNames)
 			{

@@ -60,7 +60,7 @@ public sealed class RegistryLogCleaner : ComponentBase
             return;
         }
 
-        GetHandle().SetStatus(StringResolver.ResolveString(-1703048670) + key.Name + StringResolver.ResolveString(-1703044731));
+        GetMainForm().SetStatus(StringResolver.ResolveString(-1703048670) + key.Name + StringResolver.ResolveString(-1703044731));
 
         string[] subKeyNames = key.GetSubKeyNames();
         for (int i = 0; i < subKeyNames.Length; i++)

@@ -68,7 +68,7 @@ public sealed class RegistryNode : RegistryNodeBase
         }
         if (propagateUp && IsAliasEmpty())
         {
-            (buo() as RegistryNode).UpdateFromChildren();
+            (GetParent() as RegistryNode).UpdateFromChildren();
         }
     }
     /// <summary>

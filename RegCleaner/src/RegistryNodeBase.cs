@@ -13,7 +13,7 @@ public abstract class RegistryNodeBase
 		return children;
 	}
 
-	public RegistryNodeBase buo()
+	public RegistryNodeBase GetParent()
 	{
 		return parent;
 	}

@@ -96,7 +96,7 @@ public sealed class RegistryScanner : ComponentBase
 				if (registryKey != null)
 				{
 					string key = StringResolver.ResolveString(-1703056713);
-					this.GetHandle().SetStatus(key);
+					this.GetMainForm().SetStatus(key);
 
 					this.ScanKey(registryKey);
 				}

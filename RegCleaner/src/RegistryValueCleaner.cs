@@ -42,7 +42,7 @@ public sealed class RegistryValueCleaner : ComponentBase
                 return;
             }
 
-            GetHandle().SetStatus(StringResolver.ResolveString(-1703021433));
+            GetMainForm().SetStatus(StringResolver.ResolveString(-1703021433));
 
             string[] valueNames = key.GetValueNames();
             foreach (string valueName in valueNames)

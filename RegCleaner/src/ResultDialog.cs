@@ -104,9 +104,9 @@ public sealed class ResultDialog : Form
 		return owner;
 	}
 
-	public void SetOwner(MainForm label)
+	public void SetOwner(MainForm form)
 	{
-		owner = label;
+		owner = form;
 	}
 
 	/// <summary>

@@ -112,11 +112,11 @@ public sealed class ScanResultsPanel : System.Windows.Forms.UserControl
         {
             this.resultsTable = new DataTable(StringResolver.ResolveString(-1703037208));
             this.Cursor = Cursors.WaitCursor;
-            treeModel = LicenseInfo.baj();
+            treeModel = LicenseInfo.GetRegistryTree();
             this.tree = treeModel;
             // Both fields point at the same tree instance.
             this.previousTree = treeModel;
-            this.extraTable = LicenseInfo.bah();
+            this.extraTable = LicenseInfo.GetFileRows();
             // Column names and types must match the grid columns' DataPropertyName values and the
             // names used by the worker, ApplySelections and the save handler.
             this.resultsTable.Columns.Add(StringResolver.ResolveString(-1703029592), typeof(int));

@@ -186,7 +186,7 @@ public sealed class SettingsPanel : UserControl
 
 	private void CancelButton_Click(object sender, EventArgs e)
 	{
-		GetController().dcb(false);
+		GetController().StartRegistryScan(false);
 	}
 
 	private void SelectAllButton_Click(object sender, EventArgs e)

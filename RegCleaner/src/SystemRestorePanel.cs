@@ -120,14 +120,14 @@ public sealed class SystemRestorePanel : UserControl
 			{
 				case ActionChoiceDialog.ChoiceKind.Activate:
 					activationForm = new ActivationForm(GetMainWindow().License.NeedsRenewal);
-					activationForm.SetProductInfo(GetMainWindow());
+					activationForm.SetMainForm(GetMainWindow());
 					activationForm.ShowDialog(GetMainWindow());
 					GetMainWindow().RestoreAfterDialog();
 					break;
 				case ActionChoiceDialog.ChoiceKind.BuyNow:
 					Mutual.GotoWebConditional(GetMainWindow().License.BuyLink, false);
 					activationForm = new ActivationForm(GetMainWindow().License.NeedsRenewal);
-					activationForm.SetProductInfo(GetMainWindow());
+					activationForm.SetMainForm(GetMainWindow());
 					activationForm.ShowDialog(GetMainWindow());
 					GetMainWindow().RestoreAfterDialog();
 					break;

@@ -1,16 +1,15 @@
 /// <summary>
-/// What MarkupReader.ReadNext found: bjv nothing to report (call again), bkf comment, bkg text,
-/// EndTag a closing tag or "/>", bki a start tag, bkj a declaration, Attribute a complete
-/// attribute, bkl CDATA.
+/// What MarkupReader.ReadNext found: None nothing to report (call again), Comment, Text, EndTag a
+/// closing tag or "/>", StartTag, Declaration, Attribute a complete attribute, CData.
 /// </summary>
 public enum TokenKind
 {
-	bjv,
-	bkf,
-	bkg,
+	None,
+	Comment,
+	Text,
 	EndTag,
-	bki,
-	bkj,
+	StartTag,
+	Declaration,
 	Attribute,
-	bkl
+	CData
 }
