@@ -10,15 +10,13 @@ public sealed partial class CleanupPanel : UserControl
 	private void ShowStatusDialog(object sender, string message)
 	{
 		message = string.Empty;
-		bool flag = sender != this.scanButton && sender != this.openFolderMenuItem;
-		if (!flag)
+		if (sender == this.scanButton || sender == this.openFolderMenuItem)
 		{
 			message = string.Format(ResourceStrings.LocalizedString199(), new object[0]);
 		}
 		else
 		{
-			flag = (sender != this.headerLabel2);
-			if (!flag)
+			if (sender == this.headerLabel2)
 			{
 				message = string.Format(StringResolver.ResolveString(-1703043900), new object[]
 				{
@@ -29,8 +27,7 @@ public sealed partial class CleanupPanel : UserControl
 			}
 			else
 			{
-				flag = (sender != this.menuItem);
-				if (!flag)
+				if (sender == this.menuItem)
 				{
 					message = string.Format(StringResolver.ResolveString(-1703043900), new object[]
 					{
@@ -53,58 +50,47 @@ public sealed partial class CleanupPanel : UserControl
 
 	private void ApplyNormalLabelImages(object sender, EventArgs e)
 	{
-		bool flag = sender == this.ExclusionHintLabel;
-		if (flag)
+		if (sender == this.ExclusionHintLabel)
 		{
 			this.ExclusionHintLabel.Image = ImageResources.GetImage39();
 		}
-		flag = (sender == this.firefoxDescriptionLabel);
-		if (flag)
+		if (sender == this.firefoxDescriptionLabel)
 		{
 			this.firefoxDescriptionLabel.Image = ImageResources.GetImage39();
 		}
-		flag = (sender == this.ieDescriptionLabel);
-		if (flag)
+		if (sender == this.ieDescriptionLabel)
 		{
 			this.ieDescriptionLabel.Image = ImageResources.GetImage39();
 		}
-		flag = (sender == this.chromeDescriptionLabel);
-		if (flag)
+		if (sender == this.chromeDescriptionLabel)
 		{
 			this.chromeDescriptionLabel.Image = ImageResources.GetImage39();
 		}
-		flag = (sender == this.groupLabelF4);
-		if (flag)
+		if (sender == this.groupLabelF4)
 		{
 			this.groupLabelF4.Image = ImageResources.GetImage39();
 		}
-		flag = (sender == this.groupLabelF3);
-		if (flag)
+		if (sender == this.groupLabelF3)
 		{
 			this.groupLabelF3.Image = ImageResources.GetImage39();
 		}
-		flag = (sender == this.groupLabelF2);
-		if (flag)
+		if (sender == this.groupLabelF2)
 		{
 			this.groupLabelF2.Image = ImageResources.GetImage39();
 		}
-		flag = (sender == this.groupLabelF1);
-		if (flag)
+		if (sender == this.groupLabelF1)
 		{
 			this.groupLabelF1.Image = ImageResources.GetImage39();
 		}
-		flag = (sender == this.groupLabelB);
-		if (flag)
+		if (sender == this.groupLabelB)
 		{
 			this.groupLabelB.Image = ImageResources.GetImage39();
 		}
-		flag = (sender == this.groupLabelA);
-		if (flag)
+		if (sender == this.groupLabelA)
 		{
 			this.groupLabelA.Image = ImageResources.GetImage39();
 		}
-		flag = (sender == this.resultLabel1);
-		if (flag)
+		if (sender == this.resultLabel1)
 		{
 			this.resultLabel1.Image = ImageResources.GetImage39();
 		}
@@ -112,58 +98,47 @@ public sealed partial class CleanupPanel : UserControl
 
 	private void ApplyAltLabelImages(object sender, EventArgs e)
 	{
-		bool flag = sender == this.ExclusionHintLabel;
-		if (flag)
+		if (sender == this.ExclusionHintLabel)
 		{
 			this.ExclusionHintLabel.Image = ImageResources.GetImage40();
 		}
-		flag = (sender == this.firefoxDescriptionLabel);
-		if (flag)
+		if (sender == this.firefoxDescriptionLabel)
 		{
 			this.firefoxDescriptionLabel.Image = ImageResources.GetImage40();
 		}
-		flag = (sender == this.ieDescriptionLabel);
-		if (flag)
+		if (sender == this.ieDescriptionLabel)
 		{
 			this.ieDescriptionLabel.Image = ImageResources.GetImage40();
 		}
-		flag = (sender == this.chromeDescriptionLabel);
-		if (flag)
+		if (sender == this.chromeDescriptionLabel)
 		{
 			this.chromeDescriptionLabel.Image = ImageResources.GetImage40();
 		}
-		flag = (sender == this.groupLabelF4);
-		if (flag)
+		if (sender == this.groupLabelF4)
 		{
 			this.groupLabelF4.Image = ImageResources.GetImage40();
 		}
-		flag = (sender == this.groupLabelF3);
-		if (flag)
+		if (sender == this.groupLabelF3)
 		{
 			this.groupLabelF3.Image = ImageResources.GetImage40();
 		}
-		flag = (sender == this.groupLabelF2);
-		if (flag)
+		if (sender == this.groupLabelF2)
 		{
 			this.groupLabelF2.Image = ImageResources.GetImage40();
 		}
-		flag = (sender == this.groupLabelF1);
-		if (flag)
+		if (sender == this.groupLabelF1)
 		{
 			this.groupLabelF1.Image = ImageResources.GetImage40();
 		}
-		flag = (sender == this.groupLabelB);
-		if (flag)
+		if (sender == this.groupLabelB)
 		{
 			this.groupLabelB.Image = ImageResources.GetImage40();
 		}
-		flag = (sender == this.groupLabelA);
-		if (flag)
+		if (sender == this.groupLabelA)
 		{
 			this.groupLabelA.Image = ImageResources.GetImage40();
 		}
-		flag = (sender == this.resultLabel1);
-		if (flag)
+		if (sender == this.resultLabel1)
 		{
 			this.resultLabel1.Image = ImageResources.GetImage40();
 		}
@@ -181,78 +156,67 @@ public sealed partial class CleanupPanel : UserControl
 
 	private KryptonPanel GetPanelForLabel(KryptonWrapLabel label)
 	{
-		bool flag = label.Name == StringResolver.ResolveString(-1703046078);
-		if (flag)
+		if (label.Name == StringResolver.ResolveString(-1703046078))
 		{
 			this.scannerPanel = this.IeGroupPanel;
 		}
 		else
 		{
-			flag = (label.Name == StringResolver.ResolveString(-1703046037));
-			if (flag)
+			if (label.Name == StringResolver.ResolveString(-1703046037))
 			{
 				this.scannerPanel = this.FirefoxGroupPanel;
 			}
 			else
 			{
-				flag = (label.Name == StringResolver.ResolveString(-1703045229));
-				if (flag)
+				if (label.Name == StringResolver.ResolveString(-1703045229))
 				{
 					this.scannerPanel = this.AdvancedGroupPanel;
 				}
 				else
 				{
-					flag = (label.Name == StringResolver.ResolveString(-1703045246));
-					if (flag)
+					if (label.Name == StringResolver.ResolveString(-1703045246))
 					{
 						this.scannerPanel = this.ChromeGroupPanel;
 					}
 					else
 					{
-						flag = (label.Name == StringResolver.ResolveString(-1703045197));
-						if (flag)
+						if (label.Name == StringResolver.ResolveString(-1703045197))
 						{
 							this.scannerPanel = this.GroupPanelE;
 						}
 						else
 						{
-							flag = (label.Name == StringResolver.ResolveString(-1703045213));
-							if (flag)
+							if (label.Name == StringResolver.ResolveString(-1703045213))
 							{
 								this.scannerPanel = this.GroupPanelF;
 							}
 							else
 							{
-								flag = (label.Name == StringResolver.ResolveString(-1703045176));
-								if (flag)
+								if (label.Name == StringResolver.ResolveString(-1703045176))
 								{
 									this.scannerPanel = this.GroupPanelD;
 								}
 								else
 								{
-									flag = (label.Name == StringResolver.ResolveString(-1703045131));
-									if (flag)
+									if (label.Name == StringResolver.ResolveString(-1703045131))
 									{
 										this.scannerPanel = this.GroupPanelC;
 									}
 									else
 									{
-										flag = (label.Name == StringResolver.ResolveString(-1703045146));
-										if (flag)
+										if (label.Name == StringResolver.ResolveString(-1703045146))
 										{
 											this.scannerPanel = this.GroupPanelB;
 										}
 										else
 										{
-											flag = (label.Name == StringResolver.ResolveString(-1703045359));
-											if (flag)
+											if (label.Name == StringResolver.ResolveString(-1703045359))
 											{
 												this.scannerPanel = this.GroupPanelA;
 											}
 											else
 											{
-												flag = (label.Name == StringResolver.ResolveString(-1703045373));
-												if (flag)
+												if (label.Name == StringResolver.ResolveString(-1703045373))
 												{
 													this.scannerPanel = this.OptionGroupEleven;
 												}
@@ -272,8 +236,7 @@ public sealed partial class CleanupPanel : UserControl
 	private void OnEnableAllClick(object sender, EventArgs e)
 	{
 		KryptonWrapLabel kryptonWrapLabel = this.contextMenu.Caller as KryptonWrapLabel;
-		bool flag = kryptonWrapLabel != null;
-		if (flag)
+		if (kryptonWrapLabel != null)
 		{
 			this.GetPanelForLabel(kryptonWrapLabel);
 			this.SetCheckBoxesInPanel(this.scannerPanel, true);
@@ -282,16 +245,13 @@ public sealed partial class CleanupPanel : UserControl
 
 	private void SetCheckBoxesInPanel(KryptonPanel panel, bool enable)
 	{
-		foreach (object obj in panel.Controls)
+		foreach (Control control in panel.Controls)
 		{
-			Control control = (Control)obj;
-			bool flag = control.GetType() != typeof(KryptonCheckBox);
-			if (flag)
+			if (control.GetType() != typeof(KryptonCheckBox))
 			{
 				continue;
 			}
-			bool checked2 = ((KryptonCheckBox)control).Checked || !enable;
-			if (!checked2)
+			if (!((KryptonCheckBox)control).Checked && enable)
 			{
 				((KryptonCheckBox)control).CheckedChanged -= this.OptionCheckedChanged;
 				((KryptonCheckBox)control).Checked = true;
@@ -299,16 +259,14 @@ public sealed partial class CleanupPanel : UserControl
 				((KryptonCheckBox)control).Images.CheckedNormal = ImageResources.GetImage80();
 				((KryptonCheckBox)control).Images.CheckedTracking = ImageResources.GetImage80();
 				((KryptonCheckBox)control).Images.CheckedPressed = ImageResources.GetImage80();
-				bool flag2 = control != this.GroupOneOption8 && control != this.GroupSixOption8 && control != this.GroupSixOption5 && control != this.GroupTwoOption5 && control != this.GroupFourOption1 && control != this.GroupFourOption3 && control != this.GroupOneOption7 && control != this.GroupSixOption7 && control != this.GroupSixOption42 && control != this.GroupThreeOption7 && control != this.GroupThreeOption8 && control != this.GroupThreeOption9 && control != this.GroupThreeOption10 && control != this.GroupThreeOption11 && control != this.GroupFourOption2 && control != this.GroupFourOption4 && control != this.GroupSixOption6 && control != this.GroupSixOption12 && control != this.GroupSixOption92;
-				if (!flag2)
+				if (control == this.GroupOneOption8 || control == this.GroupSixOption8 || control == this.GroupSixOption5 || control == this.GroupTwoOption5 || control == this.GroupFourOption1 || control == this.GroupFourOption3 || control == this.GroupOneOption7 || control == this.GroupSixOption7 || control == this.GroupSixOption42 || control == this.GroupThreeOption7 || control == this.GroupThreeOption8 || control == this.GroupThreeOption9 || control == this.GroupThreeOption10 || control == this.GroupThreeOption11 || control == this.GroupFourOption2 || control == this.GroupFourOption4 || control == this.GroupSixOption6 || control == this.GroupSixOption12 || control == this.GroupSixOption92)
 				{
 					this.OptionCheckedChanged((KryptonCheckBox)control, null);
 				}
 			}
 			else
 			{
-				checked2 = (!((KryptonCheckBox)control).Checked || enable);
-				if (!checked2)
+				if (((KryptonCheckBox)control).Checked && !enable)
 				{
 					((KryptonCheckBox)control).CheckedChanged -= this.OptionCheckedChanged;
 					((KryptonCheckBox)control).Checked = false;
@@ -316,8 +274,7 @@ public sealed partial class CleanupPanel : UserControl
 					((KryptonCheckBox)control).Images.UncheckedNormal = ImageResources.GetImage83();
 					((KryptonCheckBox)control).Images.UncheckedTracking = ImageResources.GetImage83();
 					((KryptonCheckBox)control).Images.UncheckedPressed = ImageResources.GetImage83();
-					bool flag3 = control != this.GroupOneOption8 && control != this.GroupSixOption8 && control != this.GroupSixOption5 && control != this.GroupTwoOption5 && control != this.GroupFourOption1 && control != this.GroupFourOption3 && control != this.GroupOneOption7 && control != this.GroupSixOption7 && control != this.GroupSixOption42 && control != this.GroupThreeOption7 && control != this.GroupThreeOption8 && control != this.GroupThreeOption9 && control != this.GroupThreeOption10 && control != this.GroupThreeOption11 && control != this.GroupFourOption2 && control != this.GroupFourOption4 && control != this.GroupSixOption6 && control != this.GroupSixOption12 && control != this.GroupSixOption92;
-					if (!flag3)
+					if (control == this.GroupOneOption8 || control == this.GroupSixOption8 || control == this.GroupSixOption5 || control == this.GroupTwoOption5 || control == this.GroupFourOption1 || control == this.GroupFourOption3 || control == this.GroupOneOption7 || control == this.GroupSixOption7 || control == this.GroupSixOption42 || control == this.GroupThreeOption7 || control == this.GroupThreeOption8 || control == this.GroupThreeOption9 || control == this.GroupThreeOption10 || control == this.GroupThreeOption11 || control == this.GroupFourOption2 || control == this.GroupFourOption4 || control == this.GroupSixOption6 || control == this.GroupSixOption12 || control == this.GroupSixOption92)
 					{
 						this.OptionCheckedChanged((KryptonCheckBox)control, null);
 					}
@@ -329,8 +286,7 @@ public sealed partial class CleanupPanel : UserControl
 	private void OnDisableAllClick(object sender, EventArgs e)
 	{
 		KryptonWrapLabel kryptonWrapLabel = this.contextMenu.Caller as KryptonWrapLabel;
-		bool flag = kryptonWrapLabel != null;
-		if (flag)
+		if (kryptonWrapLabel != null)
 		{
 			this.GetPanelForLabel(kryptonWrapLabel);
 			this.SetCheckBoxesInPanel(this.scannerPanel, false);
@@ -340,8 +296,7 @@ public sealed partial class CleanupPanel : UserControl
 	private void OnPresetSelected(object sender, EventArgs e)
 	{
 		KryptonWrapLabel kryptonWrapLabel = this.contextMenu.Caller as KryptonWrapLabel;
-		bool flag = kryptonWrapLabel != null;
-		if (flag)
+		if (kryptonWrapLabel != null)
 		{
 			this.GetPanelForLabel(kryptonWrapLabel);
 			this.ApplyPanelPreset(this.scannerPanel);
@@ -350,44 +305,31 @@ public sealed partial class CleanupPanel : UserControl
 
 	private void ApplyPanelPreset(KryptonPanel panel)
 	{
-		foreach (object obj in panel.Controls)
+		foreach (Control control in panel.Controls)
 		{
-			Control control = (Control)obj;
-			bool flag = control.GetType() != typeof(KryptonCheckBox);
-			if (!flag)
+			if (control.GetType() == typeof(KryptonCheckBox))
 			{
-				flag = (panel != this.IeGroupPanel);
-				if (flag)
+				if (panel != this.IeGroupPanel)
 				{
-					flag = (panel != this.FirefoxGroupPanel);
-					if (flag)
+					if (panel != this.FirefoxGroupPanel)
 					{
-						flag = (panel != this.AdvancedGroupPanel);
-						if (flag)
+						if (panel != this.AdvancedGroupPanel)
 						{
-							flag = (panel != this.ChromeGroupPanel);
-							if (flag)
+							if (panel != this.ChromeGroupPanel)
 							{
-								flag = (panel != this.GroupPanelE);
-								if (flag)
+								if (panel != this.GroupPanelE)
 								{
-									flag = (panel != this.GroupPanelF);
-									if (flag)
+									if (panel != this.GroupPanelF)
 									{
-										flag = (panel != this.GroupPanelD);
-										if (flag)
+										if (panel != this.GroupPanelD)
 										{
-											flag = (panel != this.GroupPanelC);
-											if (flag)
+											if (panel != this.GroupPanelC)
 											{
-												flag = (panel != this.GroupPanelB);
-												if (flag)
+												if (panel != this.GroupPanelB)
 												{
-													flag = (panel != this.GroupPanelA);
-													if (flag)
+													if (panel != this.GroupPanelA)
 													{
-														flag = (panel != this.OptionGroupEleven);
-														if (!flag)
+														if (panel == this.OptionGroupEleven)
 														{
 															this.CheckFifthGroup();
 														}
