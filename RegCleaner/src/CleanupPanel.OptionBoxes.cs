@@ -32,8 +32,7 @@ public sealed partial class CleanupPanel : UserControl
                                                        .Where(pair => pair.child != autoCleanBox)
                                                        .Select(pair => pair.child))
             {
-                KryptonCheckBox box;
-                box = (KryptonCheckBox)item;
+                KryptonCheckBox box = (KryptonCheckBox)item;
 
                 // Removing a handler that is not attached does nothing, so this is harmless for
                 // boxes that were never subscribed.
@@ -65,8 +64,7 @@ public sealed partial class CleanupPanel : UserControl
                                                        .Where(pair => pair.child != autoCleanBox)
                                                        .Select(pair => pair.child))
             {
-                KryptonCheckBox box;
-                box = (KryptonCheckBox)item;
+                KryptonCheckBox box = (KryptonCheckBox)item;
 
                 box.CheckedChanged -= new System.EventHandler(this.OptionCheckedChanged);
                 box.Checked = true;
@@ -113,9 +111,7 @@ public sealed partial class CleanupPanel : UserControl
                                         .Where(pair => pair.child.GetType() == typeof(KryptonCheckBox))
                                         .Select(pair => pair.child))
         {
-            Control control;
-            control = item;
-            control.Enabled = true;
+            item.Enabled = true;
         }
     }
 
@@ -182,10 +178,8 @@ public sealed partial class CleanupPanel : UserControl
     /// branch detaches the handler before setting Checked and reattaches it afterwards, so the
     /// write never re-enters this method and the box keeps exactly one subscription.
     /// </summary>
-    private void ConfirmOptionChange(KryptonCheckBox sender, string message)
+    private void ConfirmOptionChange(KryptonCheckBox box, string message)
     {
-        var box = sender;
-
         if (box.Checked.Equals(true))
         {
             cleanOptions = new MessageDialog(message, GetScanHost(), true, true);

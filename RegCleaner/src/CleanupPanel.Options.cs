@@ -267,7 +267,7 @@ public sealed partial class CleanupPanel : UserControl
         result.WinRemoteDesktop = GroupElevenOption5.Checked;
     }
 
-    private CleanOptions ReadGroupOptions(ComponentFactory.Krypton.Toolkit.KryptonPanel sender, Control result)
+    private CleanOptions ReadGroupOptions(ComponentFactory.Krypton.Toolkit.KryptonPanel sender, Control checkBox)
     {
         var options = new CleanOptions();
         if(sender == this.IeGroupPanel)

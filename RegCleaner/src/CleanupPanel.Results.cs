@@ -83,7 +83,7 @@ public sealed partial class CleanupPanel : UserControl
 				// list stays visible.
 				if ((long)scanner.Size != 0 || scanner.Count != 0)
 				{
-					ExclusionList.AddObjects((ICollection)scanner.Items);
+					ExclusionList.AddObjects(scanner.Items);
 					// Columns are narrowed only when more than 10 rows are listed and vertical
 					// scrolling is on, so the columns fit next to the scroll bar.
 					if (VerticalScroll.Enabled)
@@ -171,10 +171,7 @@ public sealed partial class CleanupPanel : UserControl
 	/// </summary>
 	private Size TotalSize()
 	{
-		List<Scanner> source = selectedScanners;
-		long seed = 0L;
-		long num = Enumerable.Aggregate(source, seed, (long sum, Scanner scanner) => sum + (long)scanner.Size);
-		return new Size(num);
+		return new Size(Enumerable.Aggregate(selectedScanners, 0L, (long sum, Scanner scanner) => sum + (long)scanner.Size));
 	}
 
 	/// <summary>
@@ -183,9 +180,7 @@ public sealed partial class CleanupPanel : UserControl
 	/// </summary>
 	private int TotalCount()
 	{
-		List<Scanner> source = selectedScanners;
-		int num = Enumerable.Sum(source, (Scanner scanner) => scanner.Count);
-		return num;
+		return Enumerable.Sum(selectedScanners, (Scanner scanner) => scanner.Count);
 	}
 
 	/// <summary>

@@ -221,7 +221,7 @@ public sealed partial class CleanupPanel : UserControl
                     // Only the last free-space scanner in the list is kept. It is not deleted here
                     // but wiped after the other passes.
                     if (scanner is AdvancedWipeFreeSpace)
-                        freeSpaceWipe = (AdvancedWipeFreeSpace)scanner;
+                        freeSpaceWipe = scanner;
                     else
                     {
                         scanner.DeleteTargets(false, worker, null);

@@ -107,8 +107,7 @@ public sealed partial class CleanupPanel : UserControl
     {
         var totalSeconds = this.Elapsed.TotalSeconds;
         var result = string.Empty;
-        var flag = totalSeconds != 0.0;
-        if (flag)
+        if (totalSeconds != 0.0)
         {
             // Keeps two decimal places. For example, 12.3456 seconds becomes 12.35 before the
             // resolved string and the localized text are appended around it.
@@ -135,18 +134,16 @@ public sealed partial class CleanupPanel : UserControl
     /// Replaces any earlier errors file with a new summary holding the error count and the
     /// formatted size.
     /// </summary>
-    private void WriteErrorsFile(int num, DeepClean.Size size)
+    private void WriteErrorsFile(int errorCount, DeepClean.Size size)
     {
         var toWrite = Mutual.DeepCleanErrorsPath;
-        var flag = File.Exists(toWrite);
-        if (flag)
+        if (File.Exists(toWrite))
         {
             Mutual.DeleteFile(toWrite);
         }
         // This check runs again after the delete. If the file is still there, the method returns
         // without writing, so an old file is never partly overwritten here.
-        flag = File.Exists(toWrite);
-        if (flag)
+        if (File.Exists(toWrite))
         {
             return;
         }
@@ -160,7 +157,7 @@ public sealed partial class CleanupPanel : UserControl
             new object[]
             {
                 Mutual.ErrorFileSeparator,
-                num,
+                errorCount,
                 size.Dynamic(1),
                 Mutual.ErrorFileEndSeparator
             });
@@ -178,8 +175,7 @@ public sealed partial class CleanupPanel : UserControl
         this.selectDefaultMenuItem.Enabled = true;
         // Caller is the control the menu was opened on. The cast gives null for anything that is
         // not a KryptonCheckBox, and reviewCheckBox is set either way.
-        var kryptonCheckBox = contextMenu.Caller as KryptonCheckBox;
-        this.reviewCheckBox = kryptonCheckBox;
+        this.reviewCheckBox = contextMenu.Caller as KryptonCheckBox;
         if (reviewCheckBox != null)
         {
             // Bulk selection is turned off while the menu targets a single checkbox.

@@ -5,13 +5,11 @@ public sealed class LabelSource : SizeUnitParser
 {
     protected override string Suffix()
     {
-        string e = StringResolver.ResolveString(-1703032105);
-        return e;
+        return StringResolver.ResolveString(-1703032105);
     }
 
     protected override string UnitName()
     {
-        string e = StringResolver.ResolveString(-1703032098);
-        return e;
+        return StringResolver.ResolveString(-1703032098);
     }
 }
