@@ -98,7 +98,7 @@ public sealed partial class CleanupPanel : UserControl
         completedScanners = new List<Scanner>();
 
         scanWorker = new BackgroundWorker();
-        exclusionWorker = new BackgroundWorker();
+        cleanWorker = new BackgroundWorker();
         contextMenu = new KryptonContextMenu();
         menuItems = new KryptonContextMenuItems();
         selectAllMenuItem = new KryptonContextMenuItem();
@@ -150,13 +150,13 @@ public sealed partial class CleanupPanel : UserControl
         ContentPanel.SuspendLayout();
         SuspendLayout();
 
-        // Analysis runs on scanWorker, cleaning on exclusionWorker; each can be cancelled.
+        // Analysis runs on scanWorker, cleaning on cleanWorker; each can be cancelled.
         scanWorker.WorkerSupportsCancellation = true;
         scanWorker.DoWork += AnalyseScanners;
-        scanWorker.RunWorkerCompleted += OnScanCompleted2;
-        exclusionWorker.WorkerSupportsCancellation = true;
-        exclusionWorker.DoWork += ProcessWipeJobs;
-        exclusionWorker.RunWorkerCompleted += OnScanCompleted;
+        scanWorker.RunWorkerCompleted += OnScanCompleted;
+        cleanWorker.WorkerSupportsCancellation = true;
+        cleanWorker.DoWork += ProcessWipeJobs;
+        cleanWorker.RunWorkerCompleted += OnCleanCompleted;
 
         // The menu of a group label or a check box: select all, none, analyse, clean, defaults.
         menuItems.Items.AddRange(new ToolStripItem[] { selectAllMenuItem, deselectAllMenuItem, firstMenuSeparator, menuItem, secondMenuSeparator, openFolderMenuItem, selectDefaultMenuItem });

@@ -182,11 +182,11 @@ public sealed partial class CleanupPanel : UserControl
     {
         if (box.Checked.Equals(true))
         {
-            cleanOptions = new MessageDialog(message, GetScanHost(), true, true);
+            confirmDialog = new MessageDialog(message, GetScanHost(), true, true);
 
             // Any result other than No keeps the option on, including closing the dialog another
             // way.
-            if (!cleanOptions.ShowDialog().Equals(DialogResult.No))
+            if (!confirmDialog.ShowDialog().Equals(DialogResult.No))
             {
                 box.CheckedChanged -= new System.EventHandler(this.OptionCheckedChanged);
                 box.Checked = true;
@@ -208,7 +208,7 @@ public sealed partial class CleanupPanel : UserControl
                 box.Images.CheckedPressed = ImageResources.GetImage83();
                 box.CheckedChanged += new System.EventHandler(this.OptionCheckedChanged);
             }
-            cleanOptions.Dispose();
+            confirmDialog.Dispose();
         }
         else
         {

@@ -10,12 +10,12 @@ using ComponentFactory.Krypton.Toolkit;
 
 public sealed partial class CleanupPanel : UserControl
 {
-	private void OnScanCompleted2(object sender, RunWorkerCompletedEventArgs e)
+	private void OnScanCompleted(object sender, RunWorkerCompletedEventArgs e)
 	{
-		// The options window may never have been opened, so it is closed only when it exists.
-		if (cleanOptions != null)
+		// The confirm dialog may never have been opened, so it is closed only when it exists.
+		if (confirmDialog != null)
 		{
-			cleanOptions.Close();
+			confirmDialog.Close();
 		}
 		ScanResultsList.ItemActivate += OnItemActivate;
 		footerNoteLabel1.Enabled = true;

@@ -68,8 +68,8 @@ public sealed partial class CleanupPanel : UserControl
             if (!scanWorker.CancellationPending)
             {
                 string txt = String.Format(StringResolver.ResolveString(-1703043900), ResourceStrings.LocalizedString078(), Environment.NewLine, ResourceStrings.LocalizedString201());
-                cleanOptions = new MessageDialog(txt, GetScanHost(), true, false);
-                if (cleanOptions.ShowDialog() != DialogResult.No)
+                confirmDialog = new MessageDialog(txt, GetScanHost(), true, false);
+                if (confirmDialog.ShowDialog() != DialogResult.No)
                 {
                     scanWorker.CancelAsync();
                     isScanning = true;
@@ -335,20 +335,20 @@ public sealed partial class CleanupPanel : UserControl
 
     /// <summary>
     /// Same cancel-or-start pattern as StartScan, but for the cleaning worker. isDirty is set only
-    /// when the user cancels a running clean. OnScanCompleted then shows the cancelled text.
+    /// when the user cancels a running clean. OnCleanCompleted then shows the cancelled text.
     /// </summary>
     private void BeginAnalysis(bool scanAll, object sender)
     {
         isDirty = false;
-        if (exclusionWorker.IsBusy)
+        if (cleanWorker.IsBusy)
         {
             string txt = String.Format(StringResolver.ResolveString(-1703043900), ResourceStrings.LocalizedString193(), Environment.NewLine, ResourceStrings.LocalizedString195());
-            cleanOptions = new MessageDialog(txt, GetScanHost(), true, false);
-            if (cleanOptions.ShowDialog() != DialogResult.No)
+            confirmDialog = new MessageDialog(txt, GetScanHost(), true, false);
+            if (confirmDialog.ShowDialog() != DialogResult.No)
             {
-                exclusionWorker.CancelAsync();
+                cleanWorker.CancelAsync();
                 isDirty = true;
-                while (exclusionWorker.IsBusy)
+                while (cleanWorker.IsBusy)
                 {
                     try
                     {
@@ -384,7 +384,7 @@ public sealed partial class CleanupPanel : UserControl
                 RebuildSelectedScanners(options);
                 completedScanners = selectedScanners.Except(pendingScanners).ToList();
             }
-            // Each branch that only shows a message starts no work. exclusionWorker runs only in
+            // Each branch that only shows a message starts no work. cleanWorker runs only in
             // the final branch.
             if (scanButton != null && sender == scanButton && completedScanners.Count == 0)
             {
@@ -467,7 +467,7 @@ public sealed partial class CleanupPanel : UserControl
                     scanButton.Text = ResourceStrings.LocalizedString069();
                 }
                 ScanResultsList.ItemActivate -= this.OnItemActivate;
-                exclusionWorker.RunWorkerAsync(options);
+                cleanWorker.RunWorkerAsync(options);
             }
         }
     }
@@ -487,10 +487,10 @@ public sealed partial class CleanupPanel : UserControl
     /// Handler for the cleaning worker's completion. It records the elapsed time as the gap from
     /// LastRunTime to now.
     /// </summary>
-    private void OnScanCompleted(object sender, RunWorkerCompletedEventArgs e)
+    private void OnCleanCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
-        if (cleanOptions != null)
-            cleanOptions.Close();
+        if (confirmDialog != null)
+            confirmDialog.Close();
         ScanResultsList.ItemActivate += this.OnItemActivate;
         footerNoteLabel1.Enabled = true;
         this.menuItems.Visible = true;

@@ -11,7 +11,7 @@ using DeepClean;
 
 public sealed partial class CleanupPanel : UserControl
 {
-    private MessageDialog cleanOptions;
+    private MessageDialog confirmDialog;
     private IeTmpInternetFileScanner ieTempFilesScanner;
     private IeHistoryScanner ieHistoryScanner;
     private IeCookieScanner ieCookieScanner;
@@ -230,7 +230,7 @@ public sealed partial class CleanupPanel : UserControl
     public KryptonWrapLabel ExclusionHintLabel;
     private KryptonWrapLabel countLabel;
     private ImageList exclusionIcons;
-    private System.ComponentModel.BackgroundWorker exclusionWorker;
+    private System.ComponentModel.BackgroundWorker cleanWorker;
     private System.Windows.Forms.PictureBox warningIcon;
     private System.Windows.Forms.PictureBox infoIcon;
     private System.Windows.Forms.PictureBox errorIcon;
