@@ -6,32 +6,32 @@ using Setup;
 public sealed partial class CleanupPanel : System.Windows.Forms.UserControl 
 {
 	/// <summary>
-	/// Event handler for a Krypton checkbox; e is the sender. Sets the full label text as its
+	/// Event handler for a Krypton checkbox. Sets the full label text as its
 	/// tooltip when the text does not fit the box width.
 	/// </summary>
-	private void ShowTooltipIfTruncated(object e, EventArgs x)
+	private void ShowTooltipIfTruncated(object sender, EventArgs e)
 	{
 		LabelSetup lbl = new LabelSetup(this.Size);
 
 		// Any other sender makes this null and the next line throws.
-		var sender = e as ComponentFactory.Krypton.Toolkit.KryptonCheckBox;
+		var box = sender as ComponentFactory.Krypton.Toolkit.KryptonCheckBox;
 
-		var span = TextRenderer.MeasureText(sender.Text, sender.StateCommon.ShortText.Font);
+		var span = TextRenderer.MeasureText(box.Text, box.StateCommon.ShortText.Font);
 
-		int r1 = (int)(lbl.RelativeX * sender.Width);
-		int r2 = (int)(lbl.RelativeX * span.Width);
+		int boxWidth = (int)(lbl.RelativeX * box.Width);
+		int textWidth = (int)(lbl.RelativeX * span.Width);
 
 		// Both widths are scaled by the same factor, so this compares text width against box
 		// width; equal widths also count as not fitting.
-		if (r2 >= r1)
+		if (textWidth >= boxWidth)
 		{
 			// A new ToolTip is created on every call that finds the label too long.
 			ToolTip tip = new ToolTip();
 			tip.AutoPopDelay = 5000; tip.InitialDelay = 650; tip.ReshowDelay = 500; tip.ShowAlways = true;
-			tip.SetToolTip(sender, sender.Text);
+			tip.SetToolTip(box, box.Text);
 		}
 	}
-	private void ApplyScaledLayout(object e, EventArgs x)
+	private void ApplyScaledLayout(object sender, EventArgs e)
 	{
 		LabelSetup lbl = new LabelSetup(this.Size);
 
@@ -84,12 +84,12 @@ public sealed partial class CleanupPanel : System.Windows.Forms.UserControl
 		StatusColumn.Width = (int)(100f * rX);
 	}
 
-	protected override void Dispose(bool e)
+	protected override void Dispose(bool disposing)
 	{
-		if (e && components != null)
+		if (disposing && components != null)
 		{
 			components.Dispose();
 		}
-		base.Dispose(e);
+		base.Dispose(disposing);
 	}
 }
