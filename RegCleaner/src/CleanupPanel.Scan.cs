@@ -275,22 +275,22 @@ public sealed partial class CleanupPanel : UserControl
                     }
                 }
             }
-            foreach (Scanner scanData in delayedDelete)
+            foreach (Scanner scanner in delayedDelete)
             {
-                if (kljuci.Contains(scanData.AppName))
+                if (kljuci.Contains(scanner.AppName))
                 {
                     // Found is detached before the re-analysis, so items found again do not update
                     // the found-item label or the progress counter a second time.
-                    scanData.Reset();
-                    scanData.Found -= OnItemFound;
+                    scanner.Reset();
+                    scanner.Found -= OnItemFound;
                     try
                     {
-                        scanData.Analyse(worker, e);
-                        scanData.DeleteTargets(false, worker, e);
+                        scanner.Analyse(worker, e);
+                        scanner.DeleteTargets(false, worker, e);
                     }
                     catch (Exception exception)
                     {
-                        Mlogger.Write(scanData.GetType() + StringResolver.ResolveString(-1703045341) + exception.Message,
+                        Mlogger.Write(scanner.GetType() + StringResolver.ResolveString(-1703045341) + exception.Message,
                                             exception.StackTrace);
                     }
                 }
@@ -528,10 +528,10 @@ public sealed partial class CleanupPanel : UserControl
         clearLabel.Enabled = true;
         EnableOptionBoxes();
         // Scanners that still report items are removed from the results list after cleaning.
-        foreach (Scanner dataMover in completedScanners)
+        foreach (Scanner scanner in completedScanners)
         {
-            if (dataMover.Count > 0)
-                ScanResultsList.RemoveObject(dataMover);
+            if (scanner.Count > 0)
+                ScanResultsList.RemoveObject(scanner);
         }
         if (this.ExclusionList != null)
         {
@@ -560,26 +560,26 @@ public sealed partial class CleanupPanel : UserControl
             {
                 break;
             }
-            Scanner scObj = selectedScanners[i];
+            Scanner scanner = selectedScanners[i];
             // Per-item Found events are hooked only for fewer than 10 scanners. Larger runs report
             // progress only once per scanner. Both handlers are detached first, so a scanner
             // analysed again keeps one subscription and each find or deletion counts once.
-            scObj.Found -= OnItemFound;
+            scanner.Found -= OnItemFound;
             if (selectedScanners.Count < 10)
-                scObj.Found += OnItemFound;
-            scObj.Delete -= IncrementDeletedCount;
-            scObj.Delete += IncrementDeletedCount;
+                scanner.Found += OnItemFound;
+            scanner.Delete -= IncrementDeletedCount;
+            scanner.Delete += IncrementDeletedCount;
             // Tracked scanners are analysed against the host's tracked paths, and only when they
             // are FileScanners. Any other tracked scanner is not analysed.
-            if (GetScanHost().ShouldTrack(scObj))
+            if (GetScanHost().ShouldTrack(scanner))
             {
-                if (scObj is FileScanner)
-                    ((FileScanner)scObj).Analyse(worker, e, GetScanHost().GetTrackedPaths());
+                if (scanner is FileScanner)
+                    ((FileScanner)scanner).Analyse(worker, e, GetScanHost().GetTrackedPaths());
             }
             else
-                scObj.Analyse(worker, e);
-            if (scObj.Count > 0)
-                ScanResultsList.AddObject(scObj);
+                scanner.Analyse(worker, e);
+            if (scanner.Count > 0)
+                ScanResultsList.AddObject(scanner);
             // The free-space scanner is removed again from the list, since it has no items for the
             // user to review.
             if (advancedWipeFreeSpace != null)
@@ -588,7 +588,7 @@ public sealed partial class CleanupPanel : UserControl
             // = 0.75. The text shown is the first item's description, or the scanner's name when
             // it found nothing.
             ReportProgress((float)(i + 1) / selectedScanners.Count,
-                scObj.Items.Count > 0 ? scObj.Items[0].Description : scObj.ToString());
+                scanner.Items.Count > 0 ? scanner.Items[0].Description : scanner.ToString());
         }
     }
 
