@@ -38,9 +38,9 @@ public sealed partial class CleanupPanel : UserControl
 				}
 			}
 		}
-		this.scanConfig = new MessageForm2(message, this.GetScanHost(), true);
-		this.scanConfig.ShowDialog();
-		this.scanConfig.Dispose();
+		this.messageForm = new MessageForm2(message, this.GetScanHost(), true);
+		this.messageForm.ShowDialog();
+		this.messageForm.Dispose();
 	}
 
 	private void ShowContextMenu(object sender, EventArgs e)

@@ -389,14 +389,14 @@ public sealed partial class CleanupPanel : UserControl
             if (scanButton != null && sender == scanButton && completedScanners.Count == 0)
             {
                 emptyText = String.Format(ResourceStrings.LocalizedString196());
-                scanConfig = new MessageForm2(emptyText, GetScanHost(), true);
-                scanConfig.ShowDialog();
+                messageForm = new MessageForm2(emptyText, GetScanHost(), true);
+                messageForm.ShowDialog();
             }
             else if (completedScanners.Count > 0 && ScanResultsList.Items.Count == 0)
             {
                 emptyText = String.Format(StringResolver.ResolveString(-1703043900), ResourceStrings.LocalizedString194(), Environment.NewLine, ResourceStrings.LocalizedString192());
-                scanConfig = new MessageForm2(emptyText, GetScanHost(), true);
-                scanConfig.ShowDialog();
+                messageForm = new MessageForm2(emptyText, GetScanHost(), true);
+                messageForm.ShowDialog();
             }
             else
             {
@@ -406,15 +406,15 @@ public sealed partial class CleanupPanel : UserControl
                         completedScanners.Count == 1)
                     {
                         emptyText = String.Format(ResourceStrings.LocalizedString194());
-                        scanConfig = new MessageForm2(emptyText, GetScanHost(), true);
-                        scanConfig.ShowDialog();
+                        messageForm = new MessageForm2(emptyText, GetScanHost(), true);
+                        messageForm.ShowDialog();
                         return;
                     }
                     if (!checkedItem.Checked && sender != scanButton)
                     {
                         emptyText = String.Format(ResourceStrings.LocalizedString196());
-                        scanConfig = new MessageForm2(emptyText, GetScanHost(), true);
-                        scanConfig.ShowDialog();
+                        messageForm = new MessageForm2(emptyText, GetScanHost(), true);
+                        messageForm.ShowDialog();
                         return;
                     }
                 }
@@ -441,8 +441,8 @@ public sealed partial class CleanupPanel : UserControl
                     if (scannerPanel != null && options == null)
                     {
                         emptyText = String.Format(ResourceStrings.LocalizedString197());
-                        scanConfig = new MessageForm2(emptyText, GetScanHost(), true);
-                        scanConfig.ShowDialog();
+                        messageForm = new MessageForm2(emptyText, GetScanHost(), true);
+                        messageForm.ShowDialog();
                         return;
                     }
                 }

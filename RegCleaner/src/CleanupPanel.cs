@@ -91,7 +91,7 @@ public sealed partial class CleanupPanel : UserControl
     public TimeSpan Elapsed;
     public string SizeSummary;
     private object activeItem;
-    private MessageForm2 scanConfig;
+    private MessageForm2 messageForm;
     private KryptonCheckBox reviewCheckBox;
     private Color highlightColor;
     private bool isScanning;
