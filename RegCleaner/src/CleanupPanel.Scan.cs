@@ -609,8 +609,8 @@ public sealed partial class CleanupPanel : UserControl
         // advances the counter once.
         if (IsHandleCreated)
         {
-            object[] p = { sender, e };
-            mainPanel.Invoke(new FoundEventHandler(ShowFoundItem), p);
+            object[] args = { sender, e };
+            mainPanel.Invoke(new FoundEventHandler(ShowFoundItem), args);
         }
     }
 
@@ -622,12 +622,12 @@ public sealed partial class CleanupPanel : UserControl
 
     private void IncrementDeletedCount(object sender, float fractionDone)
     {
-        object[] p = { sender, fractionDone };
+        object[] args = { sender, fractionDone };
         if (IsHandleCreated)
         {
             // Each Delete event adds exactly one to the progress value. The fraction passed with
             // the event is not used.
-            mainPanel.Invoke(new DeleteEventHandler((source, amount) => { mainPanel.SetProgress(mainPanel.GetProgress() + 1); }), p);
+            mainPanel.Invoke(new DeleteEventHandler((source, amount) => { mainPanel.SetProgress(mainPanel.GetProgress() + 1); }), args);
         }
     }
 

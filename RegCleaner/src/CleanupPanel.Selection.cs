@@ -207,9 +207,9 @@ public sealed partial class CleanupPanel : UserControl
     /// </summary>
     private bool HasCheckedScanner()
     {
-        foreach (var control in this.ContentPanel.Controls.Cast<Control>().Where(c => c.GetType() == typeof(KryptonPanel)))
+        foreach (var panel in this.ContentPanel.Controls.Cast<Control>().Where(c => c.GetType() == typeof(KryptonPanel)))
         {
-            foreach (var control2 in control.Controls.Cast<Control>().Where(c => c.GetType() == typeof(KryptonCheckBox)).Where(c => ((KryptonCheckBox)c).Checked))
+            foreach (var box in panel.Controls.Cast<Control>().Where(c => c.GetType() == typeof(KryptonCheckBox)).Where(c => ((KryptonCheckBox)c).Checked))
             {
                 this.filterActive = true;
                 // This break leaves only the inner loop. The outer loop still visits the remaining
