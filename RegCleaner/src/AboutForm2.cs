@@ -20,7 +20,7 @@ public sealed class AboutForm2 : Form
 	{
 		this.Ctors();
 		base.Icon = ImageResources.GetIcon();
-		((Control)this.messageLabel).Text = string.Format(ResourceStrings.LocalizedString423(), LabelSetup.LabelName);
+		this.messageLabel.Text = string.Format(ResourceStrings.LocalizedString423(), LabelSetup.LabelName);
 	}
 
 	private void CloseActivated(object e, MouseEventArgs x)
@@ -54,23 +54,23 @@ public sealed class AboutForm2 : Form
 		this.okPictureBox = new PictureBox();
 		((System.ComponentModel.ISupportInitialize)(this.okPictureBox)).BeginInit();
 		this.SuspendLayout();
-		((System.Windows.Forms.Control)(this.messageLabel)).AutoSize = false;
-		((System.Windows.Forms.Control)(this.messageLabel)).Font = new System.Drawing.Font(StringResolver.ResolveString(-1703049215), 16F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-		((System.Windows.Forms.Control)(this.messageLabel)).ForeColor = System.Drawing.Color.Goldenrod;
-		((System.Windows.Forms.Control)(this.messageLabel)).Location = new System.Drawing.Point(120, 77);
-		((System.Windows.Forms.Control)(this.messageLabel)).Name = StringResolver.ResolveString(-1703049097);
-		((System.Windows.Forms.Control)(this.messageLabel)).Size = new System.Drawing.Size(354, 146);
+		this.messageLabel.AutoSize = false;
+		this.messageLabel.Font = new System.Drawing.Font(StringResolver.ResolveString(-1703049215), 16F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+		this.messageLabel.ForeColor = System.Drawing.Color.Goldenrod;
+		this.messageLabel.Location = new System.Drawing.Point(120, 77);
+		this.messageLabel.Name = StringResolver.ResolveString(-1703049097);
+		this.messageLabel.Size = new System.Drawing.Size(354, 146);
 		// The Krypton StateCommon font and colour repeat the Control values because the palette
 		// state, not Control.Font, decides how the label is drawn.
 		this.messageLabel.StateCommon.Font = new System.Drawing.Font(StringResolver.ResolveString(-1703049215), 16F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
 		this.messageLabel.StateCommon.TextColor = System.Drawing.Color.Goldenrod;
-		((System.Windows.Forms.Control)(this.messageLabel)).Text = StringResolver.ResolveString(-1703021507);
-		((System.Windows.Forms.Label)(this.messageLabel)).TextAlign = System.Drawing.ContentAlignment.TopCenter;
-		((System.Windows.Forms.Control)(this.okPictureBox)).BackColor = System.Drawing.Color.Transparent;
+		this.messageLabel.Text = StringResolver.ResolveString(-1703021507);
+		this.messageLabel.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+		this.okPictureBox.BackColor = System.Drawing.Color.Transparent;
 		this.okPictureBox.Image = ImageResources.GetImage79();
-		((System.Windows.Forms.Control)(this.okPictureBox)).Location = new System.Drawing.Point(19, 75);
-		((System.Windows.Forms.Control)(this.okPictureBox)).Name = StringResolver.ResolveString(-1703046653);
-		((System.Windows.Forms.Control)(this.okPictureBox)).Size = new System.Drawing.Size(100, 78);
+		this.okPictureBox.Location = new System.Drawing.Point(19, 75);
+		this.okPictureBox.Name = StringResolver.ResolveString(-1703046653);
+		this.okPictureBox.Size = new System.Drawing.Size(100, 78);
 		// AutoSize makes the box take the image's own size, so the 100x78 set above only applies
 		// until the image is laid out.
 		this.okPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;

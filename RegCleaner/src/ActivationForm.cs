@@ -66,25 +66,25 @@ public sealed class ActivationForm : Form
 	{
 		this.InitializeComponent();
 		base.Icon = ImageResources.GetIcon();
-		((Control)this.activateButton).Text = ResourceStrings.LocalizedString310();
+		this.activateButton.Text = ResourceStrings.LocalizedString310();
 		if (isRegistered)
 		{
-			((Control)this.buyButton).Text = ResourceStrings.LocalizedString315();
+			this.buyButton.Text = ResourceStrings.LocalizedString315();
 		}
 		else
 		{
-			((Control)this.buyButton).Text = ResourceStrings.LocalizedString312();
+			this.buyButton.Text = ResourceStrings.LocalizedString312();
 		}
-		((Control)this.titleLabel).Text = string.Format(ResourceStrings.LocalizedString311(), LabelSetup.LabelName);
-		((Control)this.leftHeaderLabel).Text = ResourceStrings.LocalizedString307();
-		((Control)this.leftInfoLabel).Text = ResourceStrings.LocalizedString306();
-		((Control)this.pasteHintLabel).Text = ResourceStrings.LocalizedString308();
-		((Control)this.rightHeaderLabel).Text = ResourceStrings.LocalizedString309();
-		((Control)this.rightInfoLabel).Text = string.Format(ResourceStrings.LocalizedString313(), LabelSetup.LabelName);
+		this.titleLabel.Text = string.Format(ResourceStrings.LocalizedString311(), LabelSetup.LabelName);
+		this.leftHeaderLabel.Text = ResourceStrings.LocalizedString307();
+		this.leftInfoLabel.Text = ResourceStrings.LocalizedString306();
+		this.pasteHintLabel.Text = ResourceStrings.LocalizedString308();
+		this.rightHeaderLabel.Text = ResourceStrings.LocalizedString309();
+		this.rightInfoLabel.Text = string.Format(ResourceStrings.LocalizedString313(), LabelSetup.LabelName);
 		string culture = Mutual.MyCultureInfo();
 		if (culture != null && culture == StringResolver.ResolveString(-1703049059))
 		{
-			((Control)this.activateButton).Font = new Font(StringResolver.ResolveString(-1703049215), 9f);
+			this.activateButton.Font = new Font(StringResolver.ResolveString(-1703049215), 9f);
 		}
 		this.clipboardTimer.Start();
 	}
@@ -329,45 +329,45 @@ public sealed class ActivationForm : Form
 		this.buyButton = new KryptonButtonPanel();
 		this.activateButton = new ButtonPanel();
 		base.SuspendLayout();
-		((Control)this.leftHeaderLabel).AutoSize = false;
-		((Control)this.leftHeaderLabel).Font = new Font(StringResolver.ResolveString(-1703049215), 10f, FontStyle.Bold);
-		((Control)this.leftHeaderLabel).ForeColor = Color.DodgerBlue;
-		((Control)this.leftHeaderLabel).Location = new Point(0, 58);
-		((Control)this.leftHeaderLabel).Name = StringResolver.ResolveString(-1703029930);
-		((Control)this.leftHeaderLabel).Size = new Size(234, 39);
+		this.leftHeaderLabel.AutoSize = false;
+		this.leftHeaderLabel.Font = new Font(StringResolver.ResolveString(-1703049215), 10f, FontStyle.Bold);
+		this.leftHeaderLabel.ForeColor = Color.DodgerBlue;
+		this.leftHeaderLabel.Location = new Point(0, 58);
+		this.leftHeaderLabel.Name = StringResolver.ResolveString(-1703029930);
+		this.leftHeaderLabel.Size = new Size(234, 39);
 		this.leftHeaderLabel.StateCommon.Font = new Font(StringResolver.ResolveString(-1703049215), 10f, FontStyle.Bold);
 		this.leftHeaderLabel.StateCommon.TextColor = Color.DodgerBlue;
-		((Control)this.leftHeaderLabel).Text = StringResolver.ResolveString(-1703029950);
-		((Label)this.leftHeaderLabel).TextAlign = ContentAlignment.TopCenter;
-		((Control)this.leftInfoLabel).AutoSize = false;
-		((Control)this.leftInfoLabel).Font = new Font(StringResolver.ResolveString(-1703049215), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
-		((Control)this.leftInfoLabel).ForeColor = Color.Black;
-		((Control)this.leftInfoLabel).Location = new Point(8, 100);
-		((Control)this.leftInfoLabel).Name = StringResolver.ResolveString(-1703051199);
-		((Control)this.leftInfoLabel).Size = new Size(220, 80);
+		this.leftHeaderLabel.Text = StringResolver.ResolveString(-1703029950);
+		this.leftHeaderLabel.TextAlign = ContentAlignment.TopCenter;
+		this.leftInfoLabel.AutoSize = false;
+		this.leftInfoLabel.Font = new Font(StringResolver.ResolveString(-1703049215), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
+		this.leftInfoLabel.ForeColor = Color.Black;
+		this.leftInfoLabel.Location = new Point(8, 100);
+		this.leftInfoLabel.Name = StringResolver.ResolveString(-1703051199);
+		this.leftInfoLabel.Size = new Size(220, 80);
 		this.leftInfoLabel.StateCommon.Font = new Font(StringResolver.ResolveString(-1703049215), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
 		this.leftInfoLabel.StateCommon.TextColor = Color.Black;
-		((Control)this.leftInfoLabel).Text = StringResolver.ResolveString(-1703030116);
-		((Label)this.leftInfoLabel).TextAlign = ContentAlignment.TopCenter;
-		((Control)this.pasteHintLabel).AutoSize = false;
-		((Control)this.pasteHintLabel).Location = new Point(0, 185);
-		((Control)this.pasteHintLabel).Name = StringResolver.ResolveString(-1703030017);
-		((Control)this.pasteHintLabel).Size = new Size(235, 22);
+		this.leftInfoLabel.Text = StringResolver.ResolveString(-1703030116);
+		this.leftInfoLabel.TextAlign = ContentAlignment.TopCenter;
+		this.pasteHintLabel.AutoSize = false;
+		this.pasteHintLabel.Location = new Point(0, 185);
+		this.pasteHintLabel.Name = StringResolver.ResolveString(-1703030017);
+		this.pasteHintLabel.Size = new Size(235, 22);
 		this.pasteHintLabel.StateCommon.ShortText.Color1 = Color.Black;
 		this.pasteHintLabel.StateCommon.ShortText.Font = new Font(StringResolver.ResolveString(-1703049215), 10f, FontStyle.Bold);
 		this.pasteHintLabel.StateCommon.ShortText.TextH = PaletteRelativeAlign.Center;
-		((Control)this.pasteHintLabel).TabIndex = 6;
+		this.pasteHintLabel.TabIndex = 6;
 		this.pasteHintLabel.Values.Text = ResourceStrings.LocalizedString308();
-		((Control)this.rightHeaderLabel).AutoSize = false;
-		((Control)this.rightHeaderLabel).Font = new Font(StringResolver.ResolveString(-1703049215), 10f, FontStyle.Bold);
-		((Control)this.rightHeaderLabel).ForeColor = Color.FromArgb(192, 0, 0);
-		((Control)this.rightHeaderLabel).Location = new Point(238, 58);
-		((Control)this.rightHeaderLabel).Name = StringResolver.ResolveString(-1703030038);
-		((Control)this.rightHeaderLabel).Size = new Size(234, 39);
+		this.rightHeaderLabel.AutoSize = false;
+		this.rightHeaderLabel.Font = new Font(StringResolver.ResolveString(-1703049215), 10f, FontStyle.Bold);
+		this.rightHeaderLabel.ForeColor = Color.FromArgb(192, 0, 0);
+		this.rightHeaderLabel.Location = new Point(238, 58);
+		this.rightHeaderLabel.Name = StringResolver.ResolveString(-1703030038);
+		this.rightHeaderLabel.Size = new Size(234, 39);
 		this.rightHeaderLabel.StateCommon.Font = new Font(StringResolver.ResolveString(-1703049215), 10f, FontStyle.Bold);
 		this.rightHeaderLabel.StateCommon.TextColor = Color.FromArgb(192, 0, 0);
-		((Control)this.rightHeaderLabel).Text = StringResolver.ResolveString(-1703030249);
-		((Label)this.rightHeaderLabel).TextAlign = ContentAlignment.TopCenter;
+		this.rightHeaderLabel.Text = StringResolver.ResolveString(-1703030249);
+		this.rightHeaderLabel.TextAlign = ContentAlignment.TopCenter;
 		this.keyCheckWorker.DoWork += delegate(object sender, DoWorkEventArgs args)
 		{
 			bool valid = false;
@@ -417,34 +417,34 @@ public sealed class ActivationForm : Form
 				this.GetMainForm().ShowSection(default(EntryGroup), null, null);
 			}
 		};
-		((Control)this.titleLabel).AutoSize = false;
-		((Control)this.titleLabel).Font = new Font(StringResolver.ResolveString(-1703049215), 12f, FontStyle.Bold);
-		((Control)this.titleLabel).ForeColor = Color.Black;
-		((Control)this.titleLabel).Location = new Point(16, 9);
-		((Control)this.titleLabel).Margin = new Padding(0);
-		((Control)this.titleLabel).Name = StringResolver.ResolveString(-1703044114);
-		((Control)this.titleLabel).Size = new Size(433, 46);
+		this.titleLabel.AutoSize = false;
+		this.titleLabel.Font = new Font(StringResolver.ResolveString(-1703049215), 12f, FontStyle.Bold);
+		this.titleLabel.ForeColor = Color.Black;
+		this.titleLabel.Location = new Point(16, 9);
+		this.titleLabel.Margin = new Padding(0);
+		this.titleLabel.Name = StringResolver.ResolveString(-1703044114);
+		this.titleLabel.Size = new Size(433, 46);
 		this.titleLabel.StateCommon.Font = new Font(StringResolver.ResolveString(-1703049215), 12f, FontStyle.Bold);
 		this.titleLabel.StateCommon.TextColor = Color.Black;
-		((Control)this.titleLabel).Text = StringResolver.ResolveString(-1703030215);
-		((Label)this.titleLabel).TextAlign = ContentAlignment.TopCenter;
-		((Control)this.rightInfoLabel).AutoSize = false;
-		((Control)this.rightInfoLabel).Font = new Font(StringResolver.ResolveString(-1703049215), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
-		((Control)this.rightInfoLabel).ForeColor = Color.Black;
-		((Control)this.rightInfoLabel).Location = new Point(244, 100);
-		((Control)this.rightInfoLabel).Name = StringResolver.ResolveString(-1703030184);
-		((Control)this.rightInfoLabel).Size = new Size(220, 120);
+		this.titleLabel.Text = StringResolver.ResolveString(-1703030215);
+		this.titleLabel.TextAlign = ContentAlignment.TopCenter;
+		this.rightInfoLabel.AutoSize = false;
+		this.rightInfoLabel.Font = new Font(StringResolver.ResolveString(-1703049215), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
+		this.rightInfoLabel.ForeColor = Color.Black;
+		this.rightInfoLabel.Location = new Point(244, 100);
+		this.rightInfoLabel.Name = StringResolver.ResolveString(-1703030184);
+		this.rightInfoLabel.Size = new Size(220, 120);
 		this.rightInfoLabel.StateCommon.Font = new Font(StringResolver.ResolveString(-1703049215), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
 		this.rightInfoLabel.StateCommon.TextColor = Color.Black;
-		((Control)this.rightInfoLabel).Text = StringResolver.ResolveString(-1703030200);
-		((Label)this.rightInfoLabel).TextAlign = ContentAlignment.TopCenter;
+		this.rightInfoLabel.Text = StringResolver.ResolveString(-1703030200);
+		this.rightInfoLabel.TextAlign = ContentAlignment.TopCenter;
 		this.closeAboutTimer.Interval = 5000;
 		this.closeAboutTimer.Tick += new EventHandler(this.CloseAboutTimer_Tick);
-		((Control)this.keyPart4Box).Location = new Point(174, 209);
+		this.keyPart4Box.Location = new Point(174, 209);
 		this.keyPart4Box.MaxLength = 5;
 		this.keyPart4Box.Multiline = true;
-		((Control)this.keyPart4Box).Name = StringResolver.ResolveString(-1703029473);
-		((Control)this.keyPart4Box).Size = new Size(50, 22);
+		this.keyPart4Box.Name = StringResolver.ResolveString(-1703029473);
+		this.keyPart4Box.Size = new Size(50, 22);
 		this.keyPart4Box.StateCommon.Border.Color1 = Color.FromArgb(64, 64, 64);
 		this.keyPart4Box.StateCommon.Border.Draw = InheritBool.True;
 		this.keyPart4Box.StateCommon.Border.DrawBorders = (PaletteDrawBorders.Top | PaletteDrawBorders.Bottom | PaletteDrawBorders.Left | PaletteDrawBorders.Right);
@@ -453,11 +453,11 @@ public sealed class ActivationForm : Form
 		this.keyPart4Box.TabIndex = 29;
 		this.keyPart4Box.TextAlign = HorizontalAlignment.Center;
 		this.keyPart4Box.WordWrap = false;
-		((Control)this.keyPart3Box).Location = new Point(120, 209);
+		this.keyPart3Box.Location = new Point(120, 209);
 		this.keyPart3Box.MaxLength = 5;
 		this.keyPart3Box.Multiline = true;
-		((Control)this.keyPart3Box).Name = StringResolver.ResolveString(-1703029493);
-		((Control)this.keyPart3Box).Size = new Size(50, 22);
+		this.keyPart3Box.Name = StringResolver.ResolveString(-1703029493);
+		this.keyPart3Box.Size = new Size(50, 22);
 		this.keyPart3Box.StateCommon.Border.Color1 = Color.FromArgb(64, 64, 64);
 		this.keyPart3Box.StateCommon.Border.Draw = InheritBool.True;
 		this.keyPart3Box.StateCommon.Border.DrawBorders = (PaletteDrawBorders.Top | PaletteDrawBorders.Bottom | PaletteDrawBorders.Left | PaletteDrawBorders.Right);
@@ -466,12 +466,12 @@ public sealed class ActivationForm : Form
 		this.keyPart3Box.TabIndex = 28;
 		this.keyPart3Box.TextAlign = HorizontalAlignment.Center;
 		this.keyPart3Box.WordWrap = false;
-		((Control)this.keyPart3Box).TextChanged += new EventHandler(this.KeyPart3Box_TextChanged);
-		((Control)this.keyPart2Box).Location = new Point(66, 209);
+		this.keyPart3Box.TextChanged += new EventHandler(this.KeyPart3Box_TextChanged);
+		this.keyPart2Box.Location = new Point(66, 209);
 		this.keyPart2Box.MaxLength = 5;
 		this.keyPart2Box.Multiline = true;
-		((Control)this.keyPart2Box).Name = StringResolver.ResolveString(-1703029449);
-		((Control)this.keyPart2Box).Size = new Size(50, 22);
+		this.keyPart2Box.Name = StringResolver.ResolveString(-1703029449);
+		this.keyPart2Box.Size = new Size(50, 22);
 		this.keyPart2Box.StateCommon.Border.Color1 = Color.FromArgb(64, 64, 64);
 		this.keyPart2Box.StateCommon.Border.Draw = InheritBool.True;
 		this.keyPart2Box.StateCommon.Border.DrawBorders = (PaletteDrawBorders.Top | PaletteDrawBorders.Bottom | PaletteDrawBorders.Left | PaletteDrawBorders.Right);
@@ -480,7 +480,7 @@ public sealed class ActivationForm : Form
 		this.keyPart2Box.TabIndex = 27;
 		this.keyPart2Box.TextAlign = HorizontalAlignment.Center;
 		this.keyPart2Box.WordWrap = false;
-		((Control)this.keyPart2Box).TextChanged += delegate(object sender, EventArgs args)
+		this.keyPart2Box.TextChanged += delegate(object sender, EventArgs args)
 		{
 			bool complete = ((Control)((KryptonTextBox)sender)).Text.Length == 5;
 			if (complete)
@@ -488,11 +488,11 @@ public sealed class ActivationForm : Form
 				this.keyPart3Box.Focus();
 			}
 		};
-		((Control)this.keyPart1Box).Location = new Point(12, 209);
+		this.keyPart1Box.Location = new Point(12, 209);
 		this.keyPart1Box.MaxLength = 5;
 		this.keyPart1Box.Multiline = true;
-		((Control)this.keyPart1Box).Name = StringResolver.ResolveString(-1703029469);
-		((Control)this.keyPart1Box).Size = new Size(50, 22);
+		this.keyPart1Box.Name = StringResolver.ResolveString(-1703029469);
+		this.keyPart1Box.Size = new Size(50, 22);
 		this.keyPart1Box.StateCommon.Border.Color1 = Color.FromArgb(64, 64, 64);
 		this.keyPart1Box.StateCommon.Border.Draw = InheritBool.True;
 		this.keyPart1Box.StateCommon.Border.DrawBorders = (PaletteDrawBorders.Top | PaletteDrawBorders.Bottom | PaletteDrawBorders.Left | PaletteDrawBorders.Right);
@@ -501,26 +501,26 @@ public sealed class ActivationForm : Form
 		this.keyPart1Box.TabIndex = 26;
 		this.keyPart1Box.TextAlign = HorizontalAlignment.Center;
 		this.keyPart1Box.WordWrap = false;
-		((Control)this.keyPart1Box).TextChanged += new EventHandler(this.KeyPart1Box_TextChanged);
+		this.keyPart1Box.TextChanged += new EventHandler(this.KeyPart1Box_TextChanged);
 		this.clipboardTimer.Enabled = true;
 		this.clipboardTimer.Interval = 500;
 		this.clipboardTimer.Tick += new EventHandler(this.ClipboardTimer_Tick);
-		((Control)this.buyButton).BackColor = Color.Transparent;
-		((Control)this.buyButton).Font = new Font(StringResolver.ResolveString(-1703049215), 13f, FontStyle.Bold, GraphicsUnit.Point, 204);
+		this.buyButton.BackColor = Color.Transparent;
+		this.buyButton.Font = new Font(StringResolver.ResolveString(-1703049215), 13f, FontStyle.Bold, GraphicsUnit.Point, 204);
 		this.buyButton.SetFirstFlag(false);
-		((Control)this.buyButton).Location = new Point(258, 249);
-		((Control)this.buyButton).Name = StringResolver.ResolveString(-1703029426);
+		this.buyButton.Location = new Point(258, 249);
+		this.buyButton.Name = StringResolver.ResolveString(-1703029426);
 		this.buyButton.SetSecondFlag(false);
-		((Control)this.buyButton).Size = new Size(191, 40);
-		((Control)this.buyButton).TabIndex = 16;
+		this.buyButton.Size = new Size(191, 40);
+		this.buyButton.TabIndex = 16;
 		this.buyButton.SetTextColor(Color.White);
 		this.buyButton.AddClickHandler(new EventHandler(this.BuyButton_Click));
-		((Control)this.activateButton).BackColor = Color.Transparent;
-		((Control)this.activateButton).Font = new Font(StringResolver.ResolveString(-1703049215), 13f, FontStyle.Bold, GraphicsUnit.Point, 204);
-		((Control)this.activateButton).Location = new Point(21, 249);
-		((Control)this.activateButton).Name = StringResolver.ResolveString(-1703029378);
-		((Control)this.activateButton).Size = new Size(191, 40);
-		((Control)this.activateButton).TabIndex = 15;
+		this.activateButton.BackColor = Color.Transparent;
+		this.activateButton.Font = new Font(StringResolver.ResolveString(-1703049215), 13f, FontStyle.Bold, GraphicsUnit.Point, 204);
+		this.activateButton.Location = new Point(21, 249);
+		this.activateButton.Name = StringResolver.ResolveString(-1703029378);
+		this.activateButton.Size = new Size(191, 40);
+		this.activateButton.TabIndex = 15;
 		this.activateButton.SetButtonTextColor(Color.White);
 		this.activateButton.AddClickHandler(new EventHandler(this.ActivateButton_Click));
 		base.AutoScaleDimensions = new SizeF(6f, 13f);
