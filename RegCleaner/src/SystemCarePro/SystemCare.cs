@@ -222,15 +222,14 @@ namespace SystemCarePro
         {
             var indent = string.Empty;
 
-            var num1 = 0;
-            while (num1 < level)
+            var i = 0;
+            while (i < level)
             {
                 indent += "\x20\x20\x20\x20\x20";
-                num1++;
+                i++;
             }
 
-            var str = indent;
-            return str;
+            return indent;
         }
 
         public void SetElementName(string name)
@@ -240,71 +239,63 @@ namespace SystemCarePro
 
         private string GetElementName()
         {
-            var name = elementName;
-            return name;
+            return elementName;
         }
 
         private string GetAttributeName(int index)
         {
             var name = string.Empty;
-            string str;
             if (index > -1 && index < GetAttributeCount())
             {
                 name = (string) attributeNames[index];
             }
-            str = name;
-            return str;
+            return name;
         }
 
         private string GetAttributeValue(int index)
         {
             var value = string.Empty;
-            string str;
             if (index > -1 && index < attributeValues.Count)
             {
                 value = (string) attributeValues[index];
             }
-            str = value;
-            return str;
+            return value;
         }
 
         private int GetAttributeCount()
         {
-            var count = attributeNames.Count;
-            return count;
+            return attributeNames.Count;
         }
 
         private bool HasAttribute(string name)
         {
             var found = false;
 
-            int num1 = 0, num2 = attributeNames.Count;
-            while(num1 < num2 && !found) 
+            int index = 0, count = attributeNames.Count;
+            while(index < count && !found) 
             {
-                found = (((string) attributeNames[num1]) == name);
-                num1++;
+                found = (((string) attributeNames[index]) == name);
+                index++;
             }
 
-            bool flag;
-            flag = found;
-            return flag;
+            return found;
         }
 
         public void SetAttribute(string name, string value)
         {
-            var flag = false;
+            var found = false;
 
-            int num1 = 0, num2 = attributeNames.Count;
-            while (num1 < num2 && !flag)
+            int index = 0, count = attributeNames.Count;
+            while (index < count && !found)
             {
-                flag = (((string) attributeNames[num1]) == name);
-                num1++;
+                found = (((string) attributeNames[index]) == name);
+                index++;
             }
 
-            if (flag)
+            if (found)
             {
-                --num1;
-                attributeValues[num1] = value;
+                --index;
+                attributeValues[index] = value;
             }
             else
             {
@@ -325,16 +316,16 @@ namespace SystemCarePro
             str += "<";
             str = str + elementName;
 
-            var num1 = GetAttributeCount();
-            var num2 = 0;
-            while (num2 < num1)
+            var count = GetAttributeCount();
+            var index = 0;
+            while (index < count)
             {
                 str += "\x20\x20\x20\x20\x20";
-                str = str + attributeNames[num2];
+                str = str + attributeNames[index];
                 str = str + "=\"";
-                str = str + attributeValues[num2];
+                str = str + attributeValues[index];
                 str = str + "\"";
-                num2++;
+                index++;
             }
 
             str += ">";
@@ -369,15 +360,15 @@ namespace SystemCarePro
             str += "<";
             str = str + elementName;
 
-            var num1 = GetAttributeCount();
-            var num2 = 0;
-            while (num2 < num1)
+            var count = GetAttributeCount();
+            var index = 0;
+            while (index < count)
             {
                 str += "\x20\x20\x20\x20\x20";
-                str = str + attributeNames[num2] + "=\"";
-                str = str + attributeValues[num2];
+                str = str + attributeNames[index] + "=\"";
+                str = str + attributeValues[index];
                 str = str + "\"";
-                num2++;
+                index++;
             }
 
             str += " />";
@@ -412,16 +403,16 @@ namespace SystemCarePro
             str += "<";
             str = str + elementName;
 
-            var num1 = GetAttributeCount();
-            var num2 = 0;
-            while (num2 < num1)
+            var count = GetAttributeCount();
+            var index = 0;
+            while (index < count)
             {
                 str += "\x20\x20\x20\x20\x20";
-                str = str + attributeNames[num2];
+                str = str + attributeNames[index];
                 str = str + "=\"";
-                str = str + attributeValues[num2];
+                str = str + attributeValues[index];
                 str = str + "\"";
-                num2++;
+                index++;
             }
             str += " />";
             str += "\r\n";
@@ -432,14 +423,14 @@ namespace SystemCarePro
         {
             var text = string.Empty;
 
-            int num1 = GetAttributeCount(),num2=0;
-            while (num2 < num1)
+            int count = GetAttributeCount(),index=0;
+            while (index < count)
             {
-                text = text + attributeNames[num2];
+                text = text + attributeNames[index];
                 text += "=\"";
-                text = text + attributeValues[num2];
+                text = text + attributeValues[index];
                 text += "\" ";
-                num2++;
+                index++;
             }
 
             writer.WriteProcessingInstruction(elementName, text);
@@ -534,26 +525,26 @@ namespace SystemCarePro
 
         public void AddChanged(EventHandler handler)
         {
-            EventHandler eventHandler = changed;
-            EventHandler eventHandler2;
+            EventHandler current = changed;
+            EventHandler original;
             do
             {
-                eventHandler2 = eventHandler;
-                var eventHandler3 = (EventHandler) Delegate.Combine(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler>(ref changed, eventHandler3, eventHandler2);
-            } while (eventHandler != eventHandler2);
+                original = current;
+                var combined = (EventHandler) Delegate.Combine(original, handler);
+                current = Interlocked.CompareExchange<EventHandler>(ref changed, combined, original);
+            } while (current != original);
         }
 
         public void RemoveChanged(EventHandler handler)
         {
-            EventHandler eventHandler = changed;
-            EventHandler eventHandler2;
+            EventHandler current = changed;
+            EventHandler original;
             do
             {
-                eventHandler2 = eventHandler;
-                var eventHandler3 = (EventHandler) Delegate.Remove(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler>(ref changed, eventHandler3, eventHandler2);
-            } while (eventHandler != eventHandler2);
+                original = current;
+                var combined = (EventHandler) Delegate.Remove(original, handler);
+                current = Interlocked.CompareExchange<EventHandler>(ref changed, combined, original);
+            } while (current != original);
         }
 
         public FileCleaner()
@@ -616,20 +607,17 @@ namespace SystemCarePro
 
         public int GetFileCount()
         {
-            var count = files.Count;
-            return count;
+            return files.Count;
         }
 
         public string GetFormattedTotalSize(CleanupTarget target)
         {
-            string size = Setup.Mutual.StrFormatByteSize(GetTotalBytes(target));
-            return size;
+            return Setup.Mutual.StrFormatByteSize(GetTotalBytes(target));
         }
 
         public List<FileInfo> GetFiles()
         {
-            var result = files;
-            return result;
+            return files;
         }
 
         public void DeleteFiles()
@@ -641,7 +629,7 @@ namespace SystemCarePro
                 {
                     // Recorded only once deleted, so a file that could not be deleted is found again.
                     fileInfo.Delete();
-                    Setup.Mutual.OnoStoJePocisceno((TipOcisceneStavke) 1, fileInfo.FullName, null, null);
+                    Setup.Mutual.OnoStoJePocisceno(TipOcisceneStavke.Datoteka, fileInfo.FullName, null, null);
                 }
                 catch (Exception ex)
                 {
@@ -653,16 +641,16 @@ namespace SystemCarePro
 
         public int DeleteFilesLimited(int limit)
         {
-            var num = 0;
+            var deleted = 0;
             foreach (var fileInfo in files)
             {
-                if (num == limit) break;
+                if (deleted == limit) break;
                 try
                 {
                     fileInfo.Delete();
                     if (changed != null) changed(null, null);
                     Thread.Sleep(limit > 10 ? 200 : 500);
-                    num++;
+                    deleted++;
                 }
                 catch (Exception ex)
                 {
@@ -670,8 +658,7 @@ namespace SystemCarePro
                     Console.WriteLine(ex.Message);
                 }
             }
-            var result = num;
-            return result;
+            return deleted;
         }
 
         private void ScanDirectory(DirectoryInfo directory, string pattern, CleanupTarget target, bool previewOnly)
@@ -679,13 +666,13 @@ namespace SystemCarePro
             List<ZapisOciscenihStavki> list;
             try
             {
-                list = Setup.Mutual.UbaciZapisOciscenihStavaka((TipOcisceneStavke) 1);
+                list = Setup.Mutual.UbaciZapisOciscenihStavaka(TipOcisceneStavke.Datoteka);
                 foreach (var fileInfo in directory.GetFiles(pattern))
                 {
                     if (!previewOnly)
                     {
                         if (DateTime.Now.Subtract(fileInfo.LastWriteTime).Days < 15) continue;
-                        if (Setup.Mutual.IsFixedFiveDaysAgo((TipOcisceneStavke) 1, fileInfo.FullName, null,
+                        if (Setup.Mutual.IsFixedFiveDaysAgo(TipOcisceneStavke.Datoteka, fileInfo.FullName, null,
                             null, list)) continue;
                         files.Add(fileInfo);
                     }
