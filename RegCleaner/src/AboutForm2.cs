@@ -18,37 +18,37 @@ public sealed class AboutForm2 : Form
 
 	public AboutForm2()
 	{
-		this.Ctors();
+		this.InitializeComponent();
 		base.Icon = ImageResources.GetIcon();
 		this.messageLabel.Text = string.Format(ResourceStrings.LocalizedString423(), LabelSetup.LabelName);
 	}
 
-	private void CloseActivated(object e, MouseEventArgs x)
+	private void CloseActivated(object sender, MouseEventArgs e)
 	{
 		// Coordinates come from the 510x312 design size so the close spot follows the form if it
 		// is resized; at design size it spans X 485..500, Y 6..23.
 		LabelSetup labelSetup = new LabelSetup(base.Size, new Size(510, 312));
 		// Any button but the left one, or any point outside that box, leaves the form open.
-		bool by = x.Button != MouseButtons.Left || !(x.Y > labelSetup.RelativeY * 6f) || !(x.Y < labelSetup.RelativeY * 23f) || !(x.X > labelSetup.RelativeX * 485f) || !(x.X < labelSetup.RelativeX * 500f);
-		if (!by)
+		bool outside = e.Button != MouseButtons.Left || !(e.Y > labelSetup.RelativeY * 6f) || !(e.Y < labelSetup.RelativeY * 23f) || !(e.X > labelSetup.RelativeX * 485f) || !(e.X < labelSetup.RelativeX * 500f);
+		if (!outside)
 		{
 			base.Close();
 		}
 	}
 
-	protected override void Dispose(bool e)
+	protected override void Dispose(bool disposing)
 	{
-		if (e)
+		if (disposing)
 		{
 			if (components != null)
 				components.Dispose();
 		}
 
-		base.Dispose(e);
+		base.Dispose(disposing);
 	}
 
 	#region Layout
-	private void Ctors()
+	private void InitializeComponent()
 	{
 		this.messageLabel = new KryptonWrapLabel();
 		this.okPictureBox = new PictureBox();

@@ -17,7 +17,7 @@ using Timer = System.Windows.Forms.Timer;
 /// </summary>
 public sealed class ActivationForm : Form
 {
-	public delegate void RegistrationResultHandler(bool e);
+	public delegate void RegistrationResultHandler(bool registered);
 
 	private ActivationForm.RegistrationResultHandler resultHandler;
 
@@ -89,7 +89,7 @@ public sealed class ActivationForm : Form
 		this.clipboardTimer.Start();
 	}
 
-	public void AddResultHandler(ActivationForm.RegistrationResultHandler e)
+	public void AddResultHandler(ActivationForm.RegistrationResultHandler handler)
 	{
 		// Lock-free add: combine against a snapshot and retry until no other thread has replaced
 		// the delegate in between, so concurrent subscribers are not lost.
@@ -98,13 +98,13 @@ public sealed class ActivationForm : Form
 		do
 		{
 			previous = current;
-			ActivationForm.RegistrationResultHandler combined = (ActivationForm.RegistrationResultHandler)Delegate.Combine(previous, e);
+			ActivationForm.RegistrationResultHandler combined = (ActivationForm.RegistrationResultHandler)Delegate.Combine(previous, handler);
 			current = Interlocked.CompareExchange<ActivationForm.RegistrationResultHandler>(ref this.resultHandler, combined, previous);
 		}
 		while (current != previous);
 	}
 
-	public void RemoveResultHandler(ActivationForm.RegistrationResultHandler e)
+	public void RemoveResultHandler(ActivationForm.RegistrationResultHandler handler)
 	{
 		// Same retry loop as AddResultHandler; removing a handler that was never added leaves the
 		// delegate as it was.
@@ -113,7 +113,7 @@ public sealed class ActivationForm : Form
 		do
 		{
 			previous = current;
-			ActivationForm.RegistrationResultHandler remaining = (ActivationForm.RegistrationResultHandler)Delegate.Remove(previous, e);
+			ActivationForm.RegistrationResultHandler remaining = (ActivationForm.RegistrationResultHandler)Delegate.Remove(previous, handler);
 			current = Interlocked.CompareExchange<ActivationForm.RegistrationResultHandler>(ref this.resultHandler, remaining, previous);
 		}
 		while (current != previous);
@@ -153,9 +153,9 @@ public sealed class ActivationForm : Form
 		return this.registrationPending;
 	}
 
-	private void SetRegistrationPending(bool e)
+	private void SetRegistrationPending(bool pending)
 	{
-		this.registrationPending = e;
+		this.registrationPending = pending;
 	}
 
 	public MainForm GetMainForm()
@@ -230,8 +230,7 @@ public sealed class ActivationForm : Form
 
 	private void CloseAboutTimer_Tick(object sender, EventArgs e)
 	{
-		bool noAboutForm = this.aboutForm == null;
-		if (!noAboutForm)
+		if (this.aboutForm != null)
 		{
 			this.closeAboutTimer.Stop();
 			this.aboutForm.Close();
@@ -274,7 +273,7 @@ public sealed class ActivationForm : Form
 	private static extern IntPtr GetOpenClipboardWindow();
 
 	[DllImport("user32.dll", SetLastError = true, EntryPoint = "GetWindowThreadProcessId")]
-	private static extern int GetWindowThreadProcessId(IntPtr p0, out int p1);
+	private static extern int GetWindowThreadProcessId(IntPtr hWnd, out int processId);
 
 	private static Process GetClipboardOwnerProcess()
 	{
@@ -300,14 +299,13 @@ public sealed class ActivationForm : Form
 		this.keyPart1Box.Focus();
 	}
 
-	protected override void Dispose(bool e)
+	protected override void Dispose(bool disposing)
 	{
-		bool dispose = e && this.components != null;
-		if (dispose)
+		if (disposing && this.components != null)
 		{
 			this.components.Dispose();
 		}
-		base.Dispose(e);
+		base.Dispose(disposing);
 	}
 
 	private void InitializeComponent()

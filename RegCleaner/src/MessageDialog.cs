@@ -22,13 +22,11 @@ public sealed class MessageDialog : KryptonForm
         // These default captions are replaced when alternateButtons is true.
         this.noButton.Text = ResourceStrings.LocalizedString425();
         this.yesButton.Text = ResourceStrings.LocalizedString426();
-        bool flag = !showIcon;
-        if (flag)
+        if (!showIcon)
         {
             this.iconPictureBox.Visible = false;
         }
-        flag = alternateButtons;
-        if (flag)
+        if (alternateButtons)
         {
             this.noButton.Text = ResourceStrings.LocalizedString069();
             this.yesButton.Text = ResourceStrings.LocalizedString300();
@@ -55,8 +53,7 @@ public sealed class MessageDialog : KryptonForm
     }
     protected override void Dispose(bool disposing)
     {
-        bool flag = disposing && this.components != null;
-        if (flag)
+        if (disposing && this.components != null)
         {
             this.components.Dispose();
         }

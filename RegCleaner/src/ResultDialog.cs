@@ -94,8 +94,8 @@ public sealed class ResultDialog : Form
 			normalButton.Visible = false;
 		}
 		// Clears both result flags so that IsReady and IsAccepted read false until the user acts.
-		SetReady(premium: false);
-		SetAccepted(exit: false);
+		SetReady(isReady: false);
+		SetAccepted(isAccepted: false);
 		UpdateThreatLamp(threatCount);
 	}
 
@@ -113,21 +113,21 @@ public sealed class ResultDialog : Form
 	/// Colours the status and count labels: 0–10 is green, 11–50 is orange, and above 50 is red.
 	/// For example, 30 is orange. A negative count gets the same red text as above 50.
 	/// </summary>
-	private void UpdateThreatStatus(int k)
+	private void UpdateThreatStatus(int threatCount)
 	{
-		if (k < 0)
+		if (threatCount < 0)
 		{
 			threatStatusLabel.Text = ResourceStrings.LocalizedString271();
 			threatStatusLabel.ForeColor = Color.Red;
 			threatValueLabel.ForeColor = Color.Red;
 		}
-		else if (k <= 10)
+		else if (threatCount <= 10)
 		{
 			threatStatusLabel.Text = ResourceStrings.LocalizedString300();
 			threatStatusLabel.ForeColor = Color.Green;
 			threatValueLabel.ForeColor = Color.Green;
 		}
-		else if (k <= 50)
+		else if (threatCount <= 50)
 		{
 			threatStatusLabel.Text = ResourceStrings.LocalizedString252();
 			threatStatusLabel.ForeColor = Color.Orange;
@@ -146,9 +146,9 @@ public sealed class ResultDialog : Form
 		return ready;
 	}
 
-	private void SetReady(bool premium)
+	private void SetReady(bool isReady)
 	{
-		ready = premium;
+		ready = isReady;
 	}
 
 	/// <summary>
@@ -156,35 +156,35 @@ public sealed class ResultDialog : Form
 	/// 31, 40–59 image 32, and 60 or more image 33. These bands differ from the colour bands in
 	/// UpdateThreatStatus, so 15 shows a green status with the first lamp.
 	/// </summary>
-	private void UpdateThreatLamp(int k)
+	private void UpdateThreatLamp(int threatCount)
 	{
 		// A negative count asks for lamp 5, which SetThreatLamp has no case for, so the image set
 		// in InitializeComponent stays.
-		if (k < 0)
+		if (threatCount < 0)
 		{
 			SetThreatLamp(5);
 		}
-		else if (k >= 0 && k < 20)
+		else if (threatCount >= 0 && threatCount < 20)
 		{
 			SetThreatLamp(0);
 		}
-		else if (k >= 20 && k < 40)
+		else if (threatCount >= 20 && threatCount < 40)
 		{
 			SetThreatLamp(1);
 		}
-		else if (k >= 40 && k < 60)
+		else if (threatCount >= 40 && threatCount < 60)
 		{
 			SetThreatLamp(2);
 		}
-		else if (k >= 60)
+		else if (threatCount >= 60)
 		{
 			SetThreatLamp(3);
 		}
 	}
 
-	private void SetThreatLamp(int f)
+	private void SetThreatLamp(int lamp)
 	{
-		switch (f)
+		switch (lamp)
 		{
 		case 0:
 			threatLampPicture.Image = ImageResources.GetImage30();
@@ -206,9 +206,9 @@ public sealed class ResultDialog : Form
 		return cancelled;
 	}
 
-	private void SetCancelled(bool close)
+	private void SetCancelled(bool isCancelled)
 	{
-		cancelled = close;
+		cancelled = isCancelled;
 	}
 
 	public bool IsAccepted()
@@ -216,9 +216,9 @@ public sealed class ResultDialog : Form
 		return accepted;
 	}
 
-	private void SetAccepted(bool exit)
+	private void SetAccepted(bool isAccepted)
 	{
-		accepted = exit;
+		accepted = isAccepted;
 	}
 
 	/// <summary>
@@ -227,7 +227,7 @@ public sealed class ResultDialog : Form
 	private void OnPremiumClick(object sender, EventArgs e)
 	{
 		Mutual.GotoWebConditional(webLink, false);
-		SetAccepted(exit: true);
+		SetAccepted(isAccepted: true);
 		Close();
 	}
 
@@ -238,7 +238,7 @@ public sealed class ResultDialog : Form
 	private void OnNormalClick(object sender, EventArgs e)
 	{
 		Close();
-		SetCancelled(close: true);
+		SetCancelled(isCancelled: true);
 	}
 
 	protected override void Dispose(bool disposing)
@@ -475,13 +475,13 @@ public sealed class ResultDialog : Form
 		base.ShowInTaskbar = false;
 		base.StartPosition = FormStartPosition.CenterParent;
 		Text = "SetupAl";
-		base.MouseClick += delegate(object obj, MouseEventArgs e)
+		base.MouseClick += delegate(object sender, MouseEventArgs e)
 		{
 			LabelSetup labelSetup = new LabelSetup(Size, new Size(466, 386));
 			if (e.Button == MouseButtons.Left && e.Y > labelSetup.RelativeY * 7f && e.Y < labelSetup.RelativeY * 21f && e.X > labelSetup.RelativeX * 444f && e.X < labelSetup.RelativeX * 458f)
 			{
 				Close();
-				SetCancelled(close: false);
+				SetCancelled(isCancelled: false);
 			}
 		};
 		((ISupportInitialize)threatLampPicture).EndInit();
