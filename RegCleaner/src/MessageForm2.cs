@@ -12,17 +12,17 @@ using DeepClean;
 public sealed class MessageForm2 : KryptonForm
 {
     private IContainer components = null;
-    KryptonButton btncancel;
+    KryptonButton okButton;
     PictureBox pic;
     KryptonWrapLabel label1;
 
-    public MessageForm2(string desc, MainForm gform, bool noteIcon)
+    public MessageForm2(string desc, MainForm owner, bool noteIcon)
     {
         InitializeComponent();
         this.Icon = ImageResources.GetIcon();
         // This runs after InitializeComponent, so it replaces the placeholder text set there.
         label1.Text = desc;
-        btncancel.Text = ResourceStrings.LocalizedString245();
+        okButton.Text = ResourceStrings.LocalizedString245();
         if (!noteIcon) this.pic.Visible = false;
         
     }
@@ -46,7 +46,7 @@ public sealed class MessageForm2 : KryptonForm
 
 	private void InitializeComponent()
     {
-        this.btncancel = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+        this.okButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
         this.pic = new System.Windows.Forms.PictureBox();
         this.label1 = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
         ((System.ComponentModel.ISupportInitialize)(this.pic)).BeginInit();
@@ -54,25 +54,25 @@ public sealed class MessageForm2 : KryptonForm
         // 
         // btncancel
         // 
-        this.btncancel.DialogResult = System.Windows.Forms.DialogResult.OK;
-        this.btncancel.Location = new System.Drawing.Point(145, 116);
-        this.btncancel.Name = "btncancel";
-        this.btncancel.Size = new System.Drawing.Size(90, 25);
-        this.btncancel.StateCommon.Border.Color1 = System.Drawing.Color.Transparent;
-        this.btncancel.StateCommon.Border.Color2 = System.Drawing.Color.Transparent;
-        this.btncancel.StateCommon.Border.Draw = ComponentFactory.Krypton.Toolkit.InheritBool.True;
-        this.btncancel.StateCommon.Border.DrawBorders = ((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders)((((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Top | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Bottom)
+        this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+        this.okButton.Location = new System.Drawing.Point(145, 116);
+        this.okButton.Name = "btncancel";
+        this.okButton.Size = new System.Drawing.Size(90, 25);
+        this.okButton.StateCommon.Border.Color1 = System.Drawing.Color.Transparent;
+        this.okButton.StateCommon.Border.Color2 = System.Drawing.Color.Transparent;
+        this.okButton.StateCommon.Border.Draw = ComponentFactory.Krypton.Toolkit.InheritBool.True;
+        this.okButton.StateCommon.Border.DrawBorders = ((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders)((((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Top | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Bottom)
         | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Left)
         | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Right)));
-        this.btncancel.StateCommon.Border.Rounding = 0;
-        this.btncancel.StateCommon.Content.ShortText.Color1 = System.Drawing.Color.White;
-        this.btncancel.StateCommon.Content.ShortText.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-        this.btncancel.StateNormal.Back.Image = ImageResources.GetImage47();
-        this.btncancel.StatePressed.Back.Image = ImageResources.GetImage48();
-        this.btncancel.StateTracking.Back.Image = ImageResources.GetImage46();
-        this.btncancel.TabIndex = 6;
-        this.btncancel.Values.Text = "OK";
-        this.btncancel.Click += new System.EventHandler(this.okClose);
+        this.okButton.StateCommon.Border.Rounding = 0;
+        this.okButton.StateCommon.Content.ShortText.Color1 = System.Drawing.Color.White;
+        this.okButton.StateCommon.Content.ShortText.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+        this.okButton.StateNormal.Back.Image = ImageResources.GetImage47();
+        this.okButton.StatePressed.Back.Image = ImageResources.GetImage48();
+        this.okButton.StateTracking.Back.Image = ImageResources.GetImage46();
+        this.okButton.TabIndex = 6;
+        this.okButton.Values.Text = "OK";
+        this.okButton.Click += new System.EventHandler(this.okClose);
         // 
         // pic
         // 
@@ -107,7 +107,7 @@ public sealed class MessageForm2 : KryptonForm
         this.ClientSize = new System.Drawing.Size(380, 190);
         this.Controls.Add(this.label1);
         this.Controls.Add(this.pic);
-        this.Controls.Add(this.btncancel);
+        this.Controls.Add(this.okButton);
         this.DoubleBuffered = true;
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
         this.MaximizeBox = false;

@@ -97,7 +97,7 @@ namespace SystemCarePro
 
         private void InitializeComponent()
         {
-            var komponentaResourceManager = new ComponentResourceManager(typeof (AboutForm));
+            var resources = new ComponentResourceManager(typeof (AboutForm));
             lblProductName = new KryptonLabel();
             pbLogo = new PictureBox();
             lblProductType = new KryptonLabel();
@@ -164,7 +164,7 @@ namespace SystemCarePro
             lblDescription.Size = new Size(470, 75);
             lblDescription.StateCommon.Font = new Font("Verdana", 9F, FontStyle.Regular, GraphicsUnit.Point, 238);
             lblDescription.StateCommon.TextColor = Color.Black;
-            lblDescription.Text = komponentaResourceManager.GetString("lblDescription.Text");
+            lblDescription.Text = resources.GetString("lblDescription.Text");
             lblDescription.TextAlign = ContentAlignment.TopCenter;
 
             AutoScaleDimensions = new SizeF(6F, 13F);
