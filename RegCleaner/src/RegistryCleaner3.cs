@@ -13,68 +13,68 @@ using Setup;
     private RegistryCleaner3.LogHandler logHandler;
     private RegistryCleaner3.FindingHandler findingHandler;
 
-    public void AddLogListener(RegistryCleaner3.LogHandler found_class_name)
+    public void AddLogListener(RegistryCleaner3.LogHandler handler)
     {
-      RegistryCleaner3.LogHandler fsVar1 = logHandler;
-      RegistryCleaner3.LogHandler fsVar2;
-      RegistryCleaner3.LogHandler fsVar3;
+      RegistryCleaner3.LogHandler current = logHandler;
+      RegistryCleaner3.LogHandler previous;
+      RegistryCleaner3.LogHandler combined;
       // Lock-free add: combine with the snapshot, publish only if the field still holds that
       // snapshot, otherwise retry with the value another thread stored. Several threads can
       // subscribe at once without losing a listener.
       do
       {
-        fsVar2 = fsVar1;
-        fsVar3 = (RegistryCleaner3.LogHandler) System.Delegate.Combine(fsVar2, found_class_name);
-        fsVar1 = System.Threading.Interlocked.CompareExchange<RegistryCleaner3.LogHandler>(ref logHandler, fsVar3, fsVar2);
+        previous = current;
+        combined = (RegistryCleaner3.LogHandler) System.Delegate.Combine(previous, handler);
+        current = System.Threading.Interlocked.CompareExchange<RegistryCleaner3.LogHandler>(ref logHandler, combined, previous);
       }
-      while (!((object) fsVar1 == (object) fsVar2));
+      while (!((object) current == (object) previous));
     }
 
-    public void RemoveLogListener(RegistryCleaner3.LogHandler found_class_name)
+    public void RemoveLogListener(RegistryCleaner3.LogHandler handler)
     {
-      RegistryCleaner3.LogHandler fsVar1 = logHandler;
-      RegistryCleaner3.LogHandler fsVar2;
-      RegistryCleaner3.LogHandler fsVar3;
+      RegistryCleaner3.LogHandler current = logHandler;
+      RegistryCleaner3.LogHandler previous;
+      RegistryCleaner3.LogHandler remaining;
       // Same compare-and-swap retry loop as the add path. Removing a handler that was never added
       // leaves the list unchanged, and removing the last one sets the field to null.
       do
       {
-        fsVar2 = fsVar1;
-        fsVar3 = (RegistryCleaner3.LogHandler) System.Delegate.Remove(fsVar2, found_class_name);
-        fsVar1 = System.Threading.Interlocked.CompareExchange<RegistryCleaner3.LogHandler>(ref logHandler, fsVar3, fsVar2);
+        previous = current;
+        remaining = (RegistryCleaner3.LogHandler) System.Delegate.Remove(previous, handler);
+        current = System.Threading.Interlocked.CompareExchange<RegistryCleaner3.LogHandler>(ref logHandler, remaining, previous);
       }
-      while (!((object) fsVar1 == (object) fsVar2));
+      while (!((object) current == (object) previous));
     }
 
-    public void AddFindingListener(RegistryCleaner3.FindingHandler cb)
+    public void AddFindingListener(RegistryCleaner3.FindingHandler handler)
     {
-      RegistryCleaner3.FindingHandler fsVar1 = findingHandler;
-      RegistryCleaner3.FindingHandler fsVar2;
-      RegistryCleaner3.FindingHandler fsVar3;
+      RegistryCleaner3.FindingHandler current = findingHandler;
+      RegistryCleaner3.FindingHandler previous;
+      RegistryCleaner3.FindingHandler combined;
       // Compare-and-swap retry loop for finding listeners, matching the log listener pattern.
       do
       {
-        fsVar2 = fsVar1;
-        fsVar3 = (RegistryCleaner3.FindingHandler) System.Delegate.Combine(fsVar2, cb);
-        fsVar1 = System.Threading.Interlocked.CompareExchange<RegistryCleaner3.FindingHandler>(ref findingHandler, fsVar3, fsVar2);
+        previous = current;
+        combined = (RegistryCleaner3.FindingHandler) System.Delegate.Combine(previous, handler);
+        current = System.Threading.Interlocked.CompareExchange<RegistryCleaner3.FindingHandler>(ref findingHandler, combined, previous);
       }
-      while (!((object) fsVar1 == (object) fsVar2));
+      while (!((object) current == (object) previous));
     }
 
-    public void RemoveFindingListener(RegistryCleaner3.FindingHandler cb)
+    public void RemoveFindingListener(RegistryCleaner3.FindingHandler handler)
     {
-      RegistryCleaner3.FindingHandler fsVar1 = findingHandler;
-      RegistryCleaner3.FindingHandler fsVar2;
-      RegistryCleaner3.FindingHandler fsVar3;
+      RegistryCleaner3.FindingHandler current = findingHandler;
+      RegistryCleaner3.FindingHandler previous;
+      RegistryCleaner3.FindingHandler remaining;
       // Removing the last finding listener leaves the field null, and any later scan then throws
       // when it reports a finding.
       do
       {
-        fsVar2 = fsVar1;
-        fsVar3 = (RegistryCleaner3.FindingHandler) System.Delegate.Remove(fsVar2, cb);
-        fsVar1 = System.Threading.Interlocked.CompareExchange<RegistryCleaner3.FindingHandler>(ref findingHandler, fsVar3, fsVar2);
+        previous = current;
+        remaining = (RegistryCleaner3.FindingHandler) System.Delegate.Remove(previous, handler);
+        current = System.Threading.Interlocked.CompareExchange<RegistryCleaner3.FindingHandler>(ref findingHandler, remaining, previous);
       }
-      while (!((object) fsVar1 == (object) fsVar2));
+      while (!((object) current == (object) previous));
     }
 
     public override string GetText() => ResourceStrings.LocalizedString018();
@@ -141,25 +141,24 @@ using Setup;
     /// default icon, a missing open target and a broken command. The key passed in is closed at the
     /// end.
     /// </summary>
-    private void ScanClassKeys(RegistryKey event_log)
+    private void ScanClassKeys(RegistryKey classesKey)
     {
-      if (event_log == null) 
+      if (classesKey == null) 
           return;
 
       {
-          this.GetMainForm().SetStatus(StringResolver.ResolveString(-1703048670) + event_log.Name + StringResolver.ResolveString(-1703048622));
+          this.GetMainForm().SetStatus(StringResolver.ResolveString(-1703048670) + classesKey.Name + StringResolver.ResolveString(-1703048622));
        
           try
           {
               // An exception from one subkey is caught inside the loop so the rest still get
               // scanned. The outer catch only covers listing the names.
-              foreach (string text1 in event_log.GetSubKeyNames())
+              foreach (string subKeyName in classesKey.GetSubKeyNames())
               {
-                  string str2 = text1;
                   try
                   {
                       // This subkey and the child keys opened below sit in using blocks.
-                      using (RegistryKey subKey = event_log.OpenSubKey(str2))
+                      using (RegistryKey subKey = classesKey.OpenSubKey(subKeyName))
 
                     // The do/while(false) lets each check use break to skip the remaining checks
                     // for this subkey without leaving the foreach.
@@ -178,11 +177,11 @@ using Setup;
                         {
                             if (null != defaultIcon)
                             {
-                                string defIcoStr = defaultIcon.GetValue(string.Empty) as string;
+                                string iconPath = defaultIcon.GetValue(string.Empty) as string;
                                 // A missing icon is reported only when the path is absent and also
                                 // not on the exclusion list. The existence check gets the
                                 // exclusion list and the removable-media setting too.
-                                if (!string.IsNullOrEmpty(defIcoStr) && !Mutual.IconExists(defIcoStr, SettingsStore.GetExclusionList(), SettingsStore.GetScanRemovableMedia()) && !Mutual.IsOnIgnoreList(defIcoStr, SettingsStore.GetExclusionList()))
+                                if (!string.IsNullOrEmpty(iconPath) && !Mutual.IconExists(iconPath, SettingsStore.GetExclusionList(), SettingsStore.GetScanRemovableMedia()) && !Mutual.IsOnIgnoreList(iconPath, SettingsStore.GetExclusionList()))
                                         this.findingHandler(ResourceStrings.LocalizedString030(), string.Format(ResourceStrings.LocalizedString014(), subKey), string.Empty, FileLocation.System);
                             }
                         }
@@ -191,11 +190,11 @@ using Setup;
                         {
                             if (null != shellOpen)
                             {
-                                string _shell = shellOpen.GetValue(string.Empty) as string;
+                                string openTarget = shellOpen.GetValue(string.Empty) as string;
 
-                                if (!string.IsNullOrEmpty(_shell))
+                                if (!string.IsNullOrEmpty(openTarget))
                                 {
-                                    if (!Mutual.FileExists(_shell, SettingsStore.GetExclusionList(), SettingsStore.GetScanRemovableMedia()))
+                                    if (!Mutual.FileExists(openTarget, SettingsStore.GetExclusionList(), SettingsStore.GetScanRemovableMedia()))
                                         findingHandler(ResourceStrings.LocalizedString015(), shellOpen.ToString(), string.Empty, FileLocation.System);
                                 }
                                 // Explicit Close inside a using block. Dispose closes the key
@@ -208,23 +207,23 @@ using Setup;
                         {
                             if (null != shellOpenCommand)
                             {
-                                string shlVal = shellOpenCommand.GetValue(string.Empty) as string;
-                                if (!string.IsNullOrEmpty(shlVal))
+                                string command = shellOpenCommand.GetValue(string.Empty) as string;
+                                if (!string.IsNullOrEmpty(command))
                                 {
                                     // Commands that contain none of the four marker strings are
                                     // skipped before any file check.
-                                    if (!shlVal.Contains(StringResolver.ResolveString(-1703047745)) && !shlVal.Contains(StringResolver.ResolveString(-1703047762)) && !shlVal.Contains(StringResolver.ResolveString(-1703047716)) && !shlVal.Contains(StringResolver.ResolveString(-1703047727)))
+                                    if (!command.Contains(StringResolver.ResolveString(-1703047745)) && !command.Contains(StringResolver.ResolveString(-1703047762)) && !command.Contains(StringResolver.ResolveString(-1703047716)) && !command.Contains(StringResolver.ResolveString(-1703047727)))
                                         break;
                                     // The remaining checks run from cheapest to most specific. Any
                                     // one of them passing means the command is not reported.
-                                    if (Mutual.FileExists(shlVal, SettingsStore.GetExclusionList(), SettingsStore.GetScanRemovableMedia()))
+                                    if (Mutual.FileExists(command, SettingsStore.GetExclusionList(), SettingsStore.GetScanRemovableMedia()))
                                         break;
 
                                     // These two checks use the subkey name, not the command text.
-                                    if (Mutual.FileExistsInHKLM(str2, SettingsStore.GetExclusionList(), SettingsStore.GetScanRemovableMedia()))
+                                    if (Mutual.FileExistsInHKLM(subKeyName, SettingsStore.GetExclusionList(), SettingsStore.GetScanRemovableMedia()))
                                         break;
 
-                                    if (Mutual.InProc32_FileWithoutPath(str2))
+                                    if (Mutual.InProc32_FileWithoutPath(subKeyName))
                                         break;
 
                                     findingHandler(ResourceStrings.LocalizedString016(), shellOpenCommand.ToString(), string.Empty, FileLocation.System);
@@ -248,7 +247,7 @@ using Setup;
               Console.WriteLine(ex.Message);
               }
 
-              event_log.Close();
+              classesKey.Close();
           }
         }
 
@@ -257,20 +256,20 @@ using Setup;
         /// Checks each registered ID for a value naming a registration that cannot be found. The
         /// key passed in is always closed in the finally block.
         /// </summary>
-        private void ScanClsidKeys(RegistryKey clsid)
+        private void ScanClsidKeys(RegistryKey clsidRoot)
         {
-              if (clsid == null) 
+              if (clsidRoot == null) 
                   return;
 
-                this.GetMainForm().SetStatus(StringResolver.ResolveString(-1703048670) + clsid.Name + StringResolver.ResolveString(-1703047737));
+                this.GetMainForm().SetStatus(StringResolver.ResolveString(-1703048670) + clsidRoot.Name + StringResolver.ResolveString(-1703047737));
       
             try
             {
-                foreach (string strClsId in clsid.GetSubKeyNames())
+                foreach (string strClsId in clsidRoot.GetSubKeyNames())
                 {
                     try
                     {
-                        using (RegistryKey registryKey = clsid.OpenSubKey(strClsId))
+                        using (RegistryKey registryKey = clsidRoot.OpenSubKey(strClsId))
                         {
                             if (null != registryKey)
                             {
@@ -284,11 +283,11 @@ using Setup;
 
                                 this.logHandler(regKey);
 
-                                string server = registryKey.GetValue(StringResolver.ResolveString(-1703048485)) as string;
+                                string progId = registryKey.GetValue(StringResolver.ResolveString(-1703048485)) as string;
 
                                 // An empty or missing value counts as fine, and only a non-empty
                                 // unresolved name is reported.
-                                if (!string.IsNullOrEmpty(server) && !IsProgIdRegistered(server))
+                                if (!string.IsNullOrEmpty(progId) && !IsProgIdRegistered(progId))
                                     findingHandler(ResourceStrings.LocalizedString010(), registryKey.ToString(), string.Empty, FileLocation.System);
                             }
                         }
@@ -307,7 +306,7 @@ using Setup;
             }
             finally
             {
-                clsid.Close();
+                clsidRoot.Close();
             }
         }
         
@@ -317,41 +316,40 @@ using Setup;
         /// type it points to. Any other name gets icon and ID checks. Every name also gets a check
         /// for an empty key.
         /// </summary>
-        private void ScanFileExtensions(RegistryKey componenets)
+        private void ScanFileExtensions(RegistryKey classesKey)
         {
-            if (componenets == null) 
+            if (classesKey == null) 
                 return;
 
-            this.GetMainForm().SetStatus(StringResolver.ResolveString(-1703048670) + componenets.Name + StringResolver.ResolveString(-1703047702));
+            this.GetMainForm().SetStatus(StringResolver.ResolveString(-1703048670) + classesKey.Name + StringResolver.ResolveString(-1703047702));
       
             try
             {
-                foreach (string strComp in componenets.GetSubKeyNames())
+                foreach (string subKeyName in classesKey.GetSubKeyNames())
                 {
-                    string str2 = strComp;
                     // Names containing any of the three marker strings are left out entirely. They
                     // are not counted, logged or checked.
-                    if (!(str2.Contains(StringResolver.ResolveString(-1703047923)) || str2.Contains(StringResolver.ResolveString(-1703047880)) || str2.Contains(StringResolver.ResolveString(-1703047889))))
+                    if (!(subKeyName.Contains(StringResolver.ResolveString(-1703047923)) || subKeyName.Contains(StringResolver.ResolveString(-1703047880)) || subKeyName.Contains(StringResolver.ResolveString(-1703047889))))
                     {
                         try
                         {
                             if (Items.Count <= 100)
-                                Items.Add(str2);
+                                Items.Add(subKeyName);
 
                             // The parent key name is logged, not the subkey name, so the log shows
                             // the same line once per entry.
-                            this.logHandler(componenets.Name);
+                            this.logHandler(classesKey.Name);
 
                             // This one name is counted and logged but skips every check, including
                             // the empty-key test below.
-                            if (str2 == StringResolver.ResolveString(-1703047902))
+                            if (subKeyName == StringResolver.ResolveString(-1703047902))
                                 continue;
 
                             // Indexing [0] assumes a non-empty name. A registry subkey name always
                             // has at least one character.
-                            if (str2[0] == '.')
+                            if (subKeyName[0] == '.')
                             {
-                                using (RegistryKey registryKey = componenets.OpenSubKey(str2))
+                                using (RegistryKey registryKey = classesKey.OpenSubKey(subKeyName))
                                 {
                                     if (registryKey != null)
                                     {
@@ -366,34 +364,34 @@ using Setup;
                                 // Both formats place the subkey name into a relative path, so
                                 // these child keys are opened below the scanned root, not below
                                 // the subkey.
-                                using (RegistryKey compWithStr = componenets.OpenSubKey(string.Format(ResourceStrings.LocalizedString014(), str2)))
+                                using (RegistryKey compWithStr = classesKey.OpenSubKey(string.Format(ResourceStrings.LocalizedString014(), subKeyName)))
                                 {
                                     if (compWithStr != null)
                                     {
-                                        string iconKeyName = compWithStr.GetValue(string.Empty) as string;
+                                        string iconPath = compWithStr.GetValue(string.Empty) as string;
 
-                                        if (!string.IsNullOrEmpty(iconKeyName) && !Mutual.IconExists(iconKeyName, SettingsStore.GetExclusionList(), SettingsStore.GetScanRemovableMedia()))
+                                        if (!string.IsNullOrEmpty(iconPath) && !Mutual.IconExists(iconPath, SettingsStore.GetExclusionList(), SettingsStore.GetScanRemovableMedia()))
                                         {
-                                            if (!(Mutual.IsOnIgnoreList(iconKeyName, SettingsStore.GetExclusionList())))
+                                            if (!(Mutual.IsOnIgnoreList(iconPath, SettingsStore.GetExclusionList())))
                                                 findingHandler(ResourceStrings.LocalizedString030(), compWithStr.Name, string.Empty, FileLocation.System);
                                         }
                                     }
                                 }
 
-                                using (RegistryKey optOtherStr = componenets.OpenSubKey(string.Format(StringResolver.ResolveString(-1703047846), str2)))
+                                using (RegistryKey optOtherStr = classesKey.OpenSubKey(string.Format(StringResolver.ResolveString(-1703047846), subKeyName)))
                                 {
                                     if (optOtherStr != null)
                                     {
-                                        string _opt = optOtherStr.GetValue(string.Empty) as string;
+                                        string clsid = optOtherStr.GetValue(string.Empty) as string;
                                         // The finding carries the parent key and subkey name
                                         // instead of the child key path.
-                                        if (!string.IsNullOrEmpty(_opt) && !this.IsClsidRegistered(_opt))
-                                            findingHandler(ResourceStrings.LocalizedString012(), componenets.Name, str2, FileLocation.System);
+                                        if (!string.IsNullOrEmpty(clsid) && !this.IsClsidRegistered(clsid))
+                                            findingHandler(ResourceStrings.LocalizedString012(), classesKey.Name, subKeyName, FileLocation.System);
                                     }
                                 }
                             }
 
-                            using (RegistryKey getKey = componenets.OpenSubKey(str2))
+                            using (RegistryKey getKey = classesKey.OpenSubKey(subKeyName))
                             {
                                 // A key with no values and no subkeys is reported as empty
                                 // whatever kind of name it has.
@@ -416,7 +414,7 @@ using Setup;
             }
             finally
             {
-                componenets.Close();
+                classesKey.Close();
             }
         }
 
@@ -431,18 +429,17 @@ using Setup;
                 this.GetMainForm().SetStatus(StringResolver.ResolveString(-1703048006));
                 if (registryKey != null)
                 {
-                    foreach (string str in registryKey.GetSubKeyNames())
+                    foreach (string clsid in registryKey.GetSubKeyNames())
                     {
-                        string kName = str;
                         
-                        var validateKey = registryKey.OpenSubKey(kName);
+                        var validateKey = registryKey.OpenSubKey(clsid);
 
                         if (validateKey == null)
                             continue;
 
                         this.logHandler(validateKey.ToString());
 
-                        if (!this.IsClsidRegistered(kName))
+                        if (!this.IsClsidRegistered(clsid))
                             this.findingHandler(ResourceStrings.LocalizedString012(), validateKey.ToString(), string.Empty, FileLocation.System);
                         validateKey.Close();
                     }
@@ -456,9 +453,8 @@ using Setup;
                 {
                     // This block iterates value names, not subkeys. Each value name is treated as
                     // an ID and checked by IsClsidValid.
-                    foreach (string str in registryKey.GetValueNames())
+                    foreach (string clsid in registryKey.GetValueNames())
                     {
-                        string clsid = str;
 
                         this.logHandler(StringResolver.ResolveString(-1703048156) + clsid);
 
@@ -519,8 +515,8 @@ using Setup;
                     return;
             }
 
-            bool flag1 = false;
-            bool flag2 = false;
+            bool hasRegisteredComponent = false;
+            bool hasRegisteredApplication = false;
 
             using (RegistryKey registryKey = ext.OpenSubKey(StringResolver.ResolveString(-1703047340)))
             {
@@ -531,7 +527,7 @@ using Setup;
                         // One registered component is enough. The loop keeps going but cannot
                         // reset the flag.
                         if (this.IsComponentRegistered(name))
-                            flag1 = true;
+                            hasRegisteredComponent = true;
                     }
                 }
             }
@@ -545,12 +541,12 @@ using Setup;
                         // The one excluded value name is skipped. A non-string value gives null,
                         // and the lookup then fails inside its own catch and returns false.
                         if (!(name == StringResolver.ResolveString(-1703047315)) && this.IsApplicationRegistered(registryKey1.GetValue(name) as string))
-                            flag2 = true;
+                            hasRegisteredApplication = true;
                     }
                 }
             }
 
-            if (!(flag1 | flag2))
+            if (!(hasRegisteredComponent | hasRegisteredApplication))
                 findingHandler(ResourceStrings.LocalizedString019(), ext.ToString(), string.Empty, FileLocation.System);
         }
 
@@ -595,7 +591,7 @@ using Setup;
         /// True when either the open value or the command default points to an existing file. A
         /// null key gives false. The key passed in is not closed here.
         /// </summary>
-        private bool HasValidCommand(RegistryKey workKey, string defpath, bool pathok)
+        private bool HasValidCommand(RegistryKey workKey, string exclusionList, bool scanRemovable)
         {
             if (workKey != null)
             {
@@ -603,9 +599,9 @@ using Setup;
                 {
                     if (registryKey != null)
                     {
-                        string shl;
-                        if (!string.IsNullOrEmpty(shl = registryKey.GetValue(string.Empty) as string) &&
-                            Mutual.FileExists(shl, defpath, pathok))
+                        string openTarget;
+                        if (!string.IsNullOrEmpty(openTarget = registryKey.GetValue(string.Empty) as string) &&
+                            Mutual.FileExists(openTarget, exclusionList, scanRemovable))
                         {
                             return true;
                         }
@@ -616,8 +612,8 @@ using Setup;
                 {
                     if (registryKey != null)
                     {
-                        string opt;
-                        if (!string.IsNullOrEmpty(opt = registryKey.GetValue(string.Empty) as string) && Mutual.FileExists(opt, defpath, pathok))
+                        string command;
+                        if (!string.IsNullOrEmpty(command = registryKey.GetValue(string.Empty) as string) && Mutual.FileExists(command, exclusionList, scanRemovable))
                             return true;
                     }
                 }
@@ -627,38 +623,38 @@ using Setup;
 
         /// <summary>
         /// Valid when any checked location has a working command. The registration check never
-        /// changes the result, because flag starts false and is only set false there.
+        /// changes the result, because valid starts false and is only set false there.
         /// </summary>
         private bool IsClsidValid(string clsid)
         {
-            bool flag = false;
+            bool valid = false;
 
             if (!this.IsClsidRegistered(clsid))
-                flag = false;
+                valid = false;
 
             // Keys opened for these checks are passed in and never closed.
             if (this.HasValidCommand(Registry.ClassesRoot.OpenSubKey(StringResolver.ResolveString(-1703047463) + clsid), this.GetLabel(), this.GetIsActive()))
-                flag = true;
+                valid = true;
 
             if (this.HasValidCommand(Registry.LocalMachine.OpenSubKey(StringResolver.ResolveString(-1703047474) + clsid), this.GetLabel(), this.GetIsActive()))
-                flag = true;
+                valid = true;
 
             if (this.HasValidCommand(Registry.CurrentUser.OpenSubKey(StringResolver.ResolveString(-1703047474) + clsid), this.GetLabel(), this.GetIsActive()))
-                flag = true;
+                valid = true;
 
             if (Mutual.Is64BitOS)
             {
                 if (this.HasValidCommand(Registry.ClassesRoot.OpenSubKey(StringResolver.ResolveString(-1703047444) + clsid), this.GetLabel(), this.GetIsActive()))
-                    flag = true;
+                    valid = true;
 
                 if (this.HasValidCommand(Registry.LocalMachine.OpenSubKey(StringResolver.ResolveString(-1703047659) + clsid), this.GetLabel(), this.GetIsActive()))
-                    flag = true;
+                    valid = true;
 
                 if (this.HasValidCommand(Registry.CurrentUser.OpenSubKey(StringResolver.ResolveString(-1703047659) + clsid), this.GetLabel(), this.GetIsActive()))
-                    flag = true;
+                    valid = true;
             }
 
-            return flag;
+            return valid;
         }
 
         /// <summary>
@@ -819,10 +815,10 @@ using Setup;
             return false;
         }
 
-        public delegate void LogHandler(string p0);
+        public delegate void LogHandler(string progressText);
 
         /// <summary>
         /// The return value from a finding listener is ignored by every caller here.
         /// </summary>
-        public delegate bool FindingHandler(string p0, string p1, string p2, FileLocation p3);
+        public delegate bool FindingHandler(string category, string keyPath, string valueName, FileLocation location);
     }
