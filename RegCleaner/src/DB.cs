@@ -697,11 +697,11 @@ static class StringResolver
 /// </summary>
 public sealed class RegistryCleanup : ComponentBase
 {
-    public delegate void MessageHandler(string p0);
+    public delegate void MessageHandler(string message);
 
     MessageHandler onMessage;
 
-    public delegate bool FilterHandler(string p0, string p1, string p2, FileLocation p3);
+    public delegate bool FilterHandler(string category, string keyPath, string valueName, FileLocation location);
 
     FilterHandler onFilter;
 
@@ -711,68 +711,66 @@ public sealed class RegistryCleanup : ComponentBase
     /// </summary>
     public void AddMessageHandler(MessageHandler value)
     {
-        MessageHandler brAdd =  onMessage ;
-        MessageHandler d, d2;
+        MessageHandler current =  onMessage ;
+        MessageHandler previous, combined;
         do
         {
-            d = brAdd;
-            d2 = (MessageHandler)System.Delegate.Combine(d, value);
-            brAdd = Interlocked.CompareExchange<MessageHandler>(ref  onMessage, d2, d);
+            previous = current;
+            combined = (MessageHandler)System.Delegate.Combine(previous, value);
+            current = Interlocked.CompareExchange<MessageHandler>(ref  onMessage, combined, previous);
         }
-        while ((object)brAdd != d);
+        while ((object)current != previous);
     }
 
     public void RemoveMessageHandler(MessageHandler value)
     {
-        MessageHandler brRemove =  onMessage ;
-        MessageHandler d, d2;
+        MessageHandler current =  onMessage ;
+        MessageHandler previous, remaining;
         do
         {
-            d = brRemove;
-            d2 = (MessageHandler)System.Delegate.Remove(d, value);
-            brRemove = Interlocked.CompareExchange<MessageHandler>(ref  onMessage, d2, d);
+            previous = current;
+            remaining = (MessageHandler)System.Delegate.Remove(previous, value);
+            current = Interlocked.CompareExchange<MessageHandler>(ref  onMessage, remaining, previous);
         }
-        while ((object)brRemove != d);
+        while ((object)current != previous);
     }
 
     public void AddFilterHandler(FilterHandler value)
     {
-        FilterHandler brAdd =  onFilter ;
-        FilterHandler d, d2;
+        FilterHandler current =  onFilter ;
+        FilterHandler previous, combined;
         do
         {
-            d = brAdd;
-            d2 = (FilterHandler)System.Delegate.Combine(d, value);
-            brAdd = Interlocked.CompareExchange<FilterHandler>(ref  onFilter, d2, d);
+            previous = current;
+            combined = (FilterHandler)System.Delegate.Combine(previous, value);
+            current = Interlocked.CompareExchange<FilterHandler>(ref  onFilter, combined, previous);
         }
-        while ((object)brAdd != d);
+        while ((object)current != previous);
     }
 
     public void RemoveFilterHandler(FilterHandler value)
     {
-        FilterHandler brRemove =  onFilter ;
-        FilterHandler d, d2;
+        FilterHandler current =  onFilter ;
+        FilterHandler previous, remaining;
         do
         {
-            d = brRemove;
-            d2 = (FilterHandler)System.Delegate.Remove(d, value);
-            brRemove = Interlocked.CompareExchange<FilterHandler>(ref  onFilter, d2, d);
+            previous = current;
+            remaining = (FilterHandler)System.Delegate.Remove(previous, value);
+            current = Interlocked.CompareExchange<FilterHandler>(ref  onFilter, remaining, previous);
         }
-        while ((object)brRemove != d);
+        while ((object)current != previous);
     }
 
     [SpecialName]
     public override string GetText()
     {
-        string text1 = ResourceStrings.LocalizedString420();
-        return text1;
+        return ResourceStrings.LocalizedString420();
     }
 
     [SpecialName]
     public override string GetName()
     {
-        string text1 = StringResolver.ResolveString(-1703018812);
-        return text1;
+        return StringResolver.ResolveString(-1703018812);
     }
 
     /// <summary>
@@ -800,8 +798,7 @@ public sealed class RegistryCleanup : ComponentBase
             ScanRegistryKey(Registry.CurrentUser.OpenSubKey(StringResolver.ResolveString(-1703022278)));
             ScanRegistryKey(Registry.CurrentUser.OpenSubKey(StringResolver.ResolveString(-1703022270)));
             ScanRegistryKey(Registry.CurrentUser.OpenSubKey(StringResolver.ResolveString(-1703022456)));
-            bool num = !Setup.Mutual.Is64BitOS;
-            if (!num)
+            if (Setup.Mutual.Is64BitOS)
             {
                 ScanRegistryKey(Registry.LocalMachine.OpenSubKey(StringResolver.ResolveString(-1703022380)));
                 ScanRegistryKey(Registry.LocalMachine.OpenSubKey(StringResolver.ResolveString(-1703022586)));
@@ -821,15 +818,15 @@ public sealed class RegistryCleanup : ComponentBase
                 ScanRegistryKey(Registry.CurrentUser.OpenSubKey(StringResolver.ResolveString(-1703021864)));
             }
         }
-                catch (SecurityException Exception1)
+                catch (SecurityException ex)
         {
-            Setup.Logger.WriteErrorLog(string.Format(StringResolver.ResolveString(-1703022056), Exception1.Message), 0);
-            Console.WriteLine(Exception1.Message);
+            Setup.Logger.WriteErrorLog(string.Format(StringResolver.ResolveString(-1703022056), ex.Message), 0);
+            Console.WriteLine(ex.Message);
         }
-        catch (Exception Exception2)
+        catch (Exception ex)
         {
-            Setup.Logger.WriteErrorLog(string.Format(StringResolver.ResolveString(-1703022056), Exception2.Message), 0);
-            Console.WriteLine(Exception2.Message);
+            Setup.Logger.WriteErrorLog(string.Format(StringResolver.ResolveString(-1703022056), ex.Message), 0);
+            Console.WriteLine(ex.Message);
         }
     }
 
@@ -837,56 +834,54 @@ public sealed class RegistryCleanup : ComponentBase
     /// A null key, such as a path that does not exist, is skipped. The key is closed only after all
     /// of its values have been read.
     /// </summary>
-    void ScanRegistryKey(RegistryKey RegistryScan)
+    void ScanRegistryKey(RegistryKey key)
     {
-        var num = RegistryScan != null;
-        if (!num)
+        if (key == null)
         {
             return;
         }
-        GetMainForm().SetStatus(StringResolver.ResolveString(-1703022069) + RegistryScan.Name);
-        var fileRefKeys = RegistryScan.GetValueNames();
-        for (var RegistryFileCount = 0; RegistryFileCount < fileRefKeys.Length; RegistryFileCount++)
+        GetMainForm().SetStatus(StringResolver.ResolveString(-1703022069) + key.Name);
+        var valueNames = key.GetValueNames();
+        for (var i = 0; i < valueNames.Length; i++)
         {
-            string keyName = fileRefKeys[RegistryFileCount];
-            var RegistryFileData = RegistryScan.GetValue(keyName) as string;
+            string valueName = valueNames[i];
+            var valueData = key.GetValue(valueName) as string;
             // Values that are not strings, or are empty strings, are ignored and never reported.
-            num = !string.IsNullOrEmpty(RegistryFileData);
-            if (!num)
+            if (string.IsNullOrEmpty(valueData))
             {
                 continue;
             }
 
-            onMessage(RegistryFileData);
+            onMessage(valueData);
             // Values with this prefix are skipped. RepairRegistryEntries writes the same prefix
             // onto every value it restores.
-            if (RegistryFileData.StartsWith(StringResolver.ResolveString(-1703019276)))
+            if (valueData.StartsWith(StringResolver.ResolveString(-1703019276)))
             {
                 continue;
             }
 
-            if (Setup.Mutual.FileExists(RegistryFileData, GetLabel(), GetIsActive()))
+            if (Setup.Mutual.FileExists(valueData, GetLabel(), GetIsActive()))
             {
                 continue;
             }
 
-            string Arg1, Arg2;
+            string file, arguments;
             // An entry is reported only when neither the full value nor the paths extracted from
             // it point to an existing file.
-            if (Setup.Mutual.ExtractArguments(RegistryFileData, out Arg1, out Arg2, GetLabel(), GetIsActive()))
+            if (Setup.Mutual.ExtractArguments(valueData, out file, out arguments, GetLabel(), GetIsActive()))
             {
                 continue;
             }
 
-            if (Setup.Mutual.ExtractArguments2(RegistryFileData, out Arg1, out Arg2))
+            if (Setup.Mutual.ExtractArguments2(valueData, out file, out arguments))
             {
                 continue;
             }
 
-            onFilter(ResourceStrings.LocalizedString030(), RegistryScan.Name, keyName, FileLocation.System);
+            onFilter(ResourceStrings.LocalizedString030(), key.Name, valueName, FileLocation.System);
         }
 
-        RegistryScan.Close();
+        key.Close();
     }
     /// <summary>
     /// Each subkey of the backup key holds four values: a key path, a short hive name, a value name
@@ -896,36 +891,35 @@ public sealed class RegistryCleanup : ComponentBase
     public static void RepairRegistryEntries()
     {
         string subKeyguid;
-        string serviceName;
+        string keyPath;
         RegistryHive hive;
-        string subKey;
-        string newKey;
+        string valueName;
+        string valueData;
         try
         {
-            var flag = !Setup.Mutual.Is64BitOS;
-            if (flag)
+            if (!Setup.Mutual.Is64BitOS)
             {
-                using (var mRegKey = Registry.LocalMachine.OpenSubKey(StringResolver.ResolveString(-1703022048)))
+                using (var backupKey = Registry.LocalMachine.OpenSubKey(StringResolver.ResolveString(-1703022048)))
                 {
-                    if (mRegKey == null)
+                    if (backupKey == null)
                     {
                         return;
                     }
 
-                    var subkeyNames = mRegKey.GetSubKeyNames();
+                    var subkeyNames = backupKey.GetSubKeyNames();
                     for (int i = 0, loopTo = subkeyNames.Length - 1; i <= loopTo; i++)
                     {
                         subKeyguid = subkeyNames[i];
-                        using (var regkey = mRegKey.OpenSubKey(subKeyguid))
+                        using (var entryKey = backupKey.OpenSubKey(subKeyguid))
                         {
-                            serviceName = Convert.ToString(regkey.GetValue(StringResolver.ResolveString(-1703021974)));
-                            hive = DeepClean.Win32.ShortStringToHive(Convert.ToString(regkey.GetValue(StringResolver.ResolveString(-1703035252))));
-                            subKey = Convert.ToString(regkey.GetValue(StringResolver.ResolveString(-1703033468)));
-                            newKey = StringResolver.ResolveString(-1703019276) + Convert.ToString(regkey.GetValue(StringResolver.ResolveString(-1703021156)));
+                            keyPath = Convert.ToString(entryKey.GetValue(StringResolver.ResolveString(-1703021974)));
+                            hive = DeepClean.Win32.ShortStringToHive(Convert.ToString(entryKey.GetValue(StringResolver.ResolveString(-1703035252))));
+                            valueName = Convert.ToString(entryKey.GetValue(StringResolver.ResolveString(-1703033468)));
+                            valueData = StringResolver.ResolveString(-1703019276) + Convert.ToString(entryKey.GetValue(StringResolver.ResolveString(-1703021156)));
                         }
-                        using (var svcKey = DeepClean.Win32.CreateRegKey(hive, serviceName))
+                        using (var key = DeepClean.Win32.CreateRegKey(hive, keyPath))
                         {
-                            svcKey.SetValue(subKey, newKey);
+                            key.SetValue(valueName, valueData);
                         }
                     }
                 }
@@ -934,34 +928,34 @@ public sealed class RegistryCleanup : ComponentBase
 
             // On a 64-bit OS the backup is read through the 64-bit registry view, and the key is
             // opened read-only.
-            using (var mRegKey = DeepClean.Registry64.LocalMachine.OpenSubKey(StringResolver.ResolveString(-1703022048), false))
+            using (var backupKey = DeepClean.Registry64.LocalMachine.OpenSubKey(StringResolver.ResolveString(-1703022048), false))
             {
-                if (mRegKey == null)
+                if (backupKey == null)
                 {
                     return;
                 }
 
-                var subkeyNames = mRegKey.GetSubKeyNames();
+                var subkeyNames = backupKey.GetSubKeyNames();
                 for (int i = 0, loopTo = subkeyNames.Length - 1; i <= loopTo; i++)
                 {
                     subKeyguid = subkeyNames[i];
-                    using (var regkey = mRegKey.OpenSubKey(subKeyguid, false))
+                    using (var entryKey = backupKey.OpenSubKey(subKeyguid, false))
                     {
-                        serviceName = Convert.ToString(regkey.GetValue(StringResolver.ResolveString(-1703021974), null));
-                        hive = DeepClean.Win32.ShortStringToHive(Convert.ToString(regkey.GetValue(StringResolver.ResolveString(-1703035252), null)));
-                        subKey = Convert.ToString(regkey.GetValue(StringResolver.ResolveString(-1703033468), null));
-                        newKey = StringResolver.ResolveString(-1703019276) + Convert.ToString(regkey.GetValue(StringResolver.ResolveString(-1703021156), null));
+                        keyPath = Convert.ToString(entryKey.GetValue(StringResolver.ResolveString(-1703021974), null));
+                        hive = DeepClean.Win32.ShortStringToHive(Convert.ToString(entryKey.GetValue(StringResolver.ResolveString(-1703035252), null)));
+                        valueName = Convert.ToString(entryKey.GetValue(StringResolver.ResolveString(-1703033468), null));
+                        valueData = StringResolver.ResolveString(-1703019276) + Convert.ToString(entryKey.GetValue(StringResolver.ResolveString(-1703021156), null));
                     }
-                    using (var svcKey = DeepClean.Win32.CreateRegKey(hive, serviceName))
+                    using (var key = DeepClean.Win32.CreateRegKey(hive, keyPath))
                     {
-                        svcKey.SetValue(subKey, newKey);
+                        key.SetValue(valueName, valueData);
                     }
                 }
             }
         }
-        catch (Exception Exception1)
+        catch (Exception ex)
         {
-            DeepClean.Mlogger.Write(Exception1.Message, Exception1.StackTrace);
+            DeepClean.Mlogger.Write(ex.Message, ex.StackTrace);
         }
     }
 }
