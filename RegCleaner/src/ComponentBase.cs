@@ -11,8 +11,8 @@ public abstract class ComponentBase
 	/// This stays null until SetMainForm is called.
 	/// </summary>
 	private MainForm mainForm;
-	private string _label;
-	private bool _isActive;
+	private string exclusionList;
+	private bool scanRemovableMedia;
 
 	public abstract string GetText();
 
@@ -43,22 +43,22 @@ public abstract class ComponentBase
 
 	public string GetLabel()
 	{
-		return this._label;
+		return this.exclusionList;
 	}
 
 	public void SetLabel(string value)
 	{
-		this._label = value;
+		this.exclusionList = value;
 	}
 
 	public bool GetIsActive()
 	{
-		return this._isActive;
+		return this.scanRemovableMedia;
 	}
 
 	public void SetIsActive(bool value)
 	{
-		this._isActive = value;
+		this.scanRemovableMedia = value;
 	}
 
 	public override string ToString()

@@ -97,7 +97,7 @@ public sealed class LogWriter
             SetEntryCount(backupIndent);
         }
 
-        ((TextWriter)outstream).Write(s);
+        outstream.Write(s);
         return true;
     }
 
@@ -110,7 +110,7 @@ public sealed class LogWriter
         //close the temprory log file
         if (outstream != null && IsTempLogFileCreated)
         {
-            ((TextWriter)outstream).Close();
+            outstream.Close();
         }
         //initialize class members
         InitClassMembers();

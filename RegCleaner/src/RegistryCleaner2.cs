@@ -34,9 +34,7 @@ public abstract partial class RegistryCleaner2
 
     public int GetCount()
     {
-        int count = entries.Count;
-
-        return count;
+        return entries.Count;
     }
 
     /// <summary>
@@ -60,9 +58,7 @@ public abstract partial class RegistryCleaner2
                 throw new NotSupportedException(StringResolver.ResolveString(-1703035159));
         }
 
-        int result = 0;
-
-        return result;
+        return 0;
     }
 
     private void CleanKeys(RegistryCleaner2 cleaner)

@@ -75,14 +75,12 @@ public sealed class RegistryScanner : ComponentBase
 
 	public override string GetText()
 	{
-		string arg_0E_0 = ResourceStrings.LocalizedString429();
-		return arg_0E_0;
+		return ResourceStrings.LocalizedString429();
 	}
 
 	public override string GetName()
 	{
-		string arg_1E_0 = StringResolver.ResolveString(-1703056539);
-		return arg_1E_0;
+		return StringResolver.ResolveString(-1703056539);
 	}
 
 	public override void Refresh()
@@ -120,38 +118,37 @@ public sealed class RegistryScanner : ComponentBase
 	/// </summary>
 	private void ScanKey(RegistryKey key)
 	{
-		string text = default(string);
+		string subKeyName = default(string);
         try
         {
             string[] subKeyNames = key.GetSubKeyNames();
             for (int i = 0; i < subKeyNames.Length; i++)
             {
-                string text2 = subKeyNames[i];
-                text = text2;
+                subKeyName = subKeyNames[i];
                 try
                 {
                     // The two names compared here are not checked themselves; only they are
                     // descended into recursively, while every other subkey is inspected just one
                     // level deep.
-                    if (text.CompareTo(StringResolver.ResolveString(-1703056648)) != 0 && text.CompareTo(StringResolver.ResolveString(-1703056657)) != 0)
+                    if (subKeyName.CompareTo(StringResolver.ResolveString(-1703056648)) != 0 && subKeyName.CompareTo(StringResolver.ResolveString(-1703056657)) != 0)
                     {
-                        using (RegistryKey registryKey = key.OpenSubKey(text))
+                        using (RegistryKey registryKey = key.OpenSubKey(subKeyName))
                         if (registryKey != null)
                         {
-                            string text3 = registryKey.ToString();
+                            string keyName = registryKey.ToString();
                             // The check runs before the add, so the list stops growing at 101
                             // entries, yet every key is still reported through keyVisited.
                             if (this.Items.Count <= 100)
                             {
-                                this.Items.Add(text3);
+                                this.Items.Add(keyName);
                             }
                             // Invoked without a null check, so with no subscriber this throws; the
                             // inner catch logs it and the subkey is skipped.
-                            this.keyVisited.Invoke(text3);
+                            this.keyVisited.Invoke(keyName);
                             // The empty name reads the key's default value; a non-string value
                             // becomes null and is not checked against the file system.
-                            string text4 = registryKey.GetValue(string.Empty) as string;
-                            if (!string.IsNullOrEmpty(text4) && !Mutual.FileExists(text4, this.GetLabel(), this.GetIsActive()))
+                            string defaultValue = registryKey.GetValue(string.Empty) as string;
+                            if (!string.IsNullOrEmpty(defaultValue) && !Mutual.FileExists(defaultValue, this.GetLabel(), this.GetIsActive()))
                             {
                                 this.missingFile.Invoke(ResourceStrings.LocalizedString030(), registryKey.Name, StringResolver.ResolveString(-1703056865), FileLocation.System);
                             }
@@ -159,9 +156,9 @@ public sealed class RegistryScanner : ComponentBase
                     }
                     else
                     {
-                        if (!string.IsNullOrEmpty(text))
+                        if (!string.IsNullOrEmpty(subKeyName))
                         {
-                            using (RegistryKey registryKey2 = key.OpenSubKey(text))
+                            using (RegistryKey registryKey2 = key.OpenSubKey(subKeyName))
                             if (registryKey2 != null)
                             {
                                 this.keyVisited.Invoke(registryKey2.ToString());

@@ -65,8 +65,7 @@ public sealed class RegistryValueCleaner : ComponentBase
                     continue;
                 }
 
-                bool exists = Mutual.FileExists(path, GetLabel(), GetIsActive());
-                if (!exists)
+                if (!Mutual.FileExists(path, GetLabel(), GetIsActive()))
                 {
                     ValueFound(ResourceStrings.LocalizedString030(), key.Name, valueName, FileLocation.System);
                 }

@@ -177,7 +177,7 @@ public sealed class ScanResultsPanel : System.Windows.Forms.UserControl
         int rowIndex = 0;
         // Clearing first keeps rows from a previous fill out of the table.
         this.resultsTable.Rows.Clear();
-        for (int i = 0; i < (int)this.tree.Entities().Count; i++)
+        for (int i = 0; i < this.tree.Entities().Count; i++)
         {
             category = this.tree.Entities()[i] as RegistryNode;
             IEnumerator<RegistryNodeBase> enumerator = category.Items().GetEnumerator();
@@ -266,17 +266,17 @@ public sealed class ScanResultsPanel : System.Windows.Forms.UserControl
                 // here and never reach the tree.
                 if (!(this.resultsTable.Rows[i][StringResolver.ResolveString(-1703029598)] is DBNull))
                 {
-                    int item = (int)this.resultsTable.Rows[i][StringResolver.ResolveString(-1703029598)];
-                    if (currentCategory != item)
+                    int category = (int)this.resultsTable.Rows[i][StringResolver.ResolveString(-1703029598)];
+                    if (currentCategory != category)
                     {
                         nodeIndex = 0;
-                        currentCategory = item;
+                        currentCategory = category;
                     }
                     // Rows are matched to tree nodes by position: the node index restarts at 0
                     // whenever the category number changes, so categories 0,0,1 map to nodes 0 and
                     // 1 of category 0, then node 0 of category 1. This holds only while the table
                     // keeps the order in which the worker filled it.
-                    ((RegistryNode)this.tree.Entities()[item].Items()[nodeIndex]).SetCheckState((CheckState)this.resultsTable.Rows[i][StringResolver.ResolveString(-1703029546)]);
+                    ((RegistryNode)this.tree.Entities()[category].Items()[nodeIndex]).SetCheckState((CheckState)this.resultsTable.Rows[i][StringResolver.ResolveString(-1703029546)]);
                     nodeIndex = nodeIndex + 1;
                 }
             }
@@ -304,13 +304,13 @@ public sealed class ScanResultsPanel : System.Windows.Forms.UserControl
             dataTable.Columns.Add(StringResolver.ResolveString(-1703038936), typeof(string));
             dataTable.Columns.Add(StringResolver.ResolveString(-1703038883), typeof(string));
             dataTable.Columns.Add(StringResolver.ResolveString(-1703029506), typeof(string));
-            foreach (DataRow row in (InternalDataCollectionBase)this.resultsTable.Rows)
+            foreach (DataRow row in this.resultsTable.Rows)
             {
                 try
                 {
-                    object item = row[StringResolver.ResolveString(-1703029546)];
+                    object checkState = row[StringResolver.ResolveString(-1703029546)];
                     // A null check state counts as unchecked, so the row is written.
-                    if ((item == DBNull.Value ? true : (CheckState)item != CheckState.Checked))
+                    if ((checkState == DBNull.Value ? true : (CheckState)checkState != CheckState.Checked))
                     {
                         DataRow dataRow = dataTable.NewRow();
                         dataRow[StringResolver.ResolveString(-1703038972)] = row[StringResolver.ResolveString(-1703038972)];
