@@ -98,9 +98,9 @@ public sealed class RegistryCleaner : ComponentBase
 		{
 			Logger.WriteErrorLog(string.Format(StringResolver.ResolveString(-1703056602), ex.Message), 0);
 		}
-		catch (Exception ex2)
+		catch (Exception ex)
 		{
-			Logger.WriteErrorLog(string.Format(StringResolver.ResolveString(-1703056602), ex2.Message), 0);
+			Logger.WriteErrorLog(string.Format(StringResolver.ResolveString(-1703056602), ex.Message), 0);
 		}
 	}
 

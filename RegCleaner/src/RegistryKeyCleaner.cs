@@ -116,10 +116,10 @@ public sealed class RegistryKeyCleaner : ComponentBase
 			Logger.WriteErrorLog(string.Format(StringResolver.ResolveString(-1703022790), ex.Message), 0);
 			Console.WriteLine(ex.Message);
 		}
-		catch (Exception ex2)
+		catch (Exception ex)
 		{
-			Logger.WriteErrorLog(string.Format(StringResolver.ResolveString(-1703022790), ex2.Message), 0);
-			Console.WriteLine(ex2.Message);
+			Logger.WriteErrorLog(string.Format(StringResolver.ResolveString(-1703022790), ex.Message), 0);
+			Console.WriteLine(ex.Message);
 		}
 		finally
 		{

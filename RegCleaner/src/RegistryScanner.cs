@@ -105,10 +105,10 @@ public sealed class RegistryScanner : ComponentBase
 			Logger.WriteErrorLog(string.Format(StringResolver.ResolveString(-1703056689), ex.Message), 0);
 			Console.WriteLine(ex.Message);
 		}
-		catch (Exception ex2)
+		catch (Exception ex)
 		{
-			Logger.WriteErrorLog(string.Format(StringResolver.ResolveString(-1703056689), ex2.Message), 0);
-			Console.WriteLine(ex2.Message);
+			Logger.WriteErrorLog(string.Format(StringResolver.ResolveString(-1703056689), ex.Message), 0);
+			Console.WriteLine(ex.Message);
 		}
 	}
 
@@ -174,10 +174,10 @@ public sealed class RegistryScanner : ComponentBase
                 }
             }
         }
-        catch (Exception ex2)
+        catch (Exception ex)
         {
-            Logger.WriteErrorLog(string.Format(StringResolver.ResolveString(-1703056689), ex2.Message), 0);
-            Console.WriteLine(ex2.Message);
+            Logger.WriteErrorLog(string.Format(StringResolver.ResolveString(-1703056689), ex.Message), 0);
+            Console.WriteLine(ex.Message);
         }
 	}
 

@@ -220,14 +220,14 @@ public sealed class ScanResultsPanel : System.Windows.Forms.UserControl
         {
             while (enumerator1.MoveNext())
             {
-                DataRow dataRow = (DataRow)enumerator1.Current;
-                DataRow dataRow1 = this.resultsTable.NewRow();
-                dataRow1[StringResolver.ResolveString(-1703029592)] = rowIndex;
-                dataRow1[StringResolver.ResolveString(-1703029558)] = ImageResources.GetImage19();
-                dataRow1[StringResolver.ResolveString(-1703038954)] = dataRow[StringResolver.ResolveString(-1703038707)];
-                dataRow1[StringResolver.ResolveString(-1703038936)] = dataRow[StringResolver.ResolveString(-1703038717)];
-                dataRow1[StringResolver.ResolveString(-1703038883)] = dataRow[StringResolver.ResolveString(-1703038670)];
-                this.resultsTable.Rows.Add(dataRow1);
+                DataRow extraRow = (DataRow)enumerator1.Current;
+                DataRow newExtraRow = this.resultsTable.NewRow();
+                newExtraRow[StringResolver.ResolveString(-1703029592)] = rowIndex;
+                newExtraRow[StringResolver.ResolveString(-1703029558)] = ImageResources.GetImage19();
+                newExtraRow[StringResolver.ResolveString(-1703038954)] = extraRow[StringResolver.ResolveString(-1703038707)];
+                newExtraRow[StringResolver.ResolveString(-1703038936)] = extraRow[StringResolver.ResolveString(-1703038717)];
+                newExtraRow[StringResolver.ResolveString(-1703038883)] = extraRow[StringResolver.ResolveString(-1703038670)];
+                this.resultsTable.Rows.Add(newExtraRow);
                 rowIndex = rowIndex + 1;
             }
         }
@@ -545,7 +545,7 @@ public sealed class ScanResultsPanel : System.Windows.Forms.UserControl
         base.PerformLayout();
     }
 
-    private delegate void ProgressHandler(int p0);
+    private delegate void ProgressHandler(int percentage);
 }
 
 public sealed class TextProvider : SizeUnitParser

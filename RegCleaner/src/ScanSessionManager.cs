@@ -10,7 +10,7 @@ public static class ScanSessionManager
 {
     #region Fields
 
-    private static ImageSplashForm Exp;
+    private static ImageSplashForm splashForm;
 
     #endregion
 
@@ -21,10 +21,10 @@ public static class ScanSessionManager
     /// </summary>
     public static void StartSession()
     {
-        if (Exp == null)
+        if (splashForm == null)
         {
-            Exp = new ImageSplashForm();
-            Exp.ShowForm();
+            splashForm = new ImageSplashForm();
+            splashForm.ShowForm();
         }
     }
     /// <summary>
@@ -33,10 +33,10 @@ public static class ScanSessionManager
     /// </summary>
     public static void StopSession()
     {
-        if (Exp != null)
+        if (splashForm != null)
         {
-            Exp.CloseForm();
-            Exp = null;
+            splashForm.CloseForm();
+            splashForm = null;
         }
     }
 
