@@ -117,8 +117,7 @@ public sealed class FileScanner2
 
     public long GetTotalBytes()
     {
-        long result = totalBytes;
-        return result;
+        return totalBytes;
     }
 
     public void SetTotalBytes(long size)
@@ -128,8 +127,7 @@ public sealed class FileScanner2
 
     public int GetDepthLimit()
     {
-        int result = depthLimit;
-        return result;
+        return depthLimit;
     }
 
     public void SetDepthLimit(int count)
@@ -164,13 +162,13 @@ public sealed class FileScanner2
     {
         // This is the invalid handle value FindFirstFile returns when a path cannot be opened. In
         // that case the method returns 0 and reports no files or folders.
-        IntPtr intPtr = new IntPtr(-1);
+        IntPtr invalidHandle = new IntPtr(-1);
         long result = 0L;
         numberoffiles = 0;
         numberoffolders = 0;
 
-        IntPtr intPtr2 = NativeFileFinder.FindFirstFile(StringResolver.ResolveString(-1703032673) + path + StringResolver.ResolveString(-1703032686), out NativeFileFinder.FindData wIN32_FIND_DATA);
-        if (intPtr2 != intPtr)
+        IntPtr findHandle = NativeFileFinder.FindFirstFile(StringResolver.ResolveString(-1703032673) + path + StringResolver.ResolveString(-1703032686), out NativeFileFinder.FindData findData);
+        if (findHandle != invalidHandle)
         {
             // The first entry comes from FindFirstFile, so it is handled before FindNextFile is
             // called. Cancellation is checked at the top of the loop and again in the loop
@@ -182,7 +180,7 @@ public sealed class FileScanner2
 
                 // Reparse points such as junctions and symbolic links are skipped, so the walk
                 // does not follow links that could loop back or leave the tree.
-                if ((wIN32_FIND_DATA.Attributes & FileAttributes.ReparsePoint) != 0)
+                if ((findData.Attributes & FileAttributes.ReparsePoint) != 0)
                     continue;
 
                 if (PathHelper.IsExcludedPath(path))
@@ -191,47 +189,47 @@ public sealed class FileScanner2
                 if (excludeFolders != null && excludeFolders.Contains(path))
                     continue;
 
-                if ((wIN32_FIND_DATA.Attributes & FileAttributes.Directory) != 0)
+                if ((findData.Attributes & FileAttributes.Directory) != 0)
                 {
                     // The two names compared here are skipped before counting or recursing.
-                    if (wIN32_FIND_DATA.FileName == StringResolver.ResolveString(-1703032693) || wIN32_FIND_DATA.FileName == StringResolver.ResolveString(-1703032701))
+                    if (findData.FileName == StringResolver.ResolveString(-1703032693) || findData.FileName == StringResolver.ResolveString(-1703032701))
                         continue;
 
                     numberoffolders++;
 
-                    string text = path + (path.EndsWith(StringResolver.ResolveString(-1703044813)) ? string.Empty : StringResolver.ResolveString(-1703044813)) + wIN32_FIND_DATA.FileName;
+                    string subfolderPath = path + (path.EndsWith(StringResolver.ResolveString(-1703044813)) ? string.Empty : StringResolver.ResolveString(-1703044813)) + findData.FileName;
                     // When level reaches zero, the folder is still counted but not descended into.
                     if (level != 0)
                     {
-                        result += ScanDirectory(text, level - 1, out int numberoffiles2, out int numberoffolders2, max, workerParallel, excludeFolders, excludedfilenames, ignoreextensions);
+                        result += ScanDirectory(subfolderPath, level - 1, out int numberoffiles2, out int numberoffolders2, max, workerParallel, excludeFolders, excludedfilenames, ignoreextensions);
                         numberoffolders += numberoffolders2;
                         numberoffiles += numberoffiles2;
                     }
                     continue;
                 }
-                var text2 = Path.Combine(path, wIN32_FIND_DATA.FileName);
+                var filePath = Path.Combine(path, findData.FileName);
                 // Paths of 248 characters or more are skipped. .NET Framework path APIs reject
                 // directory parts of that length, and FileEntry would throw on them.
-                if (text2.Length >= 248)
+                if (filePath.Length >= 248)
                     continue;
 
                 if (excludedfilenames != null)
-                    if (ContainsAny(excludedfilenames, text2))
+                    if (ContainsAny(excludedfilenames, filePath))
                         continue;
 
                 if (ignoreextensions != null)
-                    if (ContainsAny(ignoreextensions, Path.GetExtension(text2)))
+                    if (ContainsAny(ignoreextensions, Path.GetExtension(filePath)))
                         continue;
 
                 // Both halves are uint, but multiplying by a long literal widens to 64-bit before
                 // the add, so nothing overflows. Example: SizeHigh 1 and SizeLow 5 give 4294967296
                 // + 5 = 4294967301 bytes.
-                long addendum = wIN32_FIND_DATA.SizeLow + wIN32_FIND_DATA.SizeHigh * 4294967296L;
+                long addendum = findData.SizeLow + findData.SizeHigh * 4294967296L;
 
                 // This handler fires for every file that passes the name and extension filters,
                 // even files later rejected by the size test.
                 if (pathFoundHandler != null)
-                    pathFoundHandler(text2);
+                    pathFoundHandler(filePath);
 
                 FileEntry entry = null;
                 // Any exception while building the entry silently drops that file, so one
@@ -240,7 +238,7 @@ public sealed class FileScanner2
                 {
                     // CreateIfLarger sets entry even when it returns null. The entry is added only
                     // when the call returns non-null.
-                    if (PathHelper.HasKnownExtension(text2) && CreateIfLarger(max, text2, out entry) != null)
+                    if (PathHelper.HasKnownExtension(filePath) && CreateIfLarger(max, filePath, out entry) != null)
                     {
                         numberoffiles++;
                         result += addendum;
@@ -253,23 +251,21 @@ public sealed class FileScanner2
                 catch (Exception) { }
 
             }
-            while (NativeFileFinder.FindNextFile(intPtr2, out wIN32_FIND_DATA) && !workerParallel.CancellationPending);
+            while (NativeFileFinder.FindNextFile(findHandle, out findData) && !workerParallel.CancellationPending);
 
-            NativeFileFinder.FindClose(intPtr2);
+            NativeFileFinder.FindClose(findHandle);
         }
         return result;
     }
 
     public List<FileEntry> GetResults()
     {
-        List<FileEntry> result = results;
-        return result;
+        return results;
     }
 
     public int GetResultCount()
     {
-        int result = results.Count;
-        return result;
+        return results.Count;
     }
 
     public long ComputeTotalSize()
@@ -308,8 +304,7 @@ public sealed class FileScanner2
 
     private static int CompareBySize(FileEntry e1, FileEntry e2)
     {
-        int result = e1.Length.CompareTo(e2.Length);
-        return result;
+        return e1.Length.CompareTo(e2.Length);
     }
 
     public bool CanListDirectory(string path)
@@ -341,13 +336,13 @@ public sealed class FileScanner2
 
     private long ScanDirectory(string path, int level, out int numberoffiles, out int numberoffolders, BackgroundWorker workerParallel, List<string> excludeFolders, List<string> excludedfilenames, List<string> ignoreextensions)
     {
-        IntPtr intPtr = new IntPtr(-1);
+        IntPtr invalidHandle = new IntPtr(-1);
         long result = 0L;
         numberoffiles = 0;
         numberoffolders = 0;
-        NativeFileFinder.FindData wIN32_FIND_DATA;
-        IntPtr intPtr2 = NativeFileFinder.FindFirstFile(StringResolver.ResolveString(-1703032673) + path + StringResolver.ResolveString(-1703032686), out wIN32_FIND_DATA);
-        if (intPtr2 != intPtr)
+        NativeFileFinder.FindData findData;
+        IntPtr findHandle = NativeFileFinder.FindFirstFile(StringResolver.ResolveString(-1703032673) + path + StringResolver.ResolveString(-1703032686), out findData);
+        if (findHandle != invalidHandle)
         {
             do
             {
@@ -356,7 +351,7 @@ public sealed class FileScanner2
                     break;
                 }
 
-                if ((wIN32_FIND_DATA.Attributes & FileAttributes.ReparsePoint) != 0)
+                if ((findData.Attributes & FileAttributes.ReparsePoint) != 0)
                     continue;
 
                 // As in the other overload, nothing in an excluded folder is taken, file or
@@ -368,46 +363,46 @@ public sealed class FileScanner2
                 {
                     continue;
                 }
-                if ((wIN32_FIND_DATA.Attributes & FileAttributes.Directory) == FileAttributes.Directory)
+                if ((findData.Attributes & FileAttributes.Directory) == FileAttributes.Directory)
                 {
-                    if (wIN32_FIND_DATA.FileName != StringResolver.ResolveString(-1703032693) && wIN32_FIND_DATA.FileName != StringResolver.ResolveString(-1703032701))
+                    if (findData.FileName != StringResolver.ResolveString(-1703032693) && findData.FileName != StringResolver.ResolveString(-1703032701))
                     {
                         numberoffolders++;
 
-                        string text = path + (path.EndsWith(StringResolver.ResolveString(-1703044813)) ? string.Empty : StringResolver.ResolveString(-1703044813)) + wIN32_FIND_DATA.FileName;
+                        string subfolderPath = path + (path.EndsWith(StringResolver.ResolveString(-1703044813)) ? string.Empty : StringResolver.ResolveString(-1703044813)) + findData.FileName;
                         if (level != 0)
                         {
-                            int num;
-                            int num2;
-                            result += ScanDirectory(text, level - 1, out num, out num2, workerParallel, excludeFolders, excludedfilenames, ignoreextensions);
-                            numberoffolders += num2;
-                            numberoffiles += num;
+                            int numberoffiles2;
+                            int numberoffolders2;
+                            result += ScanDirectory(subfolderPath, level - 1, out numberoffiles2, out numberoffolders2, workerParallel, excludeFolders, excludedfilenames, ignoreextensions);
+                            numberoffolders += numberoffolders2;
+                            numberoffiles += numberoffiles2;
                         }
                     }
                     continue;
                 }
-                string path3 = Path.Combine(path, wIN32_FIND_DATA.FileName);
-                if (path3.Length >= 248)
+                string filePath = Path.Combine(path, findData.FileName);
+                if (filePath.Length >= 248)
                 {
                     continue;
                 }
 
                 // entryFoundHandler receives every file under the length limit, before the
                 // known-extension and exclusion filters decide whether it goes into results.
-                FileEntry entry = new FileEntry(path3);
+                FileEntry entry = new FileEntry(filePath);
                 if (entryFoundHandler != null)
                 {
                     entryFoundHandler(entry);
                 }
 
-                if (!PathHelper.HasKnownExtension(path3))
+                if (!PathHelper.HasKnownExtension(filePath))
                 {
                     continue;
                 }
 
                 if (excludedfilenames != null)
                 {
-                    if (ContainsAny(excludedfilenames, path3))
+                    if (ContainsAny(excludedfilenames, filePath))
                     {
                         continue;
                     }
@@ -415,7 +410,7 @@ public sealed class FileScanner2
 
                 if (ignoreextensions != null)
                 {
-                    if (ContainsAny(ignoreextensions, Path.GetExtension(path3)))
+                    if (ContainsAny(ignoreextensions, Path.GetExtension(filePath)))
                     {
                         continue;
                     }
@@ -423,7 +418,7 @@ public sealed class FileScanner2
 
                 // Same 64-bit join of the two size halves as in the other overload. Example:
                 // SizeHigh 2 and SizeLow 0 give 8589934592 bytes.
-                long addendum = wIN32_FIND_DATA.SizeLow + wIN32_FIND_DATA.SizeHigh * 4294967296L;
+                long addendum = findData.SizeLow + findData.SizeHigh * 4294967296L;
                 numberoffiles++;
                 result += addendum;
                 results.Add(entry);
@@ -433,9 +428,9 @@ public sealed class FileScanner2
                 }
 
             }
-            while (NativeFileFinder.FindNextFile(intPtr2, out wIN32_FIND_DATA) && !workerParallel.CancellationPending);
+            while (NativeFileFinder.FindNextFile(findHandle, out findData) && !workerParallel.CancellationPending);
 
-            NativeFileFinder.FindClose(intPtr2);
+            NativeFileFinder.FindClose(findHandle);
         }
         return result;
     }
@@ -509,16 +504,16 @@ public sealed class FileScanner2
         // Each delete has its own try block, so a locked or protected file is logged and skipped
         // while the rest are still attempted.
         string[] files = Directory.GetFiles(tempPath, StringResolver.ResolveString(-1703031998), SearchOption.AllDirectories);
-        foreach (string text in files)
+        foreach (string file in files)
         {
             try
             {
-                FileInfo fileInfo = new FileInfo(text);
+                FileInfo fileInfo = new FileInfo(file);
                 fileInfo.Delete();
             }
             catch (Exception ex)
             {
-                Console.WriteLine(StringResolver.ResolveString(-1703031948), text, ex.Message);
+                Console.WriteLine(StringResolver.ResolveString(-1703031948), file, ex.Message);
             }
         }
     }
@@ -530,41 +525,41 @@ public sealed class FileScanner2
         // Only the folder's own files here; each subfolder's own files are listed below, so every
         // file is listed once.
         string[] files = Directory.GetFiles(tempPath, StringResolver.ResolveString(-1703031998), SearchOption.TopDirectoryOnly);
-        foreach (string text in files)
+        foreach (string file in files)
         {
             try
             {
-                FileInfo fileInfo = new FileInfo(text);
-                FileEntry item = new FileEntry(text);
+                FileInfo fileInfo = new FileInfo(file);
+                FileEntry item = new FileEntry(file);
                 list.Add(item);
             }
             catch (Exception ex)
             {
-                Console.WriteLine(StringResolver.ResolveString(-1703031948), text, ex.Message);
+                Console.WriteLine(StringResolver.ResolveString(-1703031948), file, ex.Message);
             }
         }
         // Directory.GetDirectories with AllDirectories throws if any nested folder is unreadable.
         // That failure is not caught here and ends the whole call.
-        foreach (string text2 in Directory.GetDirectories(tempPath, StringResolver.ResolveString(-1703047902), SearchOption.AllDirectories))
+        foreach (string folder in Directory.GetDirectories(tempPath, StringResolver.ResolveString(-1703047902), SearchOption.AllDirectories))
         {
             try
             {
                 // A failure listing one subfolder is caught here, so only that subfolder's files
                 // are lost and the loop goes on to the next one.
-                string[] files2 = Directory.GetFiles(text2, StringResolver.ResolveString(-1703031998), SearchOption.TopDirectoryOnly);
-                foreach (string text3 in files2)
+                string[] subFiles = Directory.GetFiles(folder, StringResolver.ResolveString(-1703031998), SearchOption.TopDirectoryOnly);
+                foreach (string subFile in subFiles)
                 {
-                    if (text3 != Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles))
+                    if (subFile != Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles))
                     {
                         try
                         {
-                            FileInfo fileInfo2 = new FileInfo(text3);
-                            FileEntry item2 = new FileEntry(text3);
-                            list.Add(item2);
+                            FileInfo fileInfo = new FileInfo(subFile);
+                            FileEntry item = new FileEntry(subFile);
+                            list.Add(item);
                         }
-                        catch (Exception ex2)
+                        catch (Exception ex)
                         {
-                            Console.WriteLine(StringResolver.ResolveString(-1703031948), text3, ex2.Message);
+                            Console.WriteLine(StringResolver.ResolveString(-1703031948), subFile, ex.Message);
                         }
                     }
                 }
@@ -589,10 +584,10 @@ public sealed class FileScanner2
         {
             fileInfo.Delete();
         }
-        foreach (DirectoryInfo directoryInfo2 in directoryInfo.GetDirectories())
+        foreach (DirectoryInfo subfolder in directoryInfo.GetDirectories())
         {
             // Passing true removes each subfolder together with its contents.
-            directoryInfo2.Delete(true);
+            subfolder.Delete(true);
         }
     }
 
