@@ -118,33 +118,29 @@ public sealed class InstalledProgram : IComparable<InstalledProgram>
     /// </summary>
     private void LoadInstallInfo()
     {
-        bool flag;
         RegistryKey registryKey = null;
         try
         {
             RegistryKey currentUserKey =
                 Registry.CurrentUser.OpenSubKey(StringResolver.ResolveString(-1703050198) + this.ProductCode);
-            RegistryKey candidateKey = currentUserKey;
 
-            flag = (currentUserKey != null);
-            if (flag)
+            if (currentUserKey != null)
             {
-                registryKey = candidateKey;
+                registryKey = currentUserKey;
             }
             else
             {
-                flag = ((registryKey = Registry.LocalMachine.OpenSubKey(StringResolver.ResolveString(-1703050198) + this.ProductCode)) != null);
-                if (!flag)
+                if ((registryKey = Registry.LocalMachine.OpenSubKey(StringResolver.ResolveString(-1703050198) + this.ProductCode)) == null)
                 {
                     return;
                 }
             }
             // The header struct is 552 bytes. A missing, non-binary or shorter value throws here
             // or while marshalling, and the catch resets every loaded field.
-            byte[] array = (byte[])registryKey.GetValue(StringResolver.ResolveString(-1703032953));
-            GCHandle gCHandle = GCHandle.Alloc(array, GCHandleType.Pinned);
-            IntPtr intPtr = gCHandle.AddrOfPinnedObject();
-            InstalledProgram.InstallInfoHeader header = (InstalledProgram.InstallInfoHeader)Marshal.PtrToStructure(intPtr, typeof(InstalledProgram.InstallInfoHeader));
+            byte[] headerBytes = (byte[])registryKey.GetValue(StringResolver.ResolveString(-1703032953));
+            GCHandle pinnedBytes = GCHandle.Alloc(headerBytes, GCHandleType.Pinned);
+            IntPtr address = pinnedBytes.AddrOfPinnedObject();
+            InstalledProgram.InstallInfoHeader header = (InstalledProgram.InstallInfoHeader)Marshal.PtrToStructure(address, typeof(InstalledProgram.InstallInfoHeader));
             // Loaded is set only after the struct is marshalled, so a false value means none of
             // the fields below are valid.
             this.Loaded = true;
@@ -154,19 +150,15 @@ public sealed class InstalledProgram : IComparable<InstalledProgram>
             this.InstallDate = InstalledProgram.FileTimeToDateTime(header.InstallTime);
             // Notes is taken from the header only when Flag equals 1; otherwise it keeps its
             // previous value.
-            flag = (header.Flag != 1U);
-
-            if (!flag)
+            if (header.Flag == 1U)
             {
                 this.Notes = header.Text;
             }
             // Skipped if an exception is thrown first, in which case neither the pinned handle nor
             // the key is released.
-            flag = gCHandle.IsAllocated;
-
-            if (flag)
+            if (pinnedBytes.IsAllocated)
             {
-                gCHandle.Free();
+                pinnedBytes.Free();
             }
             registryKey.Close();
         }
@@ -181,28 +173,24 @@ public sealed class InstalledProgram : IComparable<InstalledProgram>
     }
     public bool Uninstall()
     {
-        string text = string.Empty;
-        bool flag = !string.IsNullOrEmpty(this.UninstallString);
-        if (flag)
+        string command = string.Empty;
+        if (!string.IsNullOrEmpty(this.UninstallString))
         {
-            text = this.UninstallString;
+            command = this.UninstallString;
         }
         else
         {
-            flag = !string.IsNullOrEmpty(this.QuietUninstallString);
-            if (flag)
+            if (!string.IsNullOrEmpty(this.QuietUninstallString))
             {
-                text = this.QuietUninstallString;
+                command = this.QuietUninstallString;
             }
         }
         // With no command at all, the user is offered removal of the leftover record, and the
         // method still returns false.
-        flag = string.IsNullOrEmpty(text);
         bool result;
-        if (flag)
+        if (string.IsNullOrEmpty(command))
         {
-            flag = (MessageBox.Show(ResourceStrings.LocalizedString303(), Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes);
-            if (flag)
+            if (MessageBox.Show(ResourceStrings.LocalizedString303(), Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
             {
                 this.RemoveRegistryEntry();
             }
@@ -212,14 +200,13 @@ public sealed class InstalledProgram : IComparable<InstalledProgram>
         {
             try
             {
-                flag = this.CanRunUninstall();
                 Process process;
-                if (flag)
+                if (this.CanRunUninstall())
                 {
                     // Drops everything up to and including the first space and keeps the rest as
                     // arguments. With no space, IndexOf returns -1 and the whole string is passed.
                     // For example, "x.exe /I{A}" becomes "/I{A}".
-                    string arguments = text.Substring(text.IndexOf(' ') + 1);
+                    string arguments = command.Substring(command.IndexOf(' ') + 1);
                     process = Process.Start(StringResolver.ResolveString(-1703032909), arguments);
                     // Blocks the calling thread, which is the UI thread when called from a form,
                     // until the uninstaller exits. The exit code is not checked.
@@ -230,7 +217,7 @@ public sealed class InstalledProgram : IComparable<InstalledProgram>
                     // The command line is split into its file and arguments, since Process.Start
                     // takes a single string as a file name.
                     string file, arguments;
-                    Setup.Mutual.ExtractArguments(text, out file, out arguments, string.Empty, true);
+                    Setup.Mutual.ExtractArguments(command, out file, out arguments, string.Empty, true);
                     process = Process.Start(file, arguments);
                     process.WaitForExit();
                 }
@@ -252,12 +239,12 @@ public sealed class InstalledProgram : IComparable<InstalledProgram>
         try
         {
             // Opened writable only to test that the key exists, and closed again.
-            bool flag;
+            bool exists;
             using (RegistryKey key = this.hive.OpenSubKey(keyName, true))
             {
-                flag = key != null;
+                exists = key != null;
             }
-            if (flag)
+            if (exists)
             {
                 this.hive.DeleteSubKeyTree(keyName);
             }
@@ -272,8 +259,7 @@ public sealed class InstalledProgram : IComparable<InstalledProgram>
     }
     public override string ToString()
     {
-        string result = this.DisplayName;
-        return result;
+        return this.DisplayName;
     }
     /// <summary>
     /// Joins the two 32-bit halves, treating the low half as unsigned. Values outside DateTime's
@@ -299,13 +285,11 @@ public sealed class InstalledProgram : IComparable<InstalledProgram>
     /// </summary>
     public int CompareTo(InstalledProgram other)
     {
-        int result = string.Compare(this.DisplayName, other.DisplayName);
-        return result;
+        return string.Compare(this.DisplayName, other.DisplayName);
     }
     public bool IsSameKey(InstalledProgram other)
     {
-        bool result = other.KeyName == this.KeyName;
-        return result;
+        return other.KeyName == this.KeyName;
     }
 
     /// <summary>
