@@ -31,9 +31,9 @@ public sealed class DuplicateCleanupForm : Form
 		BackgroundWorker backgroundWorker = sender as BackgroundWorker;
 		// Starts as a copy of every selected file and only loses the ones deleted, so the Result
 		// holds files still present, including those skipped after a cancel.
-		Dictionary<string, long> dictionary = new Dictionary<string, long>(this.checkedFiles);
-		int num = 0;
-		foreach (KeyValuePair<string, long> keyValuePair in this.checkedFiles)
+		Dictionary<string, long> remaining = new Dictionary<string, long>(this.checkedFiles);
+		int processed = 0;
+		foreach (KeyValuePair<string, long> file in this.checkedFiles)
 		{
 			if (backgroundWorker.CancellationPending)
 			{
@@ -43,17 +43,17 @@ public sealed class DuplicateCleanupForm : Form
 			// set from the worker thread.
 			this.progressBar.BeginInvoke(new DuplicateCleanupForm.ProgressCallback(this.UpdateProgress), new object[]
 			{
-				num
+				processed
 			});
 			Thread.Sleep(5);
 			// A failed delete leaves the path in the result instead of stopping the loop.
-			if (Mutual.DeleteFile(keyValuePair.Key))
+			if (Mutual.DeleteFile(file.Key))
 			{
-				dictionary.Remove(keyValuePair.Key);
+				remaining.Remove(file.Key);
 			}
-			num++;
+			processed++;
 		}
-		e.Result = dictionary;
+		e.Result = remaining;
 	}
 
 	private void UpdateProgress(int i)

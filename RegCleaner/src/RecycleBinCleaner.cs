@@ -209,9 +209,9 @@ public sealed class RecycleBinCleaner
 				size += GetItemSize(child);
 			}
 		}
-		catch (Exception ex2)
+		catch (Exception ex)
 		{
-			Console.WriteLine(ex2.Message);
+			Console.WriteLine(ex.Message);
 		}
 		return size;
 	}
@@ -267,13 +267,13 @@ public sealed class RecycleBinCleaner
 				}
 			}
 		}
-		catch (AccessViolationException ex2)
+		catch (AccessViolationException ex)
 		{
-			Logger.WriteErrorLog(StringResolver.ResolveString(-1703029773) + ex2.ToString());
+			Logger.WriteErrorLog(StringResolver.ResolveString(-1703029773) + ex.ToString());
 		}
-		catch (Exception ex3)
+		catch (Exception ex)
 		{
-			Logger.WriteErrorLog(ex3.ToString());
+			Logger.WriteErrorLog(ex.ToString());
 		}
 	}
 
