@@ -23,7 +23,7 @@ public sealed class SystemRestorePanel : UserControl
 	private System.Windows.Forms.PictureBox _ntPbox;
 	private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel _goLink;
 	public System.Windows.Forms.Label titleLabel;
-	private KryptonButtonPanel _createIcoPic;
+	private KryptonButtonPanel _deleteRestorePointBtn;
 	private ButtonPanel _deleteSetIco;
 	private ButtonPanel _deleteSetResLb;
 	private ButtonPanel _deleteSetLb;
@@ -61,7 +61,7 @@ public sealed class SystemRestorePanel : UserControl
 		_lb_DailyCheck.Text = ResourceStrings.LocalizedString042();
 		_lbl_DailyCheckDesc.Text = ResourceStrings.LocalizedString043();
 		_tb_RestorePointName.Text = string.Empty;
-		_createIcoPic.Text = ResourceStrings.LocalizedString205();
+		_deleteRestorePointBtn.Text = ResourceStrings.LocalizedString205();
 		_sys_Lb.Text = ResourceStrings.LocalizedString424();
 		_olvColumnName.Text = ResourceStrings.LocalizedString039();
 		_olvColumnCtime.Text = ResourceStrings.LocalizedString040();
@@ -84,11 +84,11 @@ public sealed class SystemRestorePanel : UserControl
 				break;
 		}
 		// XP lists points without checkboxes and gives the delete button a different caption,
-		// matching the XP reset path in _deleteIcoPic_Click.
+		// matching the XP reset path in _deleteRestorePointBtn_Click.
 		if (Mutual.IsXp == true)
 		{
 			this.restoreList.CheckBoxes = false;
-			_createIcoPic.Text = ResourceStrings.LocalizedString351();
+			_deleteRestorePointBtn.Text = ResourceStrings.LocalizedString351();
 		}
 
 	}
@@ -374,7 +374,7 @@ public sealed class SystemRestorePanel : UserControl
 			_lb_DailyCheck.Enabled = false;
 			Cursor = Cursors.WaitCursor;
 
-			_createIcoPic.Enabled = false;
+			_deleteRestorePointBtn.Enabled = false;
 			_CreateRestorePointBtn.Enabled = false;
 
 			this._backgroundWorker.RunWorkerAsync();
@@ -386,7 +386,7 @@ public sealed class SystemRestorePanel : UserControl
 		// A failed creation shows its error where success is told, and leaves the list as it was.
 		_disabledLbl.Text = e.Error == null ? ResourceStrings.LocalizedString044() : e.Error.Message;
 		Cursor = Cursors.Default;
-		_createIcoPic.Enabled = true;
+		_deleteRestorePointBtn.Enabled = true;
 		_CreateRestorePointBtn.Enabled = true;
 		_dailyCheckUpCb.Enabled = true;
 		_lb_DailyCheck.Enabled = true;
@@ -440,7 +440,7 @@ public sealed class SystemRestorePanel : UserControl
 		}
 	}
 
-	private void _deleteIcoPic_Click(object sender, EventArgs e)
+	private void _deleteRestorePointBtn_Click(object sender, EventArgs e)
 	{
 		string message;
 		// Unregistered copies get the licensing dialog instead of a deletion.
@@ -575,7 +575,7 @@ public sealed class SystemRestorePanel : UserControl
 		_lb_DailyCheck.Enabled = enable;
 
 		_CreateRestorePointBtn.Enabled = enable;
-		_createIcoPic.Enabled = enable;
+		_deleteRestorePointBtn.Enabled = enable;
 	}
 
 	private void OpenCloseSrDaily(bool isToOpen)
@@ -673,7 +673,7 @@ public sealed class SystemRestorePanel : UserControl
 		this._deleteSetIco = new ButtonPanel();
 		this._deleteSetResLb = new ButtonPanel();
 		this._deleteSetLb = new ButtonPanel();
-		this._createIcoPic = new KryptonButtonPanel();
+		this._deleteRestorePointBtn = new KryptonButtonPanel();
 		this._lb_DailyCheck = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
 		((System.ComponentModel.ISupportInitialize)(this._ntPbox)).BeginInit();
 		((System.ComponentModel.ISupportInitialize)(this.restoreList)).BeginInit();
@@ -908,18 +908,18 @@ public sealed class SystemRestorePanel : UserControl
 		this._deleteSetLb.TabIndex = 157;
 		this._deleteSetLb.AddClickHandler(new System.EventHandler(this._deleteSetLb_Click));
 		// 
-		// _createIcoPic
+		// _deleteRestorePointBtn
 		// 
-		this._createIcoPic.BackColor = System.Drawing.Color.Transparent;
-		this._createIcoPic.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-		this._createIcoPic.SetFirstFlag(false);
-		this._createIcoPic.Location = new System.Drawing.Point(751, 480);
-		this._createIcoPic.Name = "_createIcoPic";
-		this._createIcoPic.SetSecondFlag(false);
-		this._createIcoPic.Size = new System.Drawing.Size(124, 30);
-		this._createIcoPic.TabIndex = 129;
-		this._createIcoPic.SetTextColor(System.Drawing.Color.White);
-		this._createIcoPic.AddClickHandler(new System.EventHandler(this._deleteIcoPic_Click));
+		this._deleteRestorePointBtn.BackColor = System.Drawing.Color.Transparent;
+		this._deleteRestorePointBtn.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+		this._deleteRestorePointBtn.SetFirstFlag(false);
+		this._deleteRestorePointBtn.Location = new System.Drawing.Point(751, 480);
+		this._deleteRestorePointBtn.Name = "_createIcoPic";
+		this._deleteRestorePointBtn.SetSecondFlag(false);
+		this._deleteRestorePointBtn.Size = new System.Drawing.Size(124, 30);
+		this._deleteRestorePointBtn.TabIndex = 129;
+		this._deleteRestorePointBtn.SetTextColor(System.Drawing.Color.White);
+		this._deleteRestorePointBtn.AddClickHandler(new System.EventHandler(this._deleteRestorePointBtn_Click));
 		// 
 		// _lb_DailyCheck
 		// 
@@ -952,7 +952,7 @@ public sealed class SystemRestorePanel : UserControl
 		this.Controls.Add(this._deleteSetResLb);
 		this.Controls.Add(this._deleteSetLb);
 		this.Controls.Add(this.titleLabel);
-		this.Controls.Add(this._createIcoPic);
+		this.Controls.Add(this._deleteRestorePointBtn);
 		this.Controls.Add(this._ntPbox);
 		this.Controls.Add(this._goLink);
 		this.Controls.Add(this.copyrightLabel);
