@@ -52,7 +52,7 @@ namespace RegCleaner
 
         private const int CommonStartupFolderId = 0x18;
 
-        private List<StartupEntree> mstrCollection = new List<StartupEntree>();
+        private List<StartupEntree> entries = new List<StartupEntree>();
         private Startup.DisabledShortcuts DisabledStore = Startup.DisabledShortcuts.Load();
         private System.ComponentModel.IContainer components = null;
         #endregion
@@ -147,7 +147,7 @@ namespace RegCleaner
             // list are then all cleared together, so the indices built in BuildList begin again at
             // 0.
             RegistryCleanup.RepairRegistryEntries();
-            mstrCollection.Clear();
+            entries.Clear();
             EntryList.ClearObjects();
             imageList1.Images.Clear();
 
@@ -198,7 +198,7 @@ namespace RegCleaner
                                 if (File.Exists(startup.FilePath))
                                 {
                                     if (startup.Description != string.Format("{0}StartupTask", LabelSetup.LabelNameNoSpace) && startup.Description != string.Format("{0}ShellStartupTask", LabelSetup.LabelNameNoSpace))
-                                        mstrCollection.Add(startup);
+                                        entries.Add(startup);
                                 }
                             }
                         }
@@ -212,9 +212,9 @@ namespace RegCleaner
 
         private void BuildList()
         {
-            for (int i = 0; i < mstrCollection.Count; i++)
+            for (int i = 0; i < entries.Count; i++)
             {
-                StartupEntree startup = mstrCollection[i];
+                StartupEntree startup = entries[i];
 
                 if (startup.FileIcon != null)
                     imageList1.Images.Add(startup.FileIcon);
@@ -230,7 +230,7 @@ namespace RegCleaner
                 // order; skipping an image for one entry would shift every later icon.
                 startup.ImageIndex = i;
                 EntryList.AddObject(startup);
-                // Items[i] matches mstrCollection[i] only because EntryList is cleared before the
+                // Items[i] matches entries[i] only because EntryList is cleared before the
                 // pass and each entry is appended once, in order. applyButton_Click reads the
                 // entry back from Tag.
                 EntryList.Items[i].Tag = startup;
@@ -266,7 +266,7 @@ namespace RegCleaner
                 // which drops entries whose target cannot be found. The value named after this
                 // tool is also left out.
                 if (startup.FileIcon != null && startup.Description != LabelSetup.LabelNameNoSpace)
-                    mstrCollection.Add(startup);
+                    entries.Add(startup);
             }
             rRegistryKey.Close();
         }
@@ -299,7 +299,7 @@ namespace RegCleaner
                         StartupEntree li = new StartupEntree(EntryKind.StartupFolder);
                         li.CompleteCommand(sEntry);
                         li.Location = type == "Startup" ? "Startup" : "CommonStartup";
-                        mstrCollection.Add(li);
+                        entries.Add(li);
                     }
                     catch (Exception ex)
                     {
@@ -325,7 +325,7 @@ namespace RegCleaner
                 // The icon is read from the stored copy, because the original shortcut file has
                 // been moved away while the entry is disabled.
                 startup.FileIcon = startup.GetIconForShortcut(entry.StoredPath);
-                mstrCollection.Add(startup);
+                entries.Add(startup);
             }
         }
         #endregion
