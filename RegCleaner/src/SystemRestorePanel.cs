@@ -24,9 +24,9 @@ public sealed class SystemRestorePanel : UserControl
 	private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel _goLink;
 	public System.Windows.Forms.Label titleLabel;
 	private KryptonButtonPanel _deleteRestorePointBtn;
-	private ButtonPanel _deleteSetIco;
-	private ButtonPanel _deleteSetResLb;
-	private ButtonPanel _deleteSetLb;
+	private ButtonPanel restoreTabButton;
+	private ButtonPanel programsTabButton;
+	private ButtonPanel startupTabButton;
 	private ComponentFactory.Krypton.Toolkit.KryptonLabel _sys_Lb;
 	public BrightIdeasSoftware.ObjectListView restoreList;
 	private BrightIdeasSoftware.OLVColumn _olvColumnName;
@@ -53,9 +53,9 @@ public sealed class SystemRestorePanel : UserControl
 		_imageList.Images.Add(StringResolver.ResolveString(-1703044829), ImageResources.GetImage80());
 		_sys_Lb.ForeColor = Color.FromArgb(130, 160, 186);
 		_lb_ListDesc.Text = ResourceStrings.LocalizedString041();
-		_deleteSetLb.Text = ResourceStrings.LocalizedString410();
-		_deleteSetResLb.Text = ResourceStrings.LocalizedString067();
-		_deleteSetIco.Text = ResourceStrings.LocalizedString068();
+		startupTabButton.Text = ResourceStrings.LocalizedString410();
+		programsTabButton.Text = ResourceStrings.LocalizedString067();
+		restoreTabButton.Text = ResourceStrings.LocalizedString068();
 		_CreateRestorePointBtn.Text = ResourceStrings.LocalizedString037();
 		_disabledLbl.Text = ResourceStrings.LocalizedString038();
 		_lb_DailyCheck.Text = ResourceStrings.LocalizedString042();
@@ -76,11 +76,11 @@ public sealed class SystemRestorePanel : UserControl
 			case "de":
 			case "pt-BR":
 			case "es":
-				this._deleteSetResLb.Font = new Font("Tahoma", 8f, FontStyle.Bold, GraphicsUnit.Point, 204);
+				this.programsTabButton.Font = new Font("Tahoma", 8f, FontStyle.Bold, GraphicsUnit.Point, 204);
 				break;
 			case "fr":
 			case "it":
-				this._deleteSetIco.Font = new Font("Tahoma", 8f, FontStyle.Bold, GraphicsUnit.Point, 204);
+				this.restoreTabButton.Font = new Font("Tahoma", 8f, FontStyle.Bold, GraphicsUnit.Point, 204);
 				break;
 		}
 		// XP lists points without checkboxes and gives the delete button a different caption,
@@ -168,12 +168,12 @@ public sealed class SystemRestorePanel : UserControl
 		GetMainWindow().OnChildMouseClick(e);
 	}
 
-	private void _deleteSetLb_Click(object sender, EventArgs e)
+	private void startupTabButton_Click(object sender, EventArgs e)
 	{
 		GetMainWindow().ShowSection(EntryGroup.StartupManager, null, null);
 	}
 
-	private void _deleteSetResLb_Click(object sender, EventArgs e)
+	private void programsTabButton_Click(object sender, EventArgs e)
 	{
 		GetMainWindow().ShowSection(EntryGroup.Programs, null, null);
 	}
@@ -670,9 +670,9 @@ public sealed class SystemRestorePanel : UserControl
 		this._disabledLbl = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
 		this._dailyCheckUpCb = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
 		this._CreateRestorePointBtn = new KryptonButtonPanel();
-		this._deleteSetIco = new ButtonPanel();
-		this._deleteSetResLb = new ButtonPanel();
-		this._deleteSetLb = new ButtonPanel();
+		this.restoreTabButton = new ButtonPanel();
+		this.programsTabButton = new ButtonPanel();
+		this.startupTabButton = new ButtonPanel();
 		this._deleteRestorePointBtn = new KryptonButtonPanel();
 		this._lb_DailyCheck = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
 		((System.ComponentModel.ISupportInitialize)(this._ntPbox)).BeginInit();
@@ -873,40 +873,40 @@ public sealed class SystemRestorePanel : UserControl
 		this._CreateRestorePointBtn.SetTextColor(System.Drawing.Color.White);
 		this._CreateRestorePointBtn.AddClickHandler(new System.EventHandler(this._CreateRestorePointBtn_Click));
 		// 
-		// _deleteSetIco
+		// restoreTabButton
 		// 
-		this._deleteSetIco.BackColor = System.Drawing.Color.Transparent;
-		this._deleteSetIco.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-		this._deleteSetIco.SetButtonTextColor(System.Drawing.Color.White);
-		this._deleteSetIco.Cursor = System.Windows.Forms.Cursors.Hand;
-		this._deleteSetIco.Location = new System.Drawing.Point(735, 87);
-		this._deleteSetIco.Name = "_deleteSetIco";
-		this._deleteSetIco.Size = new System.Drawing.Size(152, 27);
-		this._deleteSetIco.TabIndex = 159;
+		this.restoreTabButton.BackColor = System.Drawing.Color.Transparent;
+		this.restoreTabButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+		this.restoreTabButton.SetButtonTextColor(System.Drawing.Color.White);
+		this.restoreTabButton.Cursor = System.Windows.Forms.Cursors.Hand;
+		this.restoreTabButton.Location = new System.Drawing.Point(735, 87);
+		this.restoreTabButton.Name = "_deleteSetIco";
+		this.restoreTabButton.Size = new System.Drawing.Size(152, 27);
+		this.restoreTabButton.TabIndex = 159;
 		// 
-		// _deleteSetResLb
+		// programsTabButton
 		// 
-		this._deleteSetResLb.BackColor = System.Drawing.Color.Transparent;
-		this._deleteSetResLb.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-		this._deleteSetResLb.SetButtonTextColor(System.Drawing.Color.White);
-		this._deleteSetResLb.Cursor = System.Windows.Forms.Cursors.Hand;
-		this._deleteSetResLb.Location = new System.Drawing.Point(579, 87);
-		this._deleteSetResLb.Name = "_deleteSetResLb";
-		this._deleteSetResLb.Size = new System.Drawing.Size(152, 27);
-		this._deleteSetResLb.TabIndex = 158;
-		this._deleteSetResLb.AddClickHandler(new System.EventHandler(this._deleteSetResLb_Click));
+		this.programsTabButton.BackColor = System.Drawing.Color.Transparent;
+		this.programsTabButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+		this.programsTabButton.SetButtonTextColor(System.Drawing.Color.White);
+		this.programsTabButton.Cursor = System.Windows.Forms.Cursors.Hand;
+		this.programsTabButton.Location = new System.Drawing.Point(579, 87);
+		this.programsTabButton.Name = "_deleteSetResLb";
+		this.programsTabButton.Size = new System.Drawing.Size(152, 27);
+		this.programsTabButton.TabIndex = 158;
+		this.programsTabButton.AddClickHandler(new System.EventHandler(this.programsTabButton_Click));
 		// 
-		// _deleteSetLb
+		// startupTabButton
 		// 
-		this._deleteSetLb.BackColor = System.Drawing.Color.Transparent;
-		this._deleteSetLb.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-		this._deleteSetLb.SetButtonTextColor(System.Drawing.Color.White);
-		this._deleteSetLb.Cursor = System.Windows.Forms.Cursors.Hand;
-		this._deleteSetLb.Location = new System.Drawing.Point(423, 87);
-		this._deleteSetLb.Name = "_deleteSetLb";
-		this._deleteSetLb.Size = new System.Drawing.Size(152, 27);
-		this._deleteSetLb.TabIndex = 157;
-		this._deleteSetLb.AddClickHandler(new System.EventHandler(this._deleteSetLb_Click));
+		this.startupTabButton.BackColor = System.Drawing.Color.Transparent;
+		this.startupTabButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+		this.startupTabButton.SetButtonTextColor(System.Drawing.Color.White);
+		this.startupTabButton.Cursor = System.Windows.Forms.Cursors.Hand;
+		this.startupTabButton.Location = new System.Drawing.Point(423, 87);
+		this.startupTabButton.Name = "_deleteSetLb";
+		this.startupTabButton.Size = new System.Drawing.Size(152, 27);
+		this.startupTabButton.TabIndex = 157;
+		this.startupTabButton.AddClickHandler(new System.EventHandler(this.startupTabButton_Click));
 		// 
 		// _deleteRestorePointBtn
 		// 
@@ -948,9 +948,9 @@ public sealed class SystemRestorePanel : UserControl
 		this.Controls.Add(this._lb_ListDesc);
 		this.Controls.Add(this.restoreList);
 		this.Controls.Add(this._sys_Lb);
-		this.Controls.Add(this._deleteSetIco);
-		this.Controls.Add(this._deleteSetResLb);
-		this.Controls.Add(this._deleteSetLb);
+		this.Controls.Add(this.restoreTabButton);
+		this.Controls.Add(this.programsTabButton);
+		this.Controls.Add(this.startupTabButton);
 		this.Controls.Add(this.titleLabel);
 		this.Controls.Add(this._deleteRestorePointBtn);
 		this.Controls.Add(this._ntPbox);
