@@ -167,12 +167,12 @@ public sealed class DuplicateScanForm : Form
         progressBar.Invoke(new MaximumCallback(SetProgressMaximum), count_rows);
         for (int j = 0; j < count_rows; j++)
         {
-            var r = duplicatesData.dos().Rows[j] as DsDuplicates.ParentFilesRow;
+            var row = duplicatesData.dos().Rows[j] as DsDuplicates.ParentFilesRow;
             // Only header rows become list entries; their children are reached through the header.
-            if (r.ParentId !=  0u)
+            if (row.ParentId !=  0u)
                 continue;
-            DuplicateFileRecord2 fe = new DuplicateFileRecord2(r);
-            progressBar.Invoke(new ProgressCallback(UpdateProgress), j, count_rows, fe);
+            DuplicateFileRecord2 group = new DuplicateFileRecord2(row);
+            progressBar.Invoke(new ProgressCallback(UpdateProgress), j, count_rows, group);
             statusLabel.Invoke(new Action(() => statusLabel.Text = ResourceStrings.LocalizedString301()));
         }
     }

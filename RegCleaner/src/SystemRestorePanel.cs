@@ -206,9 +206,9 @@ public sealed class SystemRestorePanel : UserControl
 
 	private void FixControlLayout()
 	{
-		var bi = new LabelSetup(this.Size);
-		var xscale = bi.RelativeX;
-		var yScale = bi.RelativeY;
+		var setup = new LabelSetup(this.Size);
+		var xscale = setup.RelativeX;
+		var yScale = setup.RelativeY;
 		foreach (Control control in this.Controls)
 		{
 			// The controls named here keep their designer location and size. Every other control
@@ -621,12 +621,12 @@ public sealed class SystemRestorePanel : UserControl
 		}
 	}
 
-	private void TreeListView1_ItemChecked(object sender, ItemCheckedEventArgs e)
+	private void restoreList_ItemChecked(object sender, ItemCheckedEventArgs e)
 	{
 		// The handler is detached while the other rows are changed, because each assignment would
 		// raise ItemChecked again. The result is that checking or clearing one row applies the
 		// same state to every row.
-		restoreList.ItemChecked -= this.TreeListView1_ItemChecked;
+		restoreList.ItemChecked -= this.restoreList_ItemChecked;
 
 		foreach (ListViewItem item in restoreList.Items)
 		{
@@ -640,7 +640,7 @@ public sealed class SystemRestorePanel : UserControl
 			}
 		}
 
-		restoreList.ItemChecked += this.TreeListView1_ItemChecked;
+		restoreList.ItemChecked += this.restoreList_ItemChecked;
 	}
 	protected override void Dispose(bool disposing)
 	{

@@ -175,20 +175,20 @@ namespace RegCleaner
                     foreach (Task task in eService.RootFolder.Tasks)
                     {
                         //Trigger instance
-                        foreach (Trigger kTrigger in task.Definition.Triggers)
+                        foreach (Trigger trigger in task.Definition.Triggers)
                         {
                             //Check if the trigger is at logon
-                            if (kTrigger is LogonTrigger)
+                            if (trigger is LogonTrigger)
                             {
                                 StartupEntree startup = new StartupEntree(EntryKind.ScheduledTask);
                                 // Only the first action is looked at. A logon task whose first
                                 // action is not an ExecAction is skipped, and the continue moves
                                 // on to the task's next trigger.
-                                ExecAction iAction = task.Definition.Actions[0] as ExecAction;
-                                if (iAction == null)
+                                ExecAction action = task.Definition.Actions[0] as ExecAction;
+                                if (action == null)
                                     continue;
-                                startup.CompleteCommand(iAction.Path);
-                                startup.Enabled = kTrigger.Enabled;    //Trigger is enabled
+                                startup.CompleteCommand(action.Path);
+                                startup.Enabled = trigger.Enabled;    //Trigger is enabled
                                 startup.Description = task.Name;
                                 startup.Location = "TaskScheduler";
 
@@ -288,18 +288,18 @@ namespace RegCleaner
                 }
 
                 string[] files = Directory.GetFiles(filePath, StringResolver.ResolveString(-1703031998));
-                foreach (string sEntry in files)
+                foreach (string file in files)
                 {
                     try
                     {
                         // Only .lnk, .url and .pif files count as startup items. Any other file in
                         // the folder is skipped.
-                        if (!(Path.GetExtension(sEntry) == ".lnk" || Path.GetExtension(sEntry) == ".url" || Path.GetExtension(sEntry) == ".pif"))
+                        if (!(Path.GetExtension(file) == ".lnk" || Path.GetExtension(file) == ".url" || Path.GetExtension(file) == ".pif"))
                             continue;
-                        StartupEntree li = new StartupEntree(EntryKind.StartupFolder);
-                        li.CompleteCommand(sEntry);
-                        li.Location = type == "Startup" ? "Startup" : "CommonStartup";
-                        entries.Add(li);
+                        StartupEntree startup = new StartupEntree(EntryKind.StartupFolder);
+                        startup.CompleteCommand(file);
+                        startup.Location = type == "Startup" ? "Startup" : "CommonStartup";
+                        entries.Add(startup);
                     }
                     catch (Exception ex)
                     {
