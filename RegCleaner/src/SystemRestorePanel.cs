@@ -23,10 +23,10 @@ public sealed class SystemRestorePanel : UserControl
 	private System.Windows.Forms.PictureBox _ntPbox;
 	private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel _goLink;
 	public System.Windows.Forms.Label titleLabel;
-	private KryptonButtonPanel _createIcoPic;
-	private ButtonPanel _deleteSetIco;
-	private ButtonPanel _deleteSetResLb;
-	private ButtonPanel _deleteSetLb;
+	private KryptonButtonPanel _deleteRestorePointBtn;
+	private ButtonPanel restoreTabButton;
+	private ButtonPanel programsTabButton;
+	private ButtonPanel startupTabButton;
 	private ComponentFactory.Krypton.Toolkit.KryptonLabel _sys_Lb;
 	public BrightIdeasSoftware.ObjectListView restoreList;
 	private BrightIdeasSoftware.OLVColumn _olvColumnName;
@@ -53,15 +53,15 @@ public sealed class SystemRestorePanel : UserControl
 		_imageList.Images.Add(StringResolver.ResolveString(-1703044829), ImageResources.GetImage80());
 		_sys_Lb.ForeColor = Color.FromArgb(130, 160, 186);
 		_lb_ListDesc.Text = ResourceStrings.LocalizedString041();
-		_deleteSetLb.Text = ResourceStrings.LocalizedString410();
-		_deleteSetResLb.Text = ResourceStrings.LocalizedString067();
-		_deleteSetIco.Text = ResourceStrings.LocalizedString068();
+		startupTabButton.Text = ResourceStrings.LocalizedString410();
+		programsTabButton.Text = ResourceStrings.LocalizedString067();
+		restoreTabButton.Text = ResourceStrings.LocalizedString068();
 		_CreateRestorePointBtn.Text = ResourceStrings.LocalizedString037();
 		_disabledLbl.Text = ResourceStrings.LocalizedString038();
 		_lb_DailyCheck.Text = ResourceStrings.LocalizedString042();
 		_lbl_DailyCheckDesc.Text = ResourceStrings.LocalizedString043();
 		_tb_RestorePointName.Text = string.Empty;
-		_createIcoPic.Text = ResourceStrings.LocalizedString205();
+		_deleteRestorePointBtn.Text = ResourceStrings.LocalizedString205();
 		_sys_Lb.Text = ResourceStrings.LocalizedString424();
 		_olvColumnName.Text = ResourceStrings.LocalizedString039();
 		_olvColumnCtime.Text = ResourceStrings.LocalizedString040();
@@ -76,19 +76,19 @@ public sealed class SystemRestorePanel : UserControl
 			case "de":
 			case "pt-BR":
 			case "es":
-				this._deleteSetResLb.Font = new Font("Tahoma", 8f, FontStyle.Bold, GraphicsUnit.Point, 204);
+				this.programsTabButton.Font = new Font("Tahoma", 8f, FontStyle.Bold, GraphicsUnit.Point, 204);
 				break;
 			case "fr":
 			case "it":
-				this._deleteSetIco.Font = new Font("Tahoma", 8f, FontStyle.Bold, GraphicsUnit.Point, 204);
+				this.restoreTabButton.Font = new Font("Tahoma", 8f, FontStyle.Bold, GraphicsUnit.Point, 204);
 				break;
 		}
 		// XP lists points without checkboxes and gives the delete button a different caption,
-		// matching the XP reset path in _deleteIcoPic_Click.
+		// matching the XP reset path in _deleteRestorePointBtn_Click.
 		if (Mutual.IsXp == true)
 		{
 			this.restoreList.CheckBoxes = false;
-			_createIcoPic.Text = ResourceStrings.LocalizedString351();
+			_deleteRestorePointBtn.Text = ResourceStrings.LocalizedString351();
 		}
 
 	}
@@ -168,12 +168,12 @@ public sealed class SystemRestorePanel : UserControl
 		GetMainWindow().OnChildMouseClick(e);
 	}
 
-	private void _deleteSetLb_Click(object sender, EventArgs e)
+	private void startupTabButton_Click(object sender, EventArgs e)
 	{
 		GetMainWindow().ShowSection(EntryGroup.StartupManager, null, null);
 	}
 
-	private void _deleteSetResLb_Click(object sender, EventArgs e)
+	private void programsTabButton_Click(object sender, EventArgs e)
 	{
 		GetMainWindow().ShowSection(EntryGroup.Programs, null, null);
 	}
@@ -206,9 +206,9 @@ public sealed class SystemRestorePanel : UserControl
 
 	private void FixControlLayout()
 	{
-		var bi = new LabelSetup(this.Size);
-		var xscale = bi.RelativeX;
-		var yScale = bi.RelativeY;
+		var setup = new LabelSetup(this.Size);
+		var xscale = setup.RelativeX;
+		var yScale = setup.RelativeY;
 		foreach (Control control in this.Controls)
 		{
 			// The controls named here keep their designer location and size. Every other control
@@ -374,7 +374,7 @@ public sealed class SystemRestorePanel : UserControl
 			_lb_DailyCheck.Enabled = false;
 			Cursor = Cursors.WaitCursor;
 
-			_createIcoPic.Enabled = false;
+			_deleteRestorePointBtn.Enabled = false;
 			_CreateRestorePointBtn.Enabled = false;
 
 			this._backgroundWorker.RunWorkerAsync();
@@ -386,7 +386,7 @@ public sealed class SystemRestorePanel : UserControl
 		// A failed creation shows its error where success is told, and leaves the list as it was.
 		_disabledLbl.Text = e.Error == null ? ResourceStrings.LocalizedString044() : e.Error.Message;
 		Cursor = Cursors.Default;
-		_createIcoPic.Enabled = true;
+		_deleteRestorePointBtn.Enabled = true;
 		_CreateRestorePointBtn.Enabled = true;
 		_dailyCheckUpCb.Enabled = true;
 		_lb_DailyCheck.Enabled = true;
@@ -440,7 +440,7 @@ public sealed class SystemRestorePanel : UserControl
 		}
 	}
 
-	private void _deleteIcoPic_Click(object sender, EventArgs e)
+	private void _deleteRestorePointBtn_Click(object sender, EventArgs e)
 	{
 		string message;
 		// Unregistered copies get the licensing dialog instead of a deletion.
@@ -575,7 +575,7 @@ public sealed class SystemRestorePanel : UserControl
 		_lb_DailyCheck.Enabled = enable;
 
 		_CreateRestorePointBtn.Enabled = enable;
-		_createIcoPic.Enabled = enable;
+		_deleteRestorePointBtn.Enabled = enable;
 	}
 
 	private void OpenCloseSrDaily(bool isToOpen)
@@ -621,12 +621,12 @@ public sealed class SystemRestorePanel : UserControl
 		}
 	}
 
-	private void TreeListView1_ItemChecked(object sender, ItemCheckedEventArgs e)
+	private void restoreList_ItemChecked(object sender, ItemCheckedEventArgs e)
 	{
 		// The handler is detached while the other rows are changed, because each assignment would
 		// raise ItemChecked again. The result is that checking or clearing one row applies the
 		// same state to every row.
-		restoreList.ItemChecked -= this.TreeListView1_ItemChecked;
+		restoreList.ItemChecked -= this.restoreList_ItemChecked;
 
 		foreach (ListViewItem item in restoreList.Items)
 		{
@@ -640,7 +640,7 @@ public sealed class SystemRestorePanel : UserControl
 			}
 		}
 
-		restoreList.ItemChecked += this.TreeListView1_ItemChecked;
+		restoreList.ItemChecked += this.restoreList_ItemChecked;
 	}
 	protected override void Dispose(bool disposing)
 	{
@@ -670,10 +670,10 @@ public sealed class SystemRestorePanel : UserControl
 		this._disabledLbl = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
 		this._dailyCheckUpCb = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
 		this._CreateRestorePointBtn = new KryptonButtonPanel();
-		this._deleteSetIco = new ButtonPanel();
-		this._deleteSetResLb = new ButtonPanel();
-		this._deleteSetLb = new ButtonPanel();
-		this._createIcoPic = new KryptonButtonPanel();
+		this.restoreTabButton = new ButtonPanel();
+		this.programsTabButton = new ButtonPanel();
+		this.startupTabButton = new ButtonPanel();
+		this._deleteRestorePointBtn = new KryptonButtonPanel();
 		this._lb_DailyCheck = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
 		((System.ComponentModel.ISupportInitialize)(this._ntPbox)).BeginInit();
 		((System.ComponentModel.ISupportInitialize)(this.restoreList)).BeginInit();
@@ -873,53 +873,53 @@ public sealed class SystemRestorePanel : UserControl
 		this._CreateRestorePointBtn.SetTextColor(System.Drawing.Color.White);
 		this._CreateRestorePointBtn.AddClickHandler(new System.EventHandler(this._CreateRestorePointBtn_Click));
 		// 
-		// _deleteSetIco
+		// restoreTabButton
 		// 
-		this._deleteSetIco.BackColor = System.Drawing.Color.Transparent;
-		this._deleteSetIco.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-		this._deleteSetIco.SetButtonTextColor(System.Drawing.Color.White);
-		this._deleteSetIco.Cursor = System.Windows.Forms.Cursors.Hand;
-		this._deleteSetIco.Location = new System.Drawing.Point(735, 87);
-		this._deleteSetIco.Name = "_deleteSetIco";
-		this._deleteSetIco.Size = new System.Drawing.Size(152, 27);
-		this._deleteSetIco.TabIndex = 159;
+		this.restoreTabButton.BackColor = System.Drawing.Color.Transparent;
+		this.restoreTabButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+		this.restoreTabButton.SetButtonTextColor(System.Drawing.Color.White);
+		this.restoreTabButton.Cursor = System.Windows.Forms.Cursors.Hand;
+		this.restoreTabButton.Location = new System.Drawing.Point(735, 87);
+		this.restoreTabButton.Name = "_deleteSetIco";
+		this.restoreTabButton.Size = new System.Drawing.Size(152, 27);
+		this.restoreTabButton.TabIndex = 159;
 		// 
-		// _deleteSetResLb
+		// programsTabButton
 		// 
-		this._deleteSetResLb.BackColor = System.Drawing.Color.Transparent;
-		this._deleteSetResLb.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-		this._deleteSetResLb.SetButtonTextColor(System.Drawing.Color.White);
-		this._deleteSetResLb.Cursor = System.Windows.Forms.Cursors.Hand;
-		this._deleteSetResLb.Location = new System.Drawing.Point(579, 87);
-		this._deleteSetResLb.Name = "_deleteSetResLb";
-		this._deleteSetResLb.Size = new System.Drawing.Size(152, 27);
-		this._deleteSetResLb.TabIndex = 158;
-		this._deleteSetResLb.AddClickHandler(new System.EventHandler(this._deleteSetResLb_Click));
+		this.programsTabButton.BackColor = System.Drawing.Color.Transparent;
+		this.programsTabButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+		this.programsTabButton.SetButtonTextColor(System.Drawing.Color.White);
+		this.programsTabButton.Cursor = System.Windows.Forms.Cursors.Hand;
+		this.programsTabButton.Location = new System.Drawing.Point(579, 87);
+		this.programsTabButton.Name = "_deleteSetResLb";
+		this.programsTabButton.Size = new System.Drawing.Size(152, 27);
+		this.programsTabButton.TabIndex = 158;
+		this.programsTabButton.AddClickHandler(new System.EventHandler(this.programsTabButton_Click));
 		// 
-		// _deleteSetLb
+		// startupTabButton
 		// 
-		this._deleteSetLb.BackColor = System.Drawing.Color.Transparent;
-		this._deleteSetLb.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-		this._deleteSetLb.SetButtonTextColor(System.Drawing.Color.White);
-		this._deleteSetLb.Cursor = System.Windows.Forms.Cursors.Hand;
-		this._deleteSetLb.Location = new System.Drawing.Point(423, 87);
-		this._deleteSetLb.Name = "_deleteSetLb";
-		this._deleteSetLb.Size = new System.Drawing.Size(152, 27);
-		this._deleteSetLb.TabIndex = 157;
-		this._deleteSetLb.AddClickHandler(new System.EventHandler(this._deleteSetLb_Click));
+		this.startupTabButton.BackColor = System.Drawing.Color.Transparent;
+		this.startupTabButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+		this.startupTabButton.SetButtonTextColor(System.Drawing.Color.White);
+		this.startupTabButton.Cursor = System.Windows.Forms.Cursors.Hand;
+		this.startupTabButton.Location = new System.Drawing.Point(423, 87);
+		this.startupTabButton.Name = "_deleteSetLb";
+		this.startupTabButton.Size = new System.Drawing.Size(152, 27);
+		this.startupTabButton.TabIndex = 157;
+		this.startupTabButton.AddClickHandler(new System.EventHandler(this.startupTabButton_Click));
 		// 
-		// _createIcoPic
+		// _deleteRestorePointBtn
 		// 
-		this._createIcoPic.BackColor = System.Drawing.Color.Transparent;
-		this._createIcoPic.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-		this._createIcoPic.SetFirstFlag(false);
-		this._createIcoPic.Location = new System.Drawing.Point(751, 480);
-		this._createIcoPic.Name = "_createIcoPic";
-		this._createIcoPic.SetSecondFlag(false);
-		this._createIcoPic.Size = new System.Drawing.Size(124, 30);
-		this._createIcoPic.TabIndex = 129;
-		this._createIcoPic.SetTextColor(System.Drawing.Color.White);
-		this._createIcoPic.AddClickHandler(new System.EventHandler(this._deleteIcoPic_Click));
+		this._deleteRestorePointBtn.BackColor = System.Drawing.Color.Transparent;
+		this._deleteRestorePointBtn.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+		this._deleteRestorePointBtn.SetFirstFlag(false);
+		this._deleteRestorePointBtn.Location = new System.Drawing.Point(751, 480);
+		this._deleteRestorePointBtn.Name = "_createIcoPic";
+		this._deleteRestorePointBtn.SetSecondFlag(false);
+		this._deleteRestorePointBtn.Size = new System.Drawing.Size(124, 30);
+		this._deleteRestorePointBtn.TabIndex = 129;
+		this._deleteRestorePointBtn.SetTextColor(System.Drawing.Color.White);
+		this._deleteRestorePointBtn.AddClickHandler(new System.EventHandler(this._deleteRestorePointBtn_Click));
 		// 
 		// _lb_DailyCheck
 		// 
@@ -948,11 +948,11 @@ public sealed class SystemRestorePanel : UserControl
 		this.Controls.Add(this._lb_ListDesc);
 		this.Controls.Add(this.restoreList);
 		this.Controls.Add(this._sys_Lb);
-		this.Controls.Add(this._deleteSetIco);
-		this.Controls.Add(this._deleteSetResLb);
-		this.Controls.Add(this._deleteSetLb);
+		this.Controls.Add(this.restoreTabButton);
+		this.Controls.Add(this.programsTabButton);
+		this.Controls.Add(this.startupTabButton);
 		this.Controls.Add(this.titleLabel);
-		this.Controls.Add(this._createIcoPic);
+		this.Controls.Add(this._deleteRestorePointBtn);
 		this.Controls.Add(this._ntPbox);
 		this.Controls.Add(this._goLink);
 		this.Controls.Add(this.copyrightLabel);

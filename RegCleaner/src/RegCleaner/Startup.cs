@@ -52,7 +52,7 @@ namespace RegCleaner
 
         private const int CommonStartupFolderId = 0x18;
 
-        private List<StartupEntree> mstrCollection = new List<StartupEntree>();
+        private List<StartupEntree> entries = new List<StartupEntree>();
         private Startup.DisabledShortcuts DisabledStore = Startup.DisabledShortcuts.Load();
         private System.ComponentModel.IContainer components = null;
         #endregion
@@ -147,7 +147,7 @@ namespace RegCleaner
             // list are then all cleared together, so the indices built in BuildList begin again at
             // 0.
             RegistryCleanup.RepairRegistryEntries();
-            mstrCollection.Clear();
+            entries.Clear();
             EntryList.ClearObjects();
             imageList1.Images.Clear();
 
@@ -175,20 +175,20 @@ namespace RegCleaner
                     foreach (Task task in eService.RootFolder.Tasks)
                     {
                         //Trigger instance
-                        foreach (Trigger kTrigger in task.Definition.Triggers)
+                        foreach (Trigger trigger in task.Definition.Triggers)
                         {
                             //Check if the trigger is at logon
-                            if (kTrigger is LogonTrigger)
+                            if (trigger is LogonTrigger)
                             {
                                 StartupEntree startup = new StartupEntree(EntryKind.ScheduledTask);
                                 // Only the first action is looked at. A logon task whose first
                                 // action is not an ExecAction is skipped, and the continue moves
                                 // on to the task's next trigger.
-                                ExecAction iAction = task.Definition.Actions[0] as ExecAction;
-                                if (iAction == null)
+                                ExecAction action = task.Definition.Actions[0] as ExecAction;
+                                if (action == null)
                                     continue;
-                                startup.CompleteCommand(iAction.Path);
-                                startup.Enabled = kTrigger.Enabled;    //Trigger is enabled
+                                startup.CompleteCommand(action.Path);
+                                startup.Enabled = trigger.Enabled;    //Trigger is enabled
                                 startup.Description = task.Name;
                                 startup.Location = "TaskScheduler";
 
@@ -198,7 +198,7 @@ namespace RegCleaner
                                 if (File.Exists(startup.FilePath))
                                 {
                                     if (startup.Description != string.Format("{0}StartupTask", LabelSetup.LabelNameNoSpace) && startup.Description != string.Format("{0}ShellStartupTask", LabelSetup.LabelNameNoSpace))
-                                        mstrCollection.Add(startup);
+                                        entries.Add(startup);
                                 }
                             }
                         }
@@ -212,9 +212,9 @@ namespace RegCleaner
 
         private void BuildList()
         {
-            for (int i = 0; i < mstrCollection.Count; i++)
+            for (int i = 0; i < entries.Count; i++)
             {
-                StartupEntree startup = mstrCollection[i];
+                StartupEntree startup = entries[i];
 
                 if (startup.FileIcon != null)
                     imageList1.Images.Add(startup.FileIcon);
@@ -230,7 +230,7 @@ namespace RegCleaner
                 // order; skipping an image for one entry would shift every later icon.
                 startup.ImageIndex = i;
                 EntryList.AddObject(startup);
-                // Items[i] matches mstrCollection[i] only because EntryList is cleared before the
+                // Items[i] matches entries[i] only because EntryList is cleared before the
                 // pass and each entry is appended once, in order. applyButton_Click reads the
                 // entry back from Tag.
                 EntryList.Items[i].Tag = startup;
@@ -266,7 +266,7 @@ namespace RegCleaner
                 // which drops entries whose target cannot be found. The value named after this
                 // tool is also left out.
                 if (startup.FileIcon != null && startup.Description != LabelSetup.LabelNameNoSpace)
-                    mstrCollection.Add(startup);
+                    entries.Add(startup);
             }
             rRegistryKey.Close();
         }
@@ -288,18 +288,18 @@ namespace RegCleaner
                 }
 
                 string[] files = Directory.GetFiles(filePath, StringResolver.ResolveString(-1703031998));
-                foreach (string sEntry in files)
+                foreach (string file in files)
                 {
                     try
                     {
                         // Only .lnk, .url and .pif files count as startup items. Any other file in
                         // the folder is skipped.
-                        if (!(Path.GetExtension(sEntry) == ".lnk" || Path.GetExtension(sEntry) == ".url" || Path.GetExtension(sEntry) == ".pif"))
+                        if (!(Path.GetExtension(file) == ".lnk" || Path.GetExtension(file) == ".url" || Path.GetExtension(file) == ".pif"))
                             continue;
-                        StartupEntree li = new StartupEntree(EntryKind.StartupFolder);
-                        li.CompleteCommand(sEntry);
-                        li.Location = type == "Startup" ? "Startup" : "CommonStartup";
-                        mstrCollection.Add(li);
+                        StartupEntree startup = new StartupEntree(EntryKind.StartupFolder);
+                        startup.CompleteCommand(file);
+                        startup.Location = type == "Startup" ? "Startup" : "CommonStartup";
+                        entries.Add(startup);
                     }
                     catch (Exception ex)
                     {
@@ -325,7 +325,7 @@ namespace RegCleaner
                 // The icon is read from the stored copy, because the original shortcut file has
                 // been moved away while the entry is disabled.
                 startup.FileIcon = startup.GetIconForShortcut(entry.StoredPath);
-                mstrCollection.Add(startup);
+                entries.Add(startup);
             }
         }
         #endregion
