@@ -106,7 +106,7 @@ public sealed class AddItemForm : KryptonForm
         this.label3 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
         this.kryptonButtonCancle = new ComponentFactory.Krypton.Toolkit.KryptonButton();
         this.kryptonButtonOK = new ComponentFactory.Krypton.Toolkit.KryptonButton();
-        ((System.ComponentModel.ISupportInitialize)(this.texts)).BeginInit();
+        this.texts.BeginInit();
         this.SuspendLayout();
         // 
         // kryptonLabel1
@@ -207,7 +207,7 @@ public sealed class AddItemForm : KryptonForm
         this.StateCommon.Border.Rounding = 0;
         this.StateCommon.Header.Content.ShortText.Color1 = System.Drawing.Color.Black;
         this.Text = StringResolver.ResolveString(-1703032334);
-        ((System.ComponentModel.ISupportInitialize)(this.texts)).EndInit();
+        this.texts.EndInit();
         this.ResumeLayout(false);
         this.PerformLayout();
 

@@ -74,9 +74,7 @@ public sealed class ButtonPanel : UserControl
     {
         get
         {
-            string text = button1.Text;
-
-            return text;
+            return button1.Text;
         }
         set
         {
@@ -88,9 +86,7 @@ public sealed class ButtonPanel : UserControl
     {
         get
         {
-            Font font = button1.StateCommon.Content.ShortText.Font;
-
-            return font;
+            return button1.StateCommon.Content.ShortText.Font;
         }
         set
         {
@@ -103,14 +99,12 @@ public sealed class ButtonPanel : UserControl
 
     public Color GetButtonTextColor()
     {
-        Color colorPpimax = button1.StateCommon.Content.ShortText.Color1;
-
-        return colorPpimax;
+        return button1.StateCommon.Content.ShortText.Color1;
     }
 
-    public void SetButtonTextColor(Color o)
+    public void SetButtonTextColor(Color color)
     {
-        button1.StateCommon.Content.ShortText.Color1 = o;
+        button1.StateCommon.Content.ShortText.Color1 = color;
     }
 
     protected override void Dispose(bool disposing)

@@ -266,11 +266,11 @@ public sealed class InfoPanel : System.Windows.Forms.UserControl {
         menuLink.OverrideVisited.ShortText.Color1 = Color.Black;
         menuLink.OverrideVisited.ShortText.Color2 = Color.Black;
         menuLink.Size = new Size(36, 20);
-        ((KryptonLabel)menuLink).StateCommon.DrawFocus = InheritBool.False;
-        ((KryptonLabel)menuLink).StateCommon.ShortText.Color1 = Color.Black;
-        ((KryptonLabel)menuLink).StateCommon.ShortText.Color2 = Color.White;
+        menuLink.StateCommon.DrawFocus = InheritBool.False;
+        menuLink.StateCommon.ShortText.Color1 = Color.Black;
+        menuLink.StateCommon.ShortText.Color2 = Color.White;
         menuLink.TabIndex = 121;
-        ((KryptonLabel)menuLink).Values.Text = ResourceStrings.LocalizedString023();
+        menuLink.Values.Text = ResourceStrings.LocalizedString023();
         menuLink.LinkClicked += (sender, args) => GetMainForm().OptionsContextMenu.Show(menuLink);
 
         bulletIcon1.BackColor = Color.Transparent;

@@ -207,8 +207,8 @@ public sealed class ItemListPanel : UserControl
                 // The int casts truncate, so with a ratio of 1.5 a control at X 253 moves to 379,
                 // not 380. Running this more than once compounds the scaling, so it belongs only
                 // in the Load handler.
-                control.Location = new Point((int)(relativeX * (float)control.Location.X), (int)(relativeY * (float)control.Location.Y));
-                control.Size = new Size((int)(relativeX * (float)control.Size.Width), (int)(relativeY * (float)control.Size.Height));
+                control.Location = new Point((int)(relativeX * control.Location.X), (int)(relativeY * control.Location.Y));
+                control.Size = new Size((int)(relativeX * control.Size.Width), (int)(relativeY * control.Size.Height));
             }
         }
     }

@@ -84,8 +84,7 @@ public sealed class OptionsPanel : UserControl
 
     private MainForm GetMainForm()
     {
-        MainForm form = this.mainForm;
-        return form;
+        return this.mainForm;
     }
 
     public void SetController(MainForm mainForm)
@@ -407,7 +406,7 @@ public sealed class OptionsPanel : UserControl
 
     private void Help_LinkClicked(object sender, EventArgs e)
     {
-        bool shown = this.GetMainForm().OptionsContextMenu.Show(this.helpLink);
+        this.GetMainForm().OptionsContextMenu.Show(this.helpLink);
     }
 
     /// <summary>

@@ -125,11 +125,10 @@ public sealed class SettingsPanel : UserControl
 		FooterLabel.Text = ResourceStrings.LocalizedString291();
 		linkLabelMenu.Text = ResourceStrings.LocalizedString023();
 		labelHeader.Text = ResourceStrings.LocalizedString331();
-		string text = Setup.Mutual.MyCultureInfo();
-		string text2 = text;
+		string culture = Setup.Mutual.MyCultureInfo();
 		// Only the three matched culture names switch the cancel button to the smaller 8pt font. A
 		// null culture keeps the designer font.
-		if (text2 != null && (text2 == StringResolver.ResolveString(-1703049059) || text2 == StringResolver.ResolveString(-1703050909) || text2 == StringResolver.ResolveString(-1703032070)))
+		if (culture != null && (culture == StringResolver.ResolveString(-1703049059) || culture == StringResolver.ResolveString(-1703050909) || culture == StringResolver.ResolveString(-1703032070)))
 		{
 			buttonPanelCancel.Font = new Font(StringResolver.ResolveString(-1703049215), 8f);
 		}
@@ -287,8 +286,8 @@ public sealed class SettingsPanel : UserControl
 			// The casts truncate rather than round. With relativeX 0.8, X 716 becomes 572.8 and
 			// then 572. Each call multiplies the current bounds again, so calling this twice
 			// compounds the scale.
-			control.Location = new System.Drawing.Point((int)((float)control.Location.X * relativeX), (int)((float)control.Location.Y * relativeY));
-			control.Size = new Size((int)((float)control.Size.Width * relativeX), (int)((float)control.Size.Height * relativeY));
+			control.Location = new System.Drawing.Point((int)(control.Location.X * relativeX), (int)(control.Location.Y * relativeY));
+			control.Size = new Size((int)(control.Size.Width * relativeX), (int)(control.Size.Height * relativeY));
 		}
 	}
 
@@ -296,8 +295,7 @@ public sealed class SettingsPanel : UserControl
 	{
 		// The designer container is disposed only on an explicit Dispose call, not on
 		// finalization. Base cleanup always runs.
-		bool flag = !disposing || components == null;
-		if (!flag)
+		if (disposing && components != null)
 		{
 			components.Dispose();
 		}

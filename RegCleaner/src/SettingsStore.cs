@@ -399,11 +399,9 @@ public static class SettingsStore
     public static int CountTreeItems(TreeModel model)
     {
         int count = 0;
-        RegistryNodeBase s = null;
-        foreach (var v in model.Entities())
+        foreach (RegistryNodeBase entity in model.Entities())
         {
-            s = v;
-            count += s.Items().Count;
+            count += entity.Items().Count;
         }
 
         return count;
@@ -425,8 +423,7 @@ public static class SettingsStore
         int count5 = sysDumpScanner != null ? sysDumpScanner.Count : 0; // Memory Dump Items Count.
         int count6 = sysThumbsScanner != null ? sysThumbsScanner.Count : 0; // Thumbnail Cache Items Count.
         int count7 = windowsSearchScanner != null ? windowsSearchScanner.Count : 0; // Windows Search Items Count.
-        int sum = count1 + count2 + count3 + count4 + count5 + count6 + count7;
-        return sum;
+        return count1 + count2 + count3 + count4 + count5 + count6 + count7;
     }
 
     /// <summary>

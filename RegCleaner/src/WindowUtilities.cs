@@ -64,8 +64,7 @@ public static class WindowUtilities
         // The user is asked only when at least one process matches.
         if (processList.Length > 0)
         {
-            DialogResult dlg = ShowOwnerDialog(string.Format(ResourceStrings.LocalizedString287(), FormText), sform);
-            if (dlg != DialogResult.Yes)
+            if (ShowOwnerDialog(string.Format(ResourceStrings.LocalizedString287(), FormText), sform) != DialogResult.Yes)
             {
                 return System.Windows.Forms.DialogResult.No;
             }
@@ -122,13 +121,10 @@ public static class WindowUtilities
         sform.MessageDialog.SetMessage(text);
         // Invoke runs the modal dialog on the form's UI thread and blocks this caller until the
         // dialog closes.
-        DialogResult result = (DialogResult)sform.Invoke(new Func<System.Windows.Forms.DialogResult>(() =>
+        return (DialogResult)sform.Invoke(new Func<System.Windows.Forms.DialogResult>(() =>
         {
-
-            DialogResult dialog = sform.MessageDialog.ShowDialog();
-            return dialog;
+            return sform.MessageDialog.ShowDialog();
         }));
-        return result;
     }
 
 }
