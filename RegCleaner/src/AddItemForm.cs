@@ -17,24 +17,24 @@ public sealed class AddItemForm : KryptonForm
 
 	#region Private Fields
 
-	private KryptonListBox mainForm;
+	private KryptonListBox entryList;
     private KryptonLabel kryptonLabel1;
-    private KryptonComboBox texts;
+    private KryptonComboBox typeBox;
     private KryptonLabel kryptonLabel2;
-    private KryptonTextBox text;
+    private KryptonTextBox pathBox;
     private KryptonLabel label3;
     private KryptonButton kryptonButtonCancle;
     private KryptonButton kryptonButtonOK;
 
 	#endregion
-    public AddItemForm(KryptonListBox form)
+    public AddItemForm(KryptonListBox list)
     {
-        mainForm = form;
+        entryList = list;
         InitializeComponent();
         this.Icon = ImageResources.GetIcon();
         // This must follow InitializeComponent, which fills the list; on an empty list, index 0
         // would throw.
-        texts.SelectedIndex = 0;
+        typeBox.SelectedIndex = 0;
         this.kryptonButtonOK.Text = ResourceStrings.LocalizedString300();
         this.kryptonButtonCancle.Text = ResourceStrings.LocalizedString069();
         this.kryptonLabel1.Text = ResourceStrings.LocalizedString246();
@@ -52,36 +52,36 @@ public sealed class AddItemForm : KryptonForm
         }
     }
 
-    private void saveButton(object sender, EventArgs e)
+    private void OkButton_Click(object sender, EventArgs e)
     {
         // The type and then the path: type "A" and path "C:\x" give "A#C:\x".
-        string texs = string.Format("{0}#{1}", texts.Text, text.Text);
-        if (Isbool(texs))
+        string entry = string.Format("{0}#{1}", typeBox.Text, pathBox.Text);
+        if (IsListed(entry))
         {
             KryptonMessageBox.Show(ResourceStrings.LocalizedString241(), LabelSetup.LabelName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         // The entry is saved before DialogResult is set, so the form closes only after the store
         // call returns.
-        SettingsStore.AddExclusion(texs);
+        SettingsStore.AddExclusion(entry);
         DialogResult = DialogResult.OK;
     }
 
     /// <summary>
     /// Returns true if a list item's text matches, ignoring case. An empty list never matches.
     /// </summary>
-    private bool Isbool(string texs)
+    private bool IsListed(string entry)
     {
-        foreach (KryptonListItem item in mainForm.Items)
+        foreach (KryptonListItem item in entryList.Items)
         {
-            if (item.ShortText.Equals(texs, StringComparison.InvariantCultureIgnoreCase))
+            if (item.ShortText.Equals(entry, StringComparison.InvariantCultureIgnoreCase))
             {
                 return true;
             }
         }
         return false;
     }
-    private void canelButton(object sender, EventArgs e)
+    private void CancelButton_Click(object sender, EventArgs e)
     {
         // The same result is given by Esc, because this button is the form's CancelButton.
         this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
@@ -100,13 +100,13 @@ public sealed class AddItemForm : KryptonForm
     private void InitializeComponent()
     {
         this.kryptonLabel1 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-        this.texts = new ComponentFactory.Krypton.Toolkit.KryptonComboBox();
+        this.typeBox = new ComponentFactory.Krypton.Toolkit.KryptonComboBox();
         this.kryptonLabel2 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-        this.text = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+        this.pathBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
         this.label3 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
         this.kryptonButtonCancle = new ComponentFactory.Krypton.Toolkit.KryptonButton();
         this.kryptonButtonOK = new ComponentFactory.Krypton.Toolkit.KryptonButton();
-        this.texts.BeginInit();
+        this.typeBox.BeginInit();
         this.SuspendLayout();
         // 
         // kryptonLabel1
@@ -118,21 +118,21 @@ public sealed class AddItemForm : KryptonForm
         this.kryptonLabel1.TabIndex = 0;
         this.kryptonLabel1.Values.Text = ResourceStrings.LocalizedString246();
         // 
-        // texts
+        // typeBox
         // 
-        this.texts.DropDownWidth = 340;
-        this.texts.Items.AddRange(new object[] {
+        this.typeBox.DropDownWidth = 340;
+        this.typeBox.Items.AddRange(new object[] {
             StringResolver.ResolveString(-1703035306),
             StringResolver.ResolveString(-1703035346),
             StringResolver.ResolveString(-1703037362),
             StringResolver.ResolveString(-1703037322)});
-        this.texts.Location = new System.Drawing.Point(12, 51);
-        this.texts.Name = StringResolver.ResolveString(-1703037337);
-        this.texts.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-        this.texts.Size = new System.Drawing.Size(340, 21);
-        this.texts.StateCommon.Item.Content.ShortText.Color1 = System.Drawing.Color.Black;
-        this.texts.TabIndex = 1;
-        this.texts.Text = StringResolver.ResolveString(-1703032426);
+        this.typeBox.Location = new System.Drawing.Point(12, 51);
+        this.typeBox.Name = StringResolver.ResolveString(-1703037337);
+        this.typeBox.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
+        this.typeBox.Size = new System.Drawing.Size(340, 21);
+        this.typeBox.StateCommon.Item.Content.ShortText.Color1 = System.Drawing.Color.Black;
+        this.typeBox.TabIndex = 1;
+        this.typeBox.Text = StringResolver.ResolveString(-1703032426);
         // 
         // kryptonLabel2
         // 
@@ -143,14 +143,14 @@ public sealed class AddItemForm : KryptonForm
         this.kryptonLabel2.TabIndex = 2;
         this.kryptonLabel2.Values.Text = ResourceStrings.LocalizedString247();
         // 
-        // text
+        // pathBox
         // 
-        this.text.Location = new System.Drawing.Point(12, 111);
-        this.text.Name = StringResolver.ResolveString(-1703032387);
-        this.text.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-        this.text.Size = new System.Drawing.Size(340, 20);
-        this.text.StateCommon.Content.Color1 = System.Drawing.Color.Black;
-        this.text.TabIndex = 3;
+        this.pathBox.Location = new System.Drawing.Point(12, 111);
+        this.pathBox.Name = StringResolver.ResolveString(-1703032387);
+        this.pathBox.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
+        this.pathBox.Size = new System.Drawing.Size(340, 20);
+        this.pathBox.StateCommon.Content.Color1 = System.Drawing.Color.Black;
+        this.pathBox.TabIndex = 3;
         // 
         // label3
         // 
@@ -171,7 +171,7 @@ public sealed class AddItemForm : KryptonForm
         this.kryptonButtonCancle.StateCommon.Content.ShortText.Color1 = System.Drawing.Color.Black;
         this.kryptonButtonCancle.TabIndex = 65;
         this.kryptonButtonCancle.Values.Text = StringResolver.ResolveString(-1703032415);
-        this.kryptonButtonCancle.Click += new System.EventHandler(this.canelButton);
+        this.kryptonButtonCancle.Click += new System.EventHandler(this.CancelButton_Click);
         // 
         // kryptonButtonOK
         // 
@@ -182,7 +182,7 @@ public sealed class AddItemForm : KryptonForm
         this.kryptonButtonOK.StateCommon.Content.ShortText.Color1 = System.Drawing.Color.Black;
         this.kryptonButtonOK.TabIndex = 66;
         this.kryptonButtonOK.Values.Text = "OK";
-        this.kryptonButtonOK.Click += new System.EventHandler(this.saveButton);
+        this.kryptonButtonOK.Click += new System.EventHandler(this.OkButton_Click);
         // 
         // AddItemForm
         // 
@@ -193,9 +193,9 @@ public sealed class AddItemForm : KryptonForm
         this.Controls.Add(this.kryptonButtonOK);
         this.Controls.Add(this.kryptonButtonCancle);
         this.Controls.Add(this.label3);
-        this.Controls.Add(this.text);
+        this.Controls.Add(this.pathBox);
         this.Controls.Add(this.kryptonLabel2);
-        this.Controls.Add(this.texts);
+        this.Controls.Add(this.typeBox);
         this.Controls.Add(this.kryptonLabel1);
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
         this.Name = StringResolver.ResolveString(-1703032382);
@@ -207,7 +207,7 @@ public sealed class AddItemForm : KryptonForm
         this.StateCommon.Border.Rounding = 0;
         this.StateCommon.Header.Content.ShortText.Color1 = System.Drawing.Color.Black;
         this.Text = StringResolver.ResolveString(-1703032334);
-        this.texts.EndInit();
+        this.typeBox.EndInit();
         this.ResumeLayout(false);
         this.PerformLayout();
 
