@@ -11,7 +11,7 @@ public sealed class ItemListPanel : UserControl
 
     private MessageForm2 GUI_MsgBox_Msg;
 
-    private KryptonListBox kryptonList_Packages;
+    private KryptonListBox exclusionList;
 
     private KryptonWrapLabel kryptonLbl_AdvancedOpt_Subtitle;
 
@@ -84,7 +84,7 @@ public sealed class ItemListPanel : UserControl
 
     public void RefreshState()
     {
-        this.Load_InstalledPackages();
+        this.LoadExclusions();
         // Setting Checked here raises CheckedChanged, which writes the same value straight back to
         // SettingsStore.
         this.kryptonCheck_Log.Checked = SettingsStore.GetSkipEmpty();
@@ -97,44 +97,43 @@ public sealed class ItemListPanel : UserControl
         this.hintLabelTwo.StateCommon.TextColor = Color.White;
     }
 
-    private void Load_InstalledPackages()
+    private void LoadExclusions()
     {
-        this.kryptonList_Packages.Items.Clear();
+        this.exclusionList.Items.Clear();
         string exclusions = SettingsStore.GetExclusionList();
-        string[] array = new string[]
+        string[] separators = new string[]
         {
             SettingsStore.ExclusionSeparator()
         };
         // RemoveEmptyEntries drops the empty pieces left by a leading, trailing or doubled
         // separator, so an empty exclusion list yields an empty list box.
-        string[] packages = exclusions.Split(array, StringSplitOptions.RemoveEmptyEntries);
-        for (int i = 0; i < packages.Length; i++)
+        string[] entries = exclusions.Split(separators, StringSplitOptions.RemoveEmptyEntries);
+        for (int i = 0; i < entries.Length; i++)
         {
-            string strPackName = packages[i];
-            KryptonListItem kryptonListItem = new KryptonListItem(strPackName);
-            this.kryptonList_Packages.Items.Add(kryptonListItem);
+            KryptonListItem item = new KryptonListItem(entries[i]);
+            this.exclusionList.Items.Add(item);
         }
     }
 
-    private void kryptonBtn_Add_Click(object sender, EventArgs e)
+    private void AddButton_Click(object sender, EventArgs e)
     {
         // The dialog receives the list box itself, so it can see the current entries. The page
         // refreshes only on OK.
-        using (AddItemForm addItemForm = new AddItemForm(this.kryptonList_Packages))
+        using (AddItemForm addItemForm = new AddItemForm(this.exclusionList))
         if (addItemForm.ShowDialog() == DialogResult.OK)
         {
             this.RefreshState();
         }
     }
 
-    private void kryptonBtn_Delete_Click(object sender, EventArgs e)
+    private void RemoveButton_Click(object sender, EventArgs e)
     {
         // With an empty list there is nothing to remove, so no dialog is shown.
-        if (this.kryptonList_Packages.Items.Count == 0)
+        if (this.exclusionList.Items.Count == 0)
         {
             return;
         }
-        if (this.kryptonList_Packages.SelectedItems.Count == 0)
+        if (this.exclusionList.SelectedItems.Count == 0)
         {
             // Greek cultures get their own message text. Both checks must stay because
             // MyCultureInfo may return either the neutral or the specific name.
@@ -165,7 +164,7 @@ public sealed class ItemListPanel : UserControl
                 // This removes only the single SelectedItem, even when the list allows a multiple
                 // selection. Any answer except No, including a closed dialog, counts as a
                 // confirmation.
-                SettingsStore.RemoveExclusion((this.kryptonList_Packages.SelectedItem as KryptonListItem).ShortText);
+                SettingsStore.RemoveExclusion((this.exclusionList.SelectedItem as KryptonListItem).ShortText);
                 // The list is rebuilt from the store and not edited in place, so it always shows
                 // what SettingsStore holds.
                 this.RefreshState();
@@ -174,22 +173,22 @@ public sealed class ItemListPanel : UserControl
         }
     }
 
-    private void kryptonLbl_AdvOpt_Delete_Click(object sender, MouseEventArgs e)
+    private void SettingsTab_MouseClick(object sender, MouseEventArgs e)
     {
         this.GetCommandHost().NavigateTo(ClickTarget.FirstTab);
     }
 
-    private void kryptonLink_Options_Click(object sender, EventArgs e)
+    private void HelpLink_LinkClicked(object sender, EventArgs e)
     {
         this.GetCommandHost().OptionsContextMenu.Show(this.kryptonLink_Options);
     }
 
-    private void Load_OtherOptions(object sender, EventArgs e)
+    private void Panel_Load(object sender, EventArgs e)
     {
-        this.Make_AdjustAttributesOnFormLoad();
+        this.ScaleControls();
     }
 
-    private void Make_AdjustAttributesOnFormLoad()
+    private void ScaleControls()
     {
         // Passing null for the second size leaves LabelSetup to choose its own reference size for
         // the ratios.
@@ -224,7 +223,7 @@ public sealed class ItemListPanel : UserControl
 
     private void InitializeComponent()
     {
-        this.kryptonList_Packages = new KryptonListBox();
+        this.exclusionList = new KryptonListBox();
         this.kryptonLbl_AdvancedOpt_Subtitle = new KryptonWrapLabel();
         this.hintLabelOne = new KryptonWrapLabel();
         this.hintLabelTwo = new KryptonWrapLabel();
@@ -242,13 +241,13 @@ public sealed class ItemListPanel : UserControl
         this.pageTitle = new Label();
         ((ISupportInitialize)this.pictureBox_WinLogo).BeginInit();
         base.SuspendLayout();
-        this.kryptonList_Packages.Location = new Point(253, 191);
-        this.kryptonList_Packages.Name = "kryptonList_Packages";
-        this.kryptonList_Packages.PaletteMode = PaletteMode.ProfessionalSystem;
-        this.kryptonList_Packages.Size = new Size(608, 194);
-        this.kryptonList_Packages.StateCommon.Border.Draw = InheritBool.False;
-        this.kryptonList_Packages.StateCommon.Border.DrawBorders = PaletteDrawBorders.All;
-        this.kryptonList_Packages.TabIndex = 0;
+        this.exclusionList.Location = new Point(253, 191);
+        this.exclusionList.Name = "kryptonList_Packages";
+        this.exclusionList.PaletteMode = PaletteMode.ProfessionalSystem;
+        this.exclusionList.Size = new Size(608, 194);
+        this.exclusionList.StateCommon.Border.Draw = InheritBool.False;
+        this.exclusionList.StateCommon.Border.DrawBorders = PaletteDrawBorders.All;
+        this.exclusionList.TabIndex = 0;
         this.kryptonLbl_AdvancedOpt_Subtitle.AutoSize = false;
         this.kryptonLbl_AdvancedOpt_Subtitle.Font = new Font("Tahoma", 9.25f, FontStyle.Bold, GraphicsUnit.Point, 204);
         this.kryptonLbl_AdvancedOpt_Subtitle.ForeColor = Color.Black;
@@ -269,7 +268,7 @@ public sealed class ItemListPanel : UserControl
         this.hintLabelOne.StateCommon.TextColor = Color.Black;
         this.hintLabelOne.Text = "Clean Page";
         this.hintLabelOne.TextAlign = ContentAlignment.MiddleCenter;
-        this.hintLabelOne.MouseClick += this.kryptonLbl_AdvOpt_Delete_Click;
+        this.hintLabelOne.MouseClick += this.SettingsTab_MouseClick;
         this.hintLabelTwo.AutoSize = false;
         this.hintLabelTwo.Font = new Font("Tahoma", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
         this.hintLabelTwo.ForeColor = Color.Black;
@@ -332,7 +331,7 @@ public sealed class ItemListPanel : UserControl
         this.kryptonCheck_RestPt.TabIndex = 110;
         this.kryptonCheck_RestPt.Text = ResourceStrings.LocalizedString359();
         this.kryptonCheck_RestPt.Values.Text = ResourceStrings.LocalizedString359();
-        this.kryptonCheck_RestPt.CheckedChanged += delegate(object e, EventArgs x)
+        this.kryptonCheck_RestPt.CheckedChanged += delegate(object sender, EventArgs e)
         {
             SettingsStore.SetScanRemovableMedia(this.kryptonCheck_RestPt.Checked);
         };
@@ -351,7 +350,7 @@ public sealed class ItemListPanel : UserControl
         this.kryptonCheck_Log.TabIndex = 111;
         this.kryptonCheck_Log.Text = ResourceStrings.LocalizedString358();
         this.kryptonCheck_Log.Values.Text = ResourceStrings.LocalizedString358();
-        this.kryptonCheck_Log.CheckedChanged += delegate(object e, EventArgs x)
+        this.kryptonCheck_Log.CheckedChanged += delegate(object sender, EventArgs e)
         {
             SettingsStore.SetSkipEmpty(this.kryptonCheck_Log.Checked);
         };
@@ -376,7 +375,7 @@ public sealed class ItemListPanel : UserControl
         this.kryptonLink_Options.StateCommon.ShortText.Color2 = Color.Black;
         this.kryptonLink_Options.TabIndex = 121;
         this.kryptonLink_Options.Values.Text = ResourceStrings.LocalizedString023();
-        this.kryptonLink_Options.LinkClicked += this.kryptonLink_Options_Click;
+        this.kryptonLink_Options.LinkClicked += this.HelpLink_LinkClicked;
         this.kryptonHeader_Options.Location = new Point(244, 87);
         this.kryptonHeader_Options.Name = "kryptonHeader_Options";
         this.kryptonHeader_Options.Size = new Size(92, 32);
@@ -393,7 +392,7 @@ public sealed class ItemListPanel : UserControl
         this.kryptonBtn_Delete.Size = new Size(136, 31);
         this.kryptonBtn_Delete.TabIndex = 125;
         this.kryptonBtn_Delete.SetTextColor(Color.White);
-        this.kryptonBtn_Delete.AddAction(this.kryptonBtn_Delete_Click);
+        this.kryptonBtn_Delete.AddAction(this.RemoveButton_Click);
         this.kryptonBtn_Upload.BackColor = Color.Transparent;
         this.kryptonBtn_Upload.Font = new Font("Tahoma", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
         this.kryptonBtn_Upload.SetActive(false);
@@ -403,7 +402,7 @@ public sealed class ItemListPanel : UserControl
         this.kryptonBtn_Upload.Size = new Size(136, 31);
         this.kryptonBtn_Upload.TabIndex = 124;
         this.kryptonBtn_Upload.SetTextColor(Color.White);
-        this.kryptonBtn_Upload.AddAction(this.kryptonBtn_Add_Click);
+        this.kryptonBtn_Upload.AddAction(this.AddButton_Click);
         this.kryptonBtn_Clean.BackColor = Color.Transparent;
         this.kryptonBtn_Clean.Font = new Font("Tahoma", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
         this.kryptonBtn_Clean.SetActive(false);
@@ -415,7 +414,7 @@ public sealed class ItemListPanel : UserControl
         this.kryptonBtn_Clean.SetTextColor(Color.White);
         this.kryptonBtn_Clean.AddAction(delegate(object sender, EventArgs e)
         {
-            if (this.kryptonList_Packages.Items.Count == 0)
+            if (this.exclusionList.Items.Count == 0)
             {
                 return;
             }
@@ -425,7 +424,7 @@ public sealed class ItemListPanel : UserControl
             {
                 SettingsStore.ClearExclusions();
             }
-            this.Load_InstalledPackages();
+            this.LoadExclusions();
         });
         this.pageTitle.BackColor = Color.Transparent;
         this.pageTitle.Font = new Font("Tahoma", 15f, FontStyle.Bold, GraphicsUnit.Point, 238);
@@ -453,14 +452,14 @@ public sealed class ItemListPanel : UserControl
         base.Controls.Add(this.hintLabelFour);
         base.Controls.Add(this.hintLabelOne);
         base.Controls.Add(this.kryptonLbl_AdvancedOpt_Subtitle);
-        base.Controls.Add(this.kryptonList_Packages);
+        base.Controls.Add(this.exclusionList);
         this.DoubleBuffered = true;
         base.Name = "GUI_PackagesScreen";
         base.Size = new Size(900, 567);
-        base.Load += this.Load_OtherOptions;
-        base.MouseClick += delegate(object e, MouseEventArgs x)
+        base.Load += this.Panel_Load;
+        base.MouseClick += delegate(object sender, MouseEventArgs e)
         {
-            this.GetCommandHost().OnChildMouseClick(x);
+            this.GetCommandHost().OnChildMouseClick(e);
         };
         base.MouseDown += this.OnChildFormMouseDown;
         ((ISupportInitialize)this.pictureBox_WinLogo).EndInit();
