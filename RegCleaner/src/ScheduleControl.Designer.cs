@@ -137,16 +137,16 @@ public sealed partial class ScheduleControl : UserControl
             {
                 if (item.Definition.RegistrationInfo.Description == null) continue;
                 if (!item.Name.ToLower().Equals(this.task_name.ToLower())) continue;
-                var getTaskInfoDesc = item.Definition.Triggers.ToString();
-                if (getTaskInfoDesc.Contains("VolumeSerialNumber = "))
+                var triggerText = item.Definition.Triggers.ToString();
+                if (triggerText.Contains("VolumeSerialNumber = "))
                 {
-                    int test = getTaskInfoDesc.IndexOf("VolumeSerialNumber = ",
+                    int markerIndex = triggerText.IndexOf("VolumeSerialNumber = ",
                             StringComparison.InvariantCulture);
-                    if (test >= 0)
-                        getTaskInfoDesc = getTaskInfoDesc.Remove(test, "VolumeSerialNumber = ".Length);
+                    if (markerIndex >= 0)
+                        triggerText = triggerText.Remove(markerIndex, "VolumeSerialNumber = ".Length);
                 }
 
-                this.klTaskDescription.Text = getTaskInfoDesc;
+                this.klTaskDescription.Text = triggerText;
                 this.SelectTriggerType(item.Definition.Triggers[0].TriggerType);
                 foundIt = true;
             }
@@ -275,9 +275,9 @@ public sealed partial class ScheduleControl : UserControl
                     throw new ArgumentOutOfRangeException(nameof(kind));
             }
 
-            var _action = Assembly.GetExecutingAssembly().Location;
+            var exePath = Assembly.GetExecutingAssembly().Location;
 
-            td.Actions.Add(new ExecAction(_action, "/schedule", null));
+            td.Actions.Add(new ExecAction(exePath, "/schedule", null));
             try
             {
                 ts.RootFolder.RegisterTaskDefinition(this.task_name, td);
@@ -358,8 +358,8 @@ public sealed partial class ScheduleControl : UserControl
     private void ScaleControls()
     {
         LabelSetup labelSetup = new LabelSetup(this.Size, null);
-        float width = labelSetup.RelativeX;
-        float height = labelSetup.RelativeY;
+        float relativeX = labelSetup.RelativeX;
+        float relativeY = labelSetup.RelativeY;
 
         foreach (Control c in Controls)
         {
@@ -369,8 +369,8 @@ public sealed partial class ScheduleControl : UserControl
                 c.Name != nameof(this.kcbThu) && c.Name != nameof(this.kcbFri) && c.Name != nameof(this.kcbMon) &&
                 c.Name != nameof(this.kcbSun) && c.Name != nameof(this.klTaskDescription))
                 continue;
-            c.Location = new Point((int)(width * c.Location.X), (int)(height * c.Location.Y));
-            c.Size = new Size((int)(width * c.Size.Width), (int)(height * c.Size.Height));
+            c.Location = new Point((int)(relativeX * c.Location.X), (int)(relativeY * c.Location.Y));
+            c.Size = new Size((int)(relativeX * c.Size.Width), (int)(relativeY * c.Size.Height));
         }
     }
 

@@ -412,11 +412,11 @@ public static class SettingsStore
     /// only the categories they ran. The counts are added as plain int, so there is no overflow
     /// check.
     /// </summary>
-    public static int CountScannerResults(RecycleBinCleaner scanlist, SysTempScanner cacheTempScanner, IeTmpInternetFileScanner ieTempScanner,
+    public static int CountScannerResults(RecycleBinCleaner recycleBin, SysTempScanner cacheTempScanner, IeTmpInternetFileScanner ieTempScanner,
         SysLogScanner wudLogsScanner, SysMemoryDumpScanner sysDumpScanner, ExplorerThumbCacheScanner sysThumbsScanner,
         WinSearchScanner windowsSearchScanner)
     {
-        int count1 = scanlist != null ? scanlist.GetItemCount() : 0; // Recycle Bin Items Count.
+        int count1 = recycleBin != null ? recycleBin.GetItemCount() : 0; // Recycle Bin Items Count.
         int count2 = cacheTempScanner != null ? cacheTempScanner.Count : 0; // System Temp Items Count.
         int count3 = ieTempScanner != null ? ieTempScanner.Count : 0; // Internet Temp Items Count.
         int count4 = wudLogsScanner != null ? wudLogsScanner.Count : 0; // Windows Logs Items Count.
@@ -431,31 +431,31 @@ public static class SettingsStore
     /// names are skipped. Convert.ToInt64 throws on a value that cannot be converted and turns
     /// DBNull into 0.
     /// </summary>
-    internal static void GetDiskUsageSummary(DataTable dTable, out string sumTH, out string sumBL, out string sumCS)
+    internal static void GetDiskUsageSummary(DataTable rows, out string recycleBin, out string systemFiles, out string caches)
     {
-        long sizeCS = 0, sizeBL = 0, sizeTH = 0;
+        long cachesBytes = 0, systemFilesBytes = 0, recycleBinBytes = 0;
 
-        foreach (DataRow iRow in dTable.Rows)
+        foreach (DataRow iRow in rows.Rows)
         {
             if (iRow[StringResolver.ResolveString(-1703038707)].ToString() == StringResolver.ResolveString(-1703038687))
             {
-                sizeTH += Convert.ToInt64(iRow[StringResolver.ResolveString(-1703038670)]);
+                recycleBinBytes += Convert.ToInt64(iRow[StringResolver.ResolveString(-1703038670)]);
             }
             else if (iRow[StringResolver.ResolveString(-1703038707)].ToString() == StringResolver.ResolveString(-1703038606) || iRow[StringResolver.ResolveString(-1703038707)].ToString() == StringResolver.ResolveString(-1703038820) ||
                 iRow[StringResolver.ResolveString(-1703038707)].ToString() == StringResolver.ResolveString(-1703038834) || iRow[StringResolver.ResolveString(-1703038707)].ToString() == StringResolver.ResolveString(-1703038786))
             {
-                sizeBL += Convert.ToInt64(iRow[StringResolver.ResolveString(-1703038670)]);
+                systemFilesBytes += Convert.ToInt64(iRow[StringResolver.ResolveString(-1703038670)]);
             }
             else if (iRow[StringResolver.ResolveString(-1703038707)].ToString() == StringResolver.ResolveString(-1703038633) || iRow[StringResolver.ResolveString(-1703038707)].ToString() == StringResolver.ResolveString(-1703038649))
             {
-                sizeCS += Convert.ToInt64(iRow[StringResolver.ResolveString(-1703038670)]);
+                cachesBytes += Convert.ToInt64(iRow[StringResolver.ResolveString(-1703038670)]);
             }
         }
 
         // Each total goes out under its own name.
-        sumTH = Mutual.StrFormatByteSize(sizeTH);
-        sumBL = Mutual.StrFormatByteSize(sizeBL);
-        sumCS = Mutual.StrFormatByteSize(sizeCS);
+        recycleBin = Mutual.StrFormatByteSize(recycleBinBytes);
+        systemFiles = Mutual.StrFormatByteSize(systemFilesBytes);
+        caches = Mutual.StrFormatByteSize(cachesBytes);
     }
 
     #endregion

@@ -20,19 +20,19 @@ public static class WindowUtilities
 
     [DllImport("User32.dll", EntryPoint = "ReleaseCapture")]
     public static extern bool ReleaseCapture();
-    public static void DragWindow(IntPtr control, int x, int y)
+    public static void DragWindow(IntPtr handle, int x, int y)
     {
         // Releasing the mouse capture first lets the non-client click message start the drag.
         WindowUtilities.ReleaseCapture();
         // 0xA1 is WM_NCLBUTTONDOWN and 0x2 is HTCAPTION, so Windows treats the press as a click on
         // the title bar and starts a native drag. The point is packed x low, y high: x=10, y=20
         // gives 0x0014000A.
-        WindowUtilities.SendMessage(control, 0xA1, 0x2, x | y << 16);
+        WindowUtilities.SendMessage(handle, 0xA1, 0x2, x | y << 16);
     }
-    public static void SimulateCaptionClick(IntPtr control)
+    public static void SimulateCaptionClick(IntPtr handle)
     {
         WindowUtilities.ReleaseCapture();
-        WindowUtilities.SendMessage(control, 0xA1, 0x2, 0);
+        WindowUtilities.SendMessage(handle, 0xA1, 0x2, 0);
     }
     #region HandleInfo
     [StructLayout(LayoutKind.Sequential)]
@@ -48,12 +48,12 @@ public static class WindowUtilities
     /// Returns None if the lookup or closing fails, OK if nothing is running, No if the user
     /// declines, and Yes after each process has exited or been waited on.
     /// </summary>
-    internal static DialogResult CloseProcessesByName(string textKill, string FormText, MainForm sform)
+    internal static DialogResult CloseProcessesByName(string processName, string appName, MainForm owner)
     {
         System.Diagnostics.Process[] processList = null;
         try
         {
-            processList = System.Diagnostics.Process.GetProcessesByName(textKill);
+            processList = System.Diagnostics.Process.GetProcessesByName(processName);
 
         }
         catch (Exception ex)
@@ -64,7 +64,7 @@ public static class WindowUtilities
         // The user is asked only when at least one process matches.
         if (processList.Length > 0)
         {
-            if (ShowOwnerDialog(string.Format(ResourceStrings.LocalizedString287(), FormText), sform) != DialogResult.Yes)
+            if (ShowOwnerDialog(string.Format(ResourceStrings.LocalizedString287(), appName), owner) != DialogResult.Yes)
             {
                 return System.Windows.Forms.DialogResult.No;
             }
@@ -114,16 +114,16 @@ public static class WindowUtilities
     }
     #endregion
 
-    public static DialogResult ShowOwnerDialog(string text, MainForm sform)
+    public static DialogResult ShowOwnerDialog(string text, MainForm owner)
     {
         // The message is set before the dialog opens, so it is already in place when the dialog is
         // shown.
-        sform.MessageDialog.SetMessage(text);
+        owner.MessageDialog.SetMessage(text);
         // Invoke runs the modal dialog on the form's UI thread and blocks this caller until the
         // dialog closes.
-        return (DialogResult)sform.Invoke(new Func<System.Windows.Forms.DialogResult>(() =>
+        return (DialogResult)owner.Invoke(new Func<System.Windows.Forms.DialogResult>(() =>
         {
-            return sform.MessageDialog.ShowDialog();
+            return owner.MessageDialog.ShowDialog();
         }));
     }
 
