@@ -26,14 +26,14 @@ public sealed class ActionPanel : UserControl
     /// </summary>
     public void AddAction(EventHandler handler)
     {
-        EventHandler eh = this.actionHandler;
-        EventHandler eh2;
+        EventHandler current = this.actionHandler;
+        EventHandler snapshot;
         do
         {
-            eh2 = eh;
-            EventHandler eh3 = eh2 + handler;
-            eh = System.Threading.Interlocked.CompareExchange(ref actionHandler, eh3, eh2);
-        } while (eh != eh2);
+            snapshot = current;
+            EventHandler updated = snapshot + handler;
+            current = System.Threading.Interlocked.CompareExchange(ref actionHandler, updated, snapshot);
+        } while (current != snapshot);
     }
     /// <summary>
     /// Same retry loop as AddAction; removing a handler that isn't registered leaves the list
@@ -41,14 +41,14 @@ public sealed class ActionPanel : UserControl
     /// </summary>
     public void RemoveAction(EventHandler handler)
     {
-        EventHandler eh = this.actionHandler;
-        EventHandler eh2;
+        EventHandler current = this.actionHandler;
+        EventHandler snapshot;
         do
         {
-            eh2 = eh;
-            EventHandler eh3 = (EventHandler)System.Delegate.Remove(eh2, handler);
-            eh = System.Threading.Interlocked.CompareExchange(ref actionHandler, eh3, eh2);
-        } while (eh != eh2);
+            snapshot = current;
+            EventHandler updated = (EventHandler)System.Delegate.Remove(snapshot, handler);
+            current = System.Threading.Interlocked.CompareExchange(ref actionHandler, updated, snapshot);
+        } while (current != snapshot);
     }
     /// <summary>
     /// The handler receives null instead of EventArgs.Empty.

@@ -29,36 +29,36 @@ public sealed class ButtonPanel : UserControl
     /// Lock-free add: retries the compare-exchange until no other thread replaced the handler list
     /// between read and write.
     /// </summary>
-    public void AddClickHandler(EventHandler e)
+    public void AddClickHandler(EventHandler handler)
     {
-        EventHandler newEventHandler;
-        EventHandler tempEventHandler = myEvent;
+        EventHandler snapshot;
+        EventHandler current = myEvent;
         do
         {
-            newEventHandler = tempEventHandler;
-            EventHandler combinedEvent = (EventHandler)Delegate.Combine(newEventHandler, e);
+            snapshot = current;
+            EventHandler updated = (EventHandler)Delegate.Combine(snapshot, handler);
             // Returns the value actually stored; if it differs from the snapshot another thread
             // won, so the loop combines again.
-            tempEventHandler = Interlocked.CompareExchange<EventHandler>(ref myEvent, combinedEvent, newEventHandler);
+            current = Interlocked.CompareExchange<EventHandler>(ref myEvent, updated, snapshot);
         }
-        while (tempEventHandler != newEventHandler);
+        while (current != snapshot);
     }
 
     /// <summary>
     /// Same retry loop as AddClickHandler; removing a handler that was never added leaves the list
     /// unchanged.
     /// </summary>
-    public void RemoveClickHandler(EventHandler e)
+    public void RemoveClickHandler(EventHandler handler)
     {
-        EventHandler newEventHandler;
-        EventHandler tempEventHandler = myEvent;
+        EventHandler snapshot;
+        EventHandler current = myEvent;
         do
         {
-            newEventHandler = tempEventHandler;
-            EventHandler combinedEvent = (EventHandler)Delegate.Remove(newEventHandler, e);
-            tempEventHandler = Interlocked.CompareExchange<EventHandler>(ref myEvent, combinedEvent, newEventHandler);
+            snapshot = current;
+            EventHandler updated = (EventHandler)Delegate.Remove(snapshot, handler);
+            current = Interlocked.CompareExchange<EventHandler>(ref myEvent, updated, snapshot);
         }
-        while (tempEventHandler != newEventHandler);
+        while (current != snapshot);
     }
 
     private void button2_Click(object sender, EventArgs e)

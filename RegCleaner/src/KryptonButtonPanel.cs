@@ -23,32 +23,32 @@ public sealed class KryptonButtonPanel : UserControl
 
     private KryptonButton button;
 
-    public void AddClickHandler(EventHandler e)
+    public void AddClickHandler(EventHandler handler)
     {
-        EventHandler eventHandler = this.clickHandler;
-        EventHandler eventHandler2;
+        EventHandler current = this.clickHandler;
+        EventHandler snapshot;
         // Lock-free subscribe: retry until no other thread swapped the delegate between the read
         // and the exchange, so no concurrent add is lost.
         do
         {
-            eventHandler2 = eventHandler;
-            EventHandler value = (EventHandler)Delegate.Combine(eventHandler2, e);
-            eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.clickHandler, value, eventHandler2);
+            snapshot = current;
+            EventHandler updated = (EventHandler)Delegate.Combine(snapshot, handler);
+            current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.clickHandler, updated, snapshot);
         }
-        while (eventHandler != eventHandler2);
+        while (current != snapshot);
     }
 
-    public void RemoveClickHandler(EventHandler e)
+    public void RemoveClickHandler(EventHandler handler)
     {
-        EventHandler eventHandler = this.clickHandler;
-        EventHandler eventHandler2;
+        EventHandler current = this.clickHandler;
+        EventHandler snapshot;
         do
         {
-            eventHandler2 = eventHandler;
-            EventHandler value = (EventHandler)Delegate.Remove(eventHandler2, e);
-            eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.clickHandler, value, eventHandler2);
+            snapshot = current;
+            EventHandler updated = (EventHandler)Delegate.Remove(snapshot, handler);
+            current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.clickHandler, updated, snapshot);
         }
-        while (eventHandler != eventHandler2);
+        while (current != snapshot);
     }
 
     private void button_Click(object sender, EventArgs e)

@@ -257,12 +257,12 @@ public sealed class OptionsPanel : UserControl
         this.muteCheckButton.Checked = !SettingsStore.GetPlaySound();
     }
 
-    private void TrayOption_MouseClick(object sender, MouseEventArgs e)
+    private void SettingsTab_MouseClick(object sender, MouseEventArgs e)
     {
         this.GetMainForm().NavigateTo(ClickTarget.FirstTab);
     }
 
-    private void StartupOption_MouseClick(object sender, MouseEventArgs e)
+    private void ExclusionsTab_MouseClick(object sender, MouseEventArgs e)
     {
         this.GetMainForm().NavigateTo(ClickTarget.SecondTab);
     }
@@ -527,7 +527,7 @@ public sealed class OptionsPanel : UserControl
         this.startupOptionLabel.StateCommon.TextColor = Color.Black;
         this.startupOptionLabel.Text = StringResolver.ResolveString(-1703023847);
         this.startupOptionLabel.TextAlign = ContentAlignment.MiddleCenter;
-        this.startupOptionLabel.MouseClick += new MouseEventHandler(this.StartupOption_MouseClick);
+        this.startupOptionLabel.MouseClick += new MouseEventHandler(this.ExclusionsTab_MouseClick);
         this.trayOptionLabel.AutoSize = false;
         this.trayOptionLabel.Font = new Font(StringResolver.ResolveString(-1703049215), 10f, FontStyle.Bold, GraphicsUnit.Point, 0xee);
         this.trayOptionLabel.ForeColor = Color.Black;
@@ -538,7 +538,7 @@ public sealed class OptionsPanel : UserControl
         this.trayOptionLabel.StateCommon.TextColor = Color.Black;
         this.trayOptionLabel.Text = StringResolver.ResolveString(-1703023700);
         this.trayOptionLabel.TextAlign = ContentAlignment.MiddleCenter;
-        this.trayOptionLabel.MouseClick += new MouseEventHandler(this.TrayOption_MouseClick);
+        this.trayOptionLabel.MouseClick += new MouseEventHandler(this.SettingsTab_MouseClick);
         this.languageLabel.Location = new Point(0x148, 0xcb);
         this.languageLabel.Name = StringResolver.ResolveString(-1703024121);
         this.languageLabel.Size = new Size(0xa1, 0x13);
