@@ -61,7 +61,7 @@ public sealed class ButtonPanel : UserControl
         while (current != snapshot);
     }
 
-    private void button2_Click(object sender, EventArgs e)
+    private void Button_Click(object sender, EventArgs e)
     {
         if (myEvent != null)
         {
@@ -139,7 +139,7 @@ public sealed class ButtonPanel : UserControl
         this.button1.StateTracking.Back.Image = ImageResources.GetImage21();
         this.button1.TabIndex = 2;
         this.button1.Values.Text = "Comming Soon";
-        this.button1.Click += new System.EventHandler(this.button2_Click);
+        this.button1.Click += new System.EventHandler(this.Button_Click);
         // 
         // KryptonCommingSoonButton
         // 

@@ -7,9 +7,9 @@ using System.Windows.Forms;
 
 public sealed class ItemListPanel : UserControl
 {
-    private MessageDialog GUI_MsgBox_Confirm;
+    private MessageDialog confirmDialog;
 
-    private MessageForm2 GUI_MsgBox_Msg;
+    private MessageForm2 messageForm;
 
     private KryptonListBox exclusionList;
 
@@ -139,12 +139,12 @@ public sealed class ItemListPanel : UserControl
             // MyCultureInfo may return either the neutral or the specific name.
             if (Mutual.MyCultureInfo() == "el-GR" || Mutual.MyCultureInfo() == "el")
             {
-                this.GUI_MsgBox_Msg = new MessageForm2(ResourceStrings.LocalizedString355(), this.GetCommandHost(), false);
-                this.GUI_MsgBox_Msg.ShowDialog();
+                this.messageForm = new MessageForm2(ResourceStrings.LocalizedString355(), this.GetCommandHost(), false);
+                this.messageForm.ShowDialog();
                 return;
             }
-            this.GUI_MsgBox_Msg = new MessageForm2(ResourceStrings.LocalizedString346(), this.GetCommandHost(), false);
-            this.GUI_MsgBox_Msg.ShowDialog();
+            this.messageForm = new MessageForm2(ResourceStrings.LocalizedString346(), this.GetCommandHost(), false);
+            this.messageForm.ShowDialog();
             return;
         }
         else
@@ -158,8 +158,8 @@ public sealed class ItemListPanel : UserControl
             {
                 text = ResourceStrings.LocalizedString345();
             }
-            this.GUI_MsgBox_Confirm = new MessageDialog(text, this.GetCommandHost(), true, false);
-            if (this.GUI_MsgBox_Confirm.ShowDialog() != DialogResult.No)
+            this.confirmDialog = new MessageDialog(text, this.GetCommandHost(), true, false);
+            if (this.confirmDialog.ShowDialog() != DialogResult.No)
             {
                 // This removes only the single SelectedItem, even when the list allows a multiple
                 // selection. Any answer except No, including a closed dialog, counts as a
@@ -419,8 +419,8 @@ public sealed class ItemListPanel : UserControl
                 return;
             }
             string text = string.Format(StringResolver.ResolveString(-1703044964), ResourceStrings.LocalizedString347(), Environment.NewLine, ResourceStrings.LocalizedString348());
-            this.GUI_MsgBox_Confirm = new MessageDialog(text, this.GetCommandHost(), true, false);
-            if (this.GUI_MsgBox_Confirm.ShowDialog() != DialogResult.No)
+            this.confirmDialog = new MessageDialog(text, this.GetCommandHost(), true, false);
+            if (this.confirmDialog.ShowDialog() != DialogResult.No)
             {
                 SettingsStore.ClearExclusions();
             }
