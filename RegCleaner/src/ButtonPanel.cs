@@ -29,39 +29,39 @@ public sealed class ButtonPanel : UserControl
     /// Lock-free add: retries the compare-exchange until no other thread replaced the handler list
     /// between read and write.
     /// </summary>
-    public void AddClickHandler(EventHandler e)
+    public void AddClickHandler(EventHandler handler)
     {
-        EventHandler newEventHandler;
-        EventHandler tempEventHandler = myEvent;
+        EventHandler snapshot;
+        EventHandler current = myEvent;
         do
         {
-            newEventHandler = tempEventHandler;
-            EventHandler combinedEvent = (EventHandler)Delegate.Combine(newEventHandler, e);
+            snapshot = current;
+            EventHandler updated = (EventHandler)Delegate.Combine(snapshot, handler);
             // Returns the value actually stored; if it differs from the snapshot another thread
             // won, so the loop combines again.
-            tempEventHandler = Interlocked.CompareExchange<EventHandler>(ref myEvent, combinedEvent, newEventHandler);
+            current = Interlocked.CompareExchange<EventHandler>(ref myEvent, updated, snapshot);
         }
-        while (tempEventHandler != newEventHandler);
+        while (current != snapshot);
     }
 
     /// <summary>
     /// Same retry loop as AddClickHandler; removing a handler that was never added leaves the list
     /// unchanged.
     /// </summary>
-    public void RemoveClickHandler(EventHandler e)
+    public void RemoveClickHandler(EventHandler handler)
     {
-        EventHandler newEventHandler;
-        EventHandler tempEventHandler = myEvent;
+        EventHandler snapshot;
+        EventHandler current = myEvent;
         do
         {
-            newEventHandler = tempEventHandler;
-            EventHandler combinedEvent = (EventHandler)Delegate.Remove(newEventHandler, e);
-            tempEventHandler = Interlocked.CompareExchange<EventHandler>(ref myEvent, combinedEvent, newEventHandler);
+            snapshot = current;
+            EventHandler updated = (EventHandler)Delegate.Remove(snapshot, handler);
+            current = Interlocked.CompareExchange<EventHandler>(ref myEvent, updated, snapshot);
         }
-        while (tempEventHandler != newEventHandler);
+        while (current != snapshot);
     }
 
-    private void button2_Click(object sender, EventArgs e)
+    private void Button_Click(object sender, EventArgs e)
     {
         if (myEvent != null)
         {
@@ -74,9 +74,7 @@ public sealed class ButtonPanel : UserControl
     {
         get
         {
-            string text = button1.Text;
-
-            return text;
+            return button1.Text;
         }
         set
         {
@@ -88,9 +86,7 @@ public sealed class ButtonPanel : UserControl
     {
         get
         {
-            Font font = button1.StateCommon.Content.ShortText.Font;
-
-            return font;
+            return button1.StateCommon.Content.ShortText.Font;
         }
         set
         {
@@ -103,14 +99,12 @@ public sealed class ButtonPanel : UserControl
 
     public Color GetButtonTextColor()
     {
-        Color colorPpimax = button1.StateCommon.Content.ShortText.Color1;
-
-        return colorPpimax;
+        return button1.StateCommon.Content.ShortText.Color1;
     }
 
-    public void SetButtonTextColor(Color o)
+    public void SetButtonTextColor(Color color)
     {
-        button1.StateCommon.Content.ShortText.Color1 = o;
+        button1.StateCommon.Content.ShortText.Color1 = color;
     }
 
     protected override void Dispose(bool disposing)
@@ -145,7 +139,7 @@ public sealed class ButtonPanel : UserControl
         this.button1.StateTracking.Back.Image = ImageResources.GetImage21();
         this.button1.TabIndex = 2;
         this.button1.Values.Text = "Comming Soon";
-        this.button1.Click += new System.EventHandler(this.button2_Click);
+        this.button1.Click += new System.EventHandler(this.Button_Click);
         // 
         // KryptonCommingSoonButton
         // 
