@@ -16,13 +16,13 @@ public class DuplicatesPageTests
 	{
 		DsDuplicates data = new DsDuplicates();
 		DateTime when = new DateTime(2022, 3, 4);
-		data.dot()["ParentFiles"].Rows.Add(1u, 0, "a.txt", 6L, DateTime.MinValue, DateTime.MinValue, false, false);
-		data.dot()["ParentFiles"].Rows.Add(2u, 1u, "/x/a.txt", 6L, when, when, false, false);
-		data.dot()["ParentFiles"].Rows.Add(3u, 1u, "/y/a.txt", 6L, when, when, true, false);
-		data.dot()["ParentFiles"].Rows.Add(9u, 0, "b.bin", 40L, DateTime.MinValue, DateTime.MinValue, false, false);
-		data.dot()["ParentFiles"].Rows.Add(10u, 9u, "/x/b.bin", 40L, when, when, false, false);
-		data.dot()["ParentFiles"].Rows.Add(11u, 9u, "/y/b.bin", 40L, when, when, true, false);
-		data.dot()["ParentFiles"].Rows.Add(12u, 9u, "/z/b.bin", 40L, when, when, true, false);
+		data.ParentFiles.Rows.Add(1u, 0, "a.txt", 6L, DateTime.MinValue, DateTime.MinValue, false, false);
+		data.ParentFiles.Rows.Add(2u, 1u, "/x/a.txt", 6L, when, when, false, false);
+		data.ParentFiles.Rows.Add(3u, 1u, "/y/a.txt", 6L, when, when, true, false);
+		data.ParentFiles.Rows.Add(9u, 0, "b.bin", 40L, DateTime.MinValue, DateTime.MinValue, false, false);
+		data.ParentFiles.Rows.Add(10u, 9u, "/x/b.bin", 40L, when, when, false, false);
+		data.ParentFiles.Rows.Add(11u, 9u, "/y/b.bin", 40L, when, when, true, false);
+		data.ParentFiles.Rows.Add(12u, 9u, "/z/b.bin", 40L, when, when, true, false);
 
 		Dictionary<uint, List<DuplicateFileRecord>> groups = Duplicates.ReadGroups(data);
 

@@ -35,7 +35,7 @@ public class MarkupReaderTests
 		var reader = new MarkupReader();
 		reader.SetFilePath(path);
 		var tokens = ReadAll(reader);
-		reader.Close2();
+		reader.Close();
 		File.Delete(path);
 
 		Assert.Equal(new[]
@@ -52,7 +52,7 @@ public class MarkupReaderTests
 		var reader = new MarkupReader();
 		reader.SetFilePath(path);
 		ReadAll(reader);
-		reader.Close2();
+		reader.Close();
 		File.Delete(path);
 
 		Assert.Equal("Line 1: Unexpected '<'", reader.GetError());

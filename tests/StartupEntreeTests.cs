@@ -51,13 +51,13 @@ public class StartupEntreeTests : IDisposable
 	[InlineData("off_app.exe")]
 	public void RemoveLeadingColonUndoesDisablesPrefix(string command)
 	{
-		// Disable writes "off_" + Command; Enable writes RemoveLeadingColon of that back.
-		Assert.Equal(command, StartupEntree.RemoveLeadingColon("off_" + command));
+		// Disable writes "off_" + Command; Enable writes RemoveDisabledPrefix of that back.
+		Assert.Equal(command, StartupEntree.RemoveDisabledPrefix("off_" + command));
 	}
 
 	[Fact]
 	public void RemoveLeadingColonLeavesACommandWithoutThePrefix()
 	{
-		Assert.Equal("app.exe /min", StartupEntree.RemoveLeadingColon("app.exe /min"));
+		Assert.Equal("app.exe /min", StartupEntree.RemoveDisabledPrefix("app.exe /min"));
 	}
 }

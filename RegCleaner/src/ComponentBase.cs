@@ -41,22 +41,22 @@ public abstract class ComponentBase
 		this.mainForm = value;
 	}
 
-	public string GetLabel()
+	public string GetExclusionList()
 	{
 		return this.exclusionList;
 	}
 
-	public void SetLabel(string value)
+	public void SetExclusionList(string value)
 	{
 		this.exclusionList = value;
 	}
 
-	public bool GetIsActive()
+	public bool GetScanRemovableMedia()
 	{
 		return this.scanRemovableMedia;
 	}
 
-	public void SetIsActive(bool value)
+	public void SetScanRemovableMedia(bool value)
 	{
 		this.scanRemovableMedia = value;
 	}

@@ -860,7 +860,7 @@ public sealed class RegistryCleanup : ComponentBase
                 continue;
             }
 
-            if (Setup.Mutual.FileExists(valueData, GetLabel(), GetIsActive()))
+            if (Setup.Mutual.FileExists(valueData, GetExclusionList(), GetScanRemovableMedia()))
             {
                 continue;
             }
@@ -868,7 +868,7 @@ public sealed class RegistryCleanup : ComponentBase
             string file, arguments;
             // An entry is reported only when neither the full value nor the paths extracted from
             // it point to an existing file.
-            if (Setup.Mutual.ExtractArguments(valueData, out file, out arguments, GetLabel(), GetIsActive()))
+            if (Setup.Mutual.ExtractArguments(valueData, out file, out arguments, GetExclusionList(), GetScanRemovableMedia()))
             {
                 continue;
             }

@@ -116,7 +116,7 @@ public sealed class DuplicateScanForm : Form
                         parentId = id;
                         // The header row has ParentId 0, the bare file name and placeholder dates;
                         // the second pass picks groups out by ParentId 0.
-                        dr = duplicatesData.dot()["ParentFiles"].Rows.Add(id, 
+                        dr = duplicatesData.ParentFiles.Rows.Add(id, 
                             0, 
                             Path.GetFileName(sourcePath), 
                             sourcelen, 
@@ -125,7 +125,7 @@ public sealed class DuplicateScanForm : Form
                             false, 
                             false);
                         // The source row sits under the header; parentId holds the header's id.
-                        duplicatesData.dot()["ParentFiles"].Rows.Add(++id, 
+                        duplicatesData.ParentFiles.Rows.Add(++id, 
                             parentId, 
                             sourcePath, 
                             sourcelen, 
@@ -133,7 +133,7 @@ public sealed class DuplicateScanForm : Form
                             sourceLastAccessTime, 
                             false, 
                             false);
-                        duplicatesData.dot()["ParentFiles"].Rows.Add(++id, 
+                        duplicatesData.ParentFiles.Rows.Add(++id, 
                             parentId, 
                             destPath, 
                             destLen, 
@@ -150,7 +150,7 @@ public sealed class DuplicateScanForm : Form
                         DateTime destLastAccessTime = files[j].LastWriteTime();
                         // Later copies reuse the current id; their dates are DateTime values, as in
                         // the first-match branch.
-                        duplicatesData.dot()["ParentFiles"].Rows.Add(id, 
+                        duplicatesData.ParentFiles.Rows.Add(id, 
                             parentId, 
                             destPath, destLen,
                             destCreationTime, destLastAccessTime, 
@@ -163,11 +163,11 @@ public sealed class DuplicateScanForm : Form
         }
         // Second pass: reset the bar to the row count and hide Cancel, so this pass can't be
         // cancelled.
-        int count_rows = duplicatesData.dos().Rows.Count;
+        int count_rows = duplicatesData.ParentFiles.Rows.Count;
         progressBar.Invoke(new MaximumCallback(SetProgressMaximum), count_rows);
         for (int j = 0; j < count_rows; j++)
         {
-            var row = duplicatesData.dos().Rows[j] as DsDuplicates.ParentFilesRow;
+            var row = duplicatesData.ParentFiles.Rows[j] as DsDuplicates.ParentFilesRow;
             // Only header rows become list entries; their children are reached through the header.
             if (row.ParentId !=  0u)
                 continue;

@@ -62,7 +62,7 @@ public sealed class Duplicates : UserControl
     internal static Dictionary<uint, List<DuplicateFileRecord>> ReadGroups(DsDuplicates results)
     {
         Dictionary<uint, List<DuplicateFileRecord>> groups = new Dictionary<uint, List<DuplicateFileRecord>>();
-        foreach (DsDuplicates.ParentFilesRow row in results.dos().Rows)
+        foreach (DsDuplicates.ParentFilesRow row in results.ParentFiles.Rows)
         {
             if (row.ParentId == 0u)
                 continue;

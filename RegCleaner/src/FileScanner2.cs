@@ -140,7 +140,7 @@ public sealed class FileScanner2
         results = new List<FileEntry>();
         var list = new List<string>();
         if (path == null)
-            list = GetNonFixedDriveRoots();
+            list = GetFixedDriveRoots();
         else
             list.Add(path);
 
@@ -289,7 +289,7 @@ public sealed class FileScanner2
     /// Only drives reported as DriveType.Fixed are returned. Removable, network, optical and RAM
     /// drives are left out.
     /// </summary>
-    public static List<string> GetNonFixedDriveRoots()
+    public static List<string> GetFixedDriveRoots()
     {
         var allDrives = DriveInfo.GetDrives();
         List<String> allAvailableDrives = new List<string>();
@@ -449,7 +449,7 @@ public sealed class FileScanner2
     {
         List<FileEntry> entries = new List<FileEntry>();
         List<string> candidates = new List<string>();
-        List<string> drives = GetNonFixedDriveRoots();
+        List<string> drives = GetFixedDriveRoots();
         foreach (string drive in drives)
         {
             string[] directories = Directory.GetDirectories(drive);

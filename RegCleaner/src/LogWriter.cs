@@ -63,7 +63,7 @@ public sealed class LogWriter
     /// <summary>
     /// Returns false when the file cannot be created; later calls retry the creation.
     /// </summary>
-    public bool Write2(string s)
+    public bool Write(string s)
     {
         if (!IsTempLogFileCreated)
         {
@@ -91,7 +91,7 @@ public sealed class LogWriter
             XmlElementWriter headerWriter = new XmlElementWriter(StringResolver.ResolveString(-1703028775));
             headerWriter.SetAttribute(StringResolver.ResolveString(-1703055666), StringResolver.ResolveString(-1703055620));
             headerWriter.SetAttribute(StringResolver.ResolveString(-1703055626), StringResolver.ResolveString(-1703055643));
-            // Passes this writer, so the header goes through the same stream and re-enters Write2
+            // Passes this writer, so the header goes through the same stream and re-enters Write
             // with IsStarted already true.
             headerWriter.WriteFormattedEmptyTag(this, 0);
             SetEntryCount(backupIndent);
@@ -105,7 +105,7 @@ public sealed class LogWriter
     /// Resets state so the next write creates the file again, overwriting it, and rewrites the
     /// header.
     /// </summary>
-    public bool Close3()
+    public bool Close()
     {
         //close the temprory log file
         if (outstream != null && IsTempLogFileCreated)

@@ -453,8 +453,8 @@ public sealed class MainForm : Form
 				continue;
 			}
 			scanner.SetMainForm(this);
-			scanner.SetLabel(SettingsStore.GetExclusionList());
-			scanner.SetIsActive(SettingsStore.GetScanRemovableMedia());
+			scanner.SetExclusionList(SettingsStore.GetExclusionList());
+			scanner.SetScanRemovableMedia(SettingsStore.GetScanRemovableMedia());
 			scanner.Refresh();
 		}
 	}
@@ -530,7 +530,7 @@ public sealed class MainForm : Form
 			{
 				helper.ExportKey(writer, false, node.BuildDisplayName(), node.GetValueName(), node.GetName());
 			}
-			writer.Close3();
+			writer.Close();
 			helper.ProcessItems(items, null, null, null);
 		}
 		DataTable rows = LicenseInfo.GetFileRows();

@@ -102,7 +102,7 @@ public sealed class MarkupReader
 		return result;
 	}
 
-	public bool Close2()
+	public bool Close()
 	{
 		if (this.isOpen)
 		{

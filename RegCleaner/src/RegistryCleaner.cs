@@ -141,12 +141,12 @@ public sealed class RegistryCleaner : ComponentBase
 		{
 			return true;
 		}
-		bool dataExists = Setup.Mutual.FileExists(valueData, GetLabel(), GetIsActive());
+		bool dataExists = Setup.Mutual.FileExists(valueData, GetExclusionList(), GetScanRemovableMedia());
 		if (dataExists)
 		{
 			return true;
 		}
-		bool nameExists = Setup.Mutual.FileExists(valueName, GetLabel(), GetIsActive());
+		bool nameExists = Setup.Mutual.FileExists(valueName, GetExclusionList(), GetScanRemovableMedia());
 		if (nameExists)
 		{
 			return true;
@@ -154,7 +154,7 @@ public sealed class RegistryCleaner : ComponentBase
 		// Last resort tries the data as a directory holding a file named by the value, e.g. data
 		// "C:\App" and name "a.exe" give "C:\App\a.exe". Data or a name that can't be part of a
 		// path, such as a quoted command line, names no such file.
-		bool combinedExists = valueData.IndexOfAny(Path.GetInvalidPathChars()) < 0 && valueName.IndexOfAny(Path.GetInvalidPathChars()) < 0 && Setup.Mutual.FileExists(Path.Combine(valueData, valueName), GetLabel(), GetIsActive());
+		bool combinedExists = valueData.IndexOfAny(Path.GetInvalidPathChars()) < 0 && valueName.IndexOfAny(Path.GetInvalidPathChars()) < 0 && Setup.Mutual.FileExists(Path.Combine(valueData, valueName), GetExclusionList(), GetScanRemovableMedia());
 		return combinedExists;
 	}
 }

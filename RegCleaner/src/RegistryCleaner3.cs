@@ -561,24 +561,24 @@ using Setup;
                 string programPath;
 
                 if (!string.IsNullOrEmpty(programPath = shlkey.GetValue(StringResolver.ResolveString(-1703047325)) as string) &&
-                    !Mutual.IconExists(programPath, this.GetLabel(), this.GetIsActive()))
+                    !Mutual.IconExists(programPath, this.GetExclusionList(), this.GetScanRemovableMedia()))
                 {
                     findingHandler(ResourceStrings.LocalizedString030(), shlkey.ToString(), StringResolver.ResolveString(-1703047325), FileLocation.System);
                 }
 
                 string menuName = shlkey.GetValue(StringResolver.ResolveString(-1703047535)) as string;
                 string menuImg = shlkey.GetValue(StringResolver.ResolveString(-1703047548)) as string;
-                if (!string.IsNullOrEmpty(menuName) && !Mutual.IconExists(menuName, this.GetLabel(), this.GetIsActive()))
+                if (!string.IsNullOrEmpty(menuName) && !Mutual.IconExists(menuName, this.GetExclusionList(), this.GetScanRemovableMedia()))
                     findingHandler(ResourceStrings.LocalizedString030(), shlkey.ToString(), StringResolver.ResolveString(-1703047535), FileLocation.System);
-                if (!string.IsNullOrEmpty(menuImg) && !Mutual.IconExists(menuImg, this.GetLabel(), this.GetIsActive()))
+                if (!string.IsNullOrEmpty(menuImg) && !Mutual.IconExists(menuImg, this.GetExclusionList(), this.GetScanRemovableMedia()))
                     findingHandler(ResourceStrings.LocalizedString012(), shlkey.ToString(), StringResolver.ResolveString(-1703047548), FileLocation.System);
 
                 string f_LocalPath = shlkey.GetValue(StringResolver.ResolveString(-1703047503)) as string;
-                if (!string.IsNullOrEmpty(f_LocalPath) && !Mutual.FileExists(f_LocalPath, this.GetLabel(), this.GetIsActive()))
+                if (!string.IsNullOrEmpty(f_LocalPath) && !Mutual.FileExists(f_LocalPath, this.GetExclusionList(), this.GetScanRemovableMedia()))
                     findingHandler(ResourceStrings.LocalizedString030(), shlkey.ToString(), StringResolver.ResolveString(-1703047503), FileLocation.System);
 
                 string f_ExeFile = shlkey.GetValue(StringResolver.ResolveString(-1703047516)) as string;
-                if (!string.IsNullOrEmpty(f_ExeFile) && !Mutual.FileExists(f_ExeFile, this.GetLabel(), this.GetIsActive()))
+                if (!string.IsNullOrEmpty(f_ExeFile) && !Mutual.FileExists(f_ExeFile, this.GetExclusionList(), this.GetScanRemovableMedia()))
                     findingHandler(ResourceStrings.LocalizedString030(), shlkey.ToString(), StringResolver.ResolveString(-1703047516), FileLocation.System);
             }
             catch (System.Security.SecurityException ex)
@@ -633,24 +633,24 @@ using Setup;
                 valid = false;
 
             // Keys opened for these checks are passed in and never closed.
-            if (this.HasValidCommand(Registry.ClassesRoot.OpenSubKey(StringResolver.ResolveString(-1703047463) + clsid), this.GetLabel(), this.GetIsActive()))
+            if (this.HasValidCommand(Registry.ClassesRoot.OpenSubKey(StringResolver.ResolveString(-1703047463) + clsid), this.GetExclusionList(), this.GetScanRemovableMedia()))
                 valid = true;
 
-            if (this.HasValidCommand(Registry.LocalMachine.OpenSubKey(StringResolver.ResolveString(-1703047474) + clsid), this.GetLabel(), this.GetIsActive()))
+            if (this.HasValidCommand(Registry.LocalMachine.OpenSubKey(StringResolver.ResolveString(-1703047474) + clsid), this.GetExclusionList(), this.GetScanRemovableMedia()))
                 valid = true;
 
-            if (this.HasValidCommand(Registry.CurrentUser.OpenSubKey(StringResolver.ResolveString(-1703047474) + clsid), this.GetLabel(), this.GetIsActive()))
+            if (this.HasValidCommand(Registry.CurrentUser.OpenSubKey(StringResolver.ResolveString(-1703047474) + clsid), this.GetExclusionList(), this.GetScanRemovableMedia()))
                 valid = true;
 
             if (Mutual.Is64BitOS)
             {
-                if (this.HasValidCommand(Registry.ClassesRoot.OpenSubKey(StringResolver.ResolveString(-1703047444) + clsid), this.GetLabel(), this.GetIsActive()))
+                if (this.HasValidCommand(Registry.ClassesRoot.OpenSubKey(StringResolver.ResolveString(-1703047444) + clsid), this.GetExclusionList(), this.GetScanRemovableMedia()))
                     valid = true;
 
-                if (this.HasValidCommand(Registry.LocalMachine.OpenSubKey(StringResolver.ResolveString(-1703047659) + clsid), this.GetLabel(), this.GetIsActive()))
+                if (this.HasValidCommand(Registry.LocalMachine.OpenSubKey(StringResolver.ResolveString(-1703047659) + clsid), this.GetExclusionList(), this.GetScanRemovableMedia()))
                     valid = true;
 
-                if (this.HasValidCommand(Registry.CurrentUser.OpenSubKey(StringResolver.ResolveString(-1703047659) + clsid), this.GetLabel(), this.GetIsActive()))
+                if (this.HasValidCommand(Registry.CurrentUser.OpenSubKey(StringResolver.ResolveString(-1703047659) + clsid), this.GetExclusionList(), this.GetScanRemovableMedia()))
                     valid = true;
             }
 

@@ -1120,7 +1120,7 @@ public sealed class RegistryHelper {
                 open.Key.Close();
             }
         }
-        reader.Close2();
+        reader.Close();
         return success;
     }
 

@@ -105,7 +105,7 @@ public sealed class RegistryKeyCleaner : ComponentBase
 				// the scan and is logged.
 				registryValueFound(valueName);
 				// Empty names, including the default value, are never reported as missing.
-				if (!string.IsNullOrEmpty(valueName) && !Setup.Mutual.FileExists(valueName, GetLabel(), GetIsActive()))
+				if (!string.IsNullOrEmpty(valueName) && !Setup.Mutual.FileExists(valueName, GetExclusionList(), GetScanRemovableMedia()))
 				{
 					registryItemFound(ResourceStrings.LocalizedString030(), registryKey.Name, valueName, FileLocation.System);
 				}

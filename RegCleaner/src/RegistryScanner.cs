@@ -148,7 +148,7 @@ public sealed class RegistryScanner : ComponentBase
                             // The empty name reads the key's default value; a non-string value
                             // becomes null and is not checked against the file system.
                             string defaultValue = registryKey.GetValue(string.Empty) as string;
-                            if (!string.IsNullOrEmpty(defaultValue) && !Mutual.FileExists(defaultValue, this.GetLabel(), this.GetIsActive()))
+                            if (!string.IsNullOrEmpty(defaultValue) && !Mutual.FileExists(defaultValue, this.GetExclusionList(), this.GetScanRemovableMedia()))
                             {
                                 this.missingFile.Invoke(ResourceStrings.LocalizedString030(), registryKey.Name, StringResolver.ResolveString(-1703056865), FileLocation.System);
                             }

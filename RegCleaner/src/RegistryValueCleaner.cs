@@ -65,7 +65,7 @@ public sealed class RegistryValueCleaner : ComponentBase
                     continue;
                 }
 
-                if (!Mutual.FileExists(path, GetLabel(), GetIsActive()))
+                if (!Mutual.FileExists(path, GetExclusionList(), GetScanRemovableMedia()))
                 {
                     ValueFound(ResourceStrings.LocalizedString030(), key.Name, valueName, FileLocation.System);
                 }

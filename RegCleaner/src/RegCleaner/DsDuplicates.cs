@@ -17,14 +17,9 @@ namespace RegCleaner
 			Tables.Add(parentFiles);
 		}
 
-		public DataTableCollection dot()
+		public ParentFilesDataTable ParentFiles
 		{
-			return Tables;
-		}
-
-		public ParentFilesDataTable dos()
-		{
-			return parentFiles;
+			get { return parentFiles; }
 		}
 
 		public sealed class ParentFilesDataTable : DataTable

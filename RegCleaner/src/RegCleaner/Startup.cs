@@ -545,7 +545,7 @@ namespace RegCleaner
                         // that Disable writes, and the value is rewritten under the same name
                         // (Description).
                         if (sp.Command.StartsWith("off_"))
-                            regStartup.SetValue(sp.Description, StartupEntree.RemoveLeadingColon(sp.Command));
+                            regStartup.SetValue(sp.Description, StartupEntree.RemoveDisabledPrefix(sp.Command));
                         break;
                     case "CommonStartup":
                     case "Startup":

@@ -77,7 +77,7 @@ namespace RegCleaner
             else
             {
                 string file, arguments;
-                bool found = Mutual.ExtractArguments(RemoveLeadingColon(command), out file, out arguments, string.Empty, true);
+                bool found = Mutual.ExtractArguments(RemoveDisabledPrefix(command), out file, out arguments, string.Empty, true);
                 FilePath = file;
                 Arguments = arguments;
                 FileIcon = found ? IconOf(file) : null;
@@ -111,7 +111,7 @@ namespace RegCleaner
         /// Takes off the prefix that Startup.Disable puts before a Run value's command, so that
         /// Enable can write the command back as it was; other text is returned as it is.
         /// </summary>
-        public static string RemoveLeadingColon(string command)
+        public static string RemoveDisabledPrefix(string command)
         {
             return command.StartsWith(DisabledPrefix) ? command.Substring(DisabledPrefix.Length) : command;
         }

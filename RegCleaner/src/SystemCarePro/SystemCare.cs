@@ -333,7 +333,7 @@ namespace SystemCarePro
             {
                 str += "\r\n";
             }
-            writer.Write2(str);
+            writer.Write(str);
         }
 
         public void WriteXmlStartElement(XmlWriter writer)
@@ -376,7 +376,7 @@ namespace SystemCarePro
             {
                 str += "\r\n";
             }
-            writer.Write2(str);
+            writer.Write(str);
             writer.SetEntryCount(writer.GetEntryCount() - indentDelta);
         }
 
@@ -416,7 +416,7 @@ namespace SystemCarePro
             }
             str += " />";
             str += "\r\n";
-            writer.Write2(str);
+            writer.Write(str);
         }
 
         public void WriteXmlProcessingInstruction(XmlWriter writer)
@@ -454,7 +454,7 @@ namespace SystemCarePro
                 str += "\r\n";
             }
 
-            writer.Write2(str);
+            writer.Write(str);
             writer.SetEntryCount(writer.GetEntryCount() + indentDelta);
         }
 
