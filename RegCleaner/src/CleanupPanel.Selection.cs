@@ -15,88 +15,88 @@ public sealed partial class CleanupPanel : UserControl
     /// Builds pendingScanners from the options. A scanner is added only when its option field is
     /// false, so a true field leaves that scanner out.
     /// </summary>
-    private void RebuildSelectedScanners(CleanOptions fmVar)
+    private void RebuildSelectedScanners(CleanOptions options)
     {
         // This worker is created here and CancelAsync is never called on it, so
         // CancellationPending stays false and each decision rests on the option field alone.
-        var x = new BackgroundWorker();
+        var worker = new BackgroundWorker();
         // Clearing first means repeated calls rebuild the list rather than adding duplicates.
         this.pendingScanners.Clear();
-        var theEnd = fmVar.IeTempFiles || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieTempFilesScanner);
-        theEnd = fmVar.IeHistory || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieHistoryScanner);
-        theEnd = fmVar.IeCookies || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieCookieScanner);
-        theEnd = fmVar.IeRecentlyTypedUrls || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieRecentlyTypedUrlScanner);
-        theEnd = fmVar.IeIndexFiles || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieIndexFilesScanner);
-        theEnd = fmVar.IeDownloads || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieDownloadScanner);
-        theEnd = fmVar.IeAutocomplete || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieAutocomplete);
-        theEnd = fmVar.IeSavedPasswords || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ieSavedPasswordScanner);
-        theEnd = fmVar.ExplorerRecent || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.explorerRecentScanner);
-        theEnd = fmVar.ExplorerRun || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.explorerRunScanner);
-        theEnd = fmVar.ExplorerMru || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.explorerMruScanner);
-        theEnd = fmVar.ExplorerThumbCache || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.explorerThumbCacheScanner);
-        theEnd = fmVar.ExplorerNetworkCredentials || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.explorerNetworkCredentialScanner);
-        theEnd = fmVar.SysRecycleBin || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysRecycleScanner);
-        theEnd = fmVar.SysTemp || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysTempScanner);
-        theEnd = fmVar.SysClipboard || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysClipboardScanner);
-        theEnd = fmVar.SysMemoryDumps || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysMemoryDumpScanner);
-        theEnd = fmVar.SysChkFiles || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysChkScanner);
-        theEnd = fmVar.SysLogs || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysLogScanner);
-        theEnd = fmVar.SysWinErrors || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysWinErrorScanner);
-        theEnd = fmVar.SysDnsCache || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysDnsScanner);
-        theEnd = fmVar.SysFontCache || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysFontCacheScanner);
-        theEnd = fmVar.SysStartMenuShortcuts || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysStartMenuShortcutsScanner);
-        theEnd = fmVar.SysDesktopShortcuts || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.sysDesktopShortcutsScanner);
-        theEnd = fmVar.AdvancedEventLogs || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.advancedEventLogScanner);
-        theEnd = fmVar.AdvancedEnvironmentPath || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.advancedEnvironmentPathScanner);
-        theEnd = fmVar.AdvancedIisLogs || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.advancedIisLogScanner);
-        theEnd = fmVar.FfInternetCache || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffInternetCacheScanner);
-        theEnd = fmVar.FfInternetHistory || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffInternetHistoryScanner);
-        theEnd = fmVar.FfCookies || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffCookieScanner);
-        theEnd = fmVar.FfDownloadHistory || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffDownloadHistoryScanner);
-        theEnd = fmVar.FfSession || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffSessionScanner);
-        theEnd = fmVar.FfSitePreferences || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffSitePreferencesScanner);
-        theEnd = fmVar.FfSavedFormInfo || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffSavedFormInfoScanner);
-        theEnd = fmVar.FfSavedPasswords || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffSavedPasswordScanner);
-        theEnd = fmVar.FfCompactDatabase || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.ffCompactDatabaseScanner);
-        theEnd = fmVar.ChInternetCache || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chInternetCacheScanner);
-        theEnd = fmVar.ChInternetHistory || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chInternetHistoryScanner);
-        theEnd = fmVar.ChCookies || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chCookieScanner);
-        theEnd = fmVar.ChDownloadHistory || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chDownloadHistoryScanner);
-        theEnd = fmVar.ChSession || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chSessionScanner);
-        theEnd = fmVar.ChDownloads || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chDownloadScanner);
-        theEnd = fmVar.ChSavedFormData || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chSavedFormDataScanner);
-        theEnd = fmVar.ChSavedPasswords || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chSavedPasswordsScanner);
-        theEnd = fmVar.ChCompactDatabase || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.chCompactDatabaseScanner);
+        if (!(options.IeTempFiles || worker.CancellationPending)) this.pendingScanners.Add(this.ieTempFilesScanner);
+        if (!(options.IeHistory || worker.CancellationPending)) this.pendingScanners.Add(this.ieHistoryScanner);
+        if (!(options.IeCookies || worker.CancellationPending)) this.pendingScanners.Add(this.ieCookieScanner);
+        if (!(options.IeRecentlyTypedUrls || worker.CancellationPending)) this.pendingScanners.Add(this.ieRecentlyTypedUrlScanner);
+        if (!(options.IeIndexFiles || worker.CancellationPending)) this.pendingScanners.Add(this.ieIndexFilesScanner);
+        if (!(options.IeDownloads || worker.CancellationPending)) this.pendingScanners.Add(this.ieDownloadScanner);
+        if (!(options.IeAutocomplete || worker.CancellationPending)) this.pendingScanners.Add(this.ieAutocomplete);
+        if (!(options.IeSavedPasswords || worker.CancellationPending)) this.pendingScanners.Add(this.ieSavedPasswordScanner);
+        if (!(options.ExplorerRecent || worker.CancellationPending)) this.pendingScanners.Add(this.explorerRecentScanner);
+        if (!(options.ExplorerRun || worker.CancellationPending)) this.pendingScanners.Add(this.explorerRunScanner);
+        if (!(options.ExplorerMru || worker.CancellationPending)) this.pendingScanners.Add(this.explorerMruScanner);
+        if (!(options.ExplorerThumbCache || worker.CancellationPending)) this.pendingScanners.Add(this.explorerThumbCacheScanner);
+        if (!(options.ExplorerNetworkCredentials || worker.CancellationPending)) this.pendingScanners.Add(this.explorerNetworkCredentialScanner);
+        if (!(options.SysRecycleBin || worker.CancellationPending)) this.pendingScanners.Add(this.sysRecycleScanner);
+        if (!(options.SysTemp || worker.CancellationPending)) this.pendingScanners.Add(this.sysTempScanner);
+        if (!(options.SysClipboard || worker.CancellationPending)) this.pendingScanners.Add(this.sysClipboardScanner);
+        if (!(options.SysMemoryDumps || worker.CancellationPending)) this.pendingScanners.Add(this.sysMemoryDumpScanner);
+        if (!(options.SysChkFiles || worker.CancellationPending)) this.pendingScanners.Add(this.sysChkScanner);
+        if (!(options.SysLogs || worker.CancellationPending)) this.pendingScanners.Add(this.sysLogScanner);
+        if (!(options.SysWinErrors || worker.CancellationPending)) this.pendingScanners.Add(this.sysWinErrorScanner);
+        if (!(options.SysDnsCache || worker.CancellationPending)) this.pendingScanners.Add(this.sysDnsScanner);
+        if (!(options.SysFontCache || worker.CancellationPending)) this.pendingScanners.Add(this.sysFontCacheScanner);
+        if (!(options.SysStartMenuShortcuts || worker.CancellationPending)) this.pendingScanners.Add(this.sysStartMenuShortcutsScanner);
+        if (!(options.SysDesktopShortcuts || worker.CancellationPending)) this.pendingScanners.Add(this.sysDesktopShortcutsScanner);
+        if (!(options.AdvancedEventLogs || worker.CancellationPending)) this.pendingScanners.Add(this.advancedEventLogScanner);
+        if (!(options.AdvancedEnvironmentPath || worker.CancellationPending)) this.pendingScanners.Add(this.advancedEnvironmentPathScanner);
+        if (!(options.AdvancedIisLogs || worker.CancellationPending)) this.pendingScanners.Add(this.advancedIisLogScanner);
+        if (!(options.FfInternetCache || worker.CancellationPending)) this.pendingScanners.Add(this.ffInternetCacheScanner);
+        if (!(options.FfInternetHistory || worker.CancellationPending)) this.pendingScanners.Add(this.ffInternetHistoryScanner);
+        if (!(options.FfCookies || worker.CancellationPending)) this.pendingScanners.Add(this.ffCookieScanner);
+        if (!(options.FfDownloadHistory || worker.CancellationPending)) this.pendingScanners.Add(this.ffDownloadHistoryScanner);
+        if (!(options.FfSession || worker.CancellationPending)) this.pendingScanners.Add(this.ffSessionScanner);
+        if (!(options.FfSitePreferences || worker.CancellationPending)) this.pendingScanners.Add(this.ffSitePreferencesScanner);
+        if (!(options.FfSavedFormInfo || worker.CancellationPending)) this.pendingScanners.Add(this.ffSavedFormInfoScanner);
+        if (!(options.FfSavedPasswords || worker.CancellationPending)) this.pendingScanners.Add(this.ffSavedPasswordScanner);
+        if (!(options.FfCompactDatabase || worker.CancellationPending)) this.pendingScanners.Add(this.ffCompactDatabaseScanner);
+        if (!(options.ChInternetCache || worker.CancellationPending)) this.pendingScanners.Add(this.chInternetCacheScanner);
+        if (!(options.ChInternetHistory || worker.CancellationPending)) this.pendingScanners.Add(this.chInternetHistoryScanner);
+        if (!(options.ChCookies || worker.CancellationPending)) this.pendingScanners.Add(this.chCookieScanner);
+        if (!(options.ChDownloadHistory || worker.CancellationPending)) this.pendingScanners.Add(this.chDownloadHistoryScanner);
+        if (!(options.ChSession || worker.CancellationPending)) this.pendingScanners.Add(this.chSessionScanner);
+        if (!(options.ChDownloads || worker.CancellationPending)) this.pendingScanners.Add(this.chDownloadScanner);
+        if (!(options.ChSavedFormData || worker.CancellationPending)) this.pendingScanners.Add(this.chSavedFormDataScanner);
+        if (!(options.ChSavedPasswords || worker.CancellationPending)) this.pendingScanners.Add(this.chSavedPasswordsScanner);
+        if (!(options.ChCompactDatabase || worker.CancellationPending)) this.pendingScanners.Add(this.chCompactDatabaseScanner);
         // This one option controls two scanners, which are added together or not at all.
-        theEnd = fmVar.AppAdobeReader || x.CancellationPending; if (!theEnd)
+        if (!(options.AppAdobeReader || worker.CancellationPending))
         {
             this.pendingScanners.Add(this.appAdobeReaderScanner);
             this.pendingScanners.Add(this.appAdobeAcrobatScanner);
         }
-        theEnd = fmVar.AppOfficePictureManager || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appOfficePictureManagerScanner);
-        theEnd = fmVar.AppNotepadPlus || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appNotepadPlusScanner);
-        theEnd = fmVar.AppOffice || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appOfficeScanner);
-        theEnd = fmVar.AppPaintDotNet || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appPaintDotNetScanner);
-        theEnd = fmVar.InternetOoVoo || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.internetOoVooScanner);
-        theEnd = fmVar.InternetSkype || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.internetSkypeScanner);
-        theEnd = fmVar.InternetMicroTorrent || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.internetMicroTorrentScanner);
-        theEnd = fmVar.InternetYahooMsg || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.internetYahooMsgScanner);
-        theEnd = fmVar.InternetYahooToolbar || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.internetYahooToolbarScanner);
-        theEnd = fmVar.MediaAdobeFlash || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.mediaAdobeFlashScanner);
-        theEnd = fmVar.AppSilverlight || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appSilverlightScanner);
-        theEnd = fmVar.AppWinMediaCenter || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appWinMediaCenterScanner);
-        theEnd = fmVar.AppWinMediaPlayer || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appWinMediaPlayerScanner);
-        theEnd = fmVar.App7zip || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.app7zipScanner);
-        theEnd = fmVar.AppTeamViewer || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appTeamViewerScanner);
-        theEnd = fmVar.AppWindowsDefender || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.appWindowsDefenderScanner);
-        theEnd = fmVar.WinPaint || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.winPaintScanner);
-        theEnd = fmVar.WinSearch || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.winSearchScanner);
-        theEnd = fmVar.WinWordpad || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.winWordpadScanner);
-        theEnd = fmVar.WinRegedit || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.winRegeditScanner);
-        theEnd = fmVar.WinRemoteDesktop || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.winRemoteDesktopScanner);
+        if (!(options.AppOfficePictureManager || worker.CancellationPending)) this.pendingScanners.Add(this.appOfficePictureManagerScanner);
+        if (!(options.AppNotepadPlus || worker.CancellationPending)) this.pendingScanners.Add(this.appNotepadPlusScanner);
+        if (!(options.AppOffice || worker.CancellationPending)) this.pendingScanners.Add(this.appOfficeScanner);
+        if (!(options.AppPaintDotNet || worker.CancellationPending)) this.pendingScanners.Add(this.appPaintDotNetScanner);
+        if (!(options.InternetOoVoo || worker.CancellationPending)) this.pendingScanners.Add(this.internetOoVooScanner);
+        if (!(options.InternetSkype || worker.CancellationPending)) this.pendingScanners.Add(this.internetSkypeScanner);
+        if (!(options.InternetMicroTorrent || worker.CancellationPending)) this.pendingScanners.Add(this.internetMicroTorrentScanner);
+        if (!(options.InternetYahooMsg || worker.CancellationPending)) this.pendingScanners.Add(this.internetYahooMsgScanner);
+        if (!(options.InternetYahooToolbar || worker.CancellationPending)) this.pendingScanners.Add(this.internetYahooToolbarScanner);
+        if (!(options.MediaAdobeFlash || worker.CancellationPending)) this.pendingScanners.Add(this.mediaAdobeFlashScanner);
+        if (!(options.AppSilverlight || worker.CancellationPending)) this.pendingScanners.Add(this.appSilverlightScanner);
+        if (!(options.AppWinMediaCenter || worker.CancellationPending)) this.pendingScanners.Add(this.appWinMediaCenterScanner);
+        if (!(options.AppWinMediaPlayer || worker.CancellationPending)) this.pendingScanners.Add(this.appWinMediaPlayerScanner);
+        if (!(options.App7zip || worker.CancellationPending)) this.pendingScanners.Add(this.app7zipScanner);
+        if (!(options.AppTeamViewer || worker.CancellationPending)) this.pendingScanners.Add(this.appTeamViewerScanner);
+        if (!(options.AppWindowsDefender || worker.CancellationPending)) this.pendingScanners.Add(this.appWindowsDefenderScanner);
+        if (!(options.WinPaint || worker.CancellationPending)) this.pendingScanners.Add(this.winPaintScanner);
+        if (!(options.WinSearch || worker.CancellationPending)) this.pendingScanners.Add(this.winSearchScanner);
+        if (!(options.WinWordpad || worker.CancellationPending)) this.pendingScanners.Add(this.winWordpadScanner);
+        if (!(options.WinRegedit || worker.CancellationPending)) this.pendingScanners.Add(this.winRegeditScanner);
+        if (!(options.WinRemoteDesktop || worker.CancellationPending)) this.pendingScanners.Add(this.winRemoteDesktopScanner);
         // This option is tested out of field order so that this scanner always comes last in
         // pendingScanners whenever it is included.
-        theEnd = fmVar.AdvancedWipeFreeSpace || x.CancellationPending; if (!theEnd) this.pendingScanners.Add(this.advancedWipeFreeSpace);
+        if (!(options.AdvancedWipeFreeSpace || worker.CancellationPending)) this.pendingScanners.Add(this.advancedWipeFreeSpace);
     }
 
     /// <summary>
