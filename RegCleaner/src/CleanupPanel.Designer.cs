@@ -138,7 +138,7 @@ public sealed partial class CleanupPanel : UserControl
         mainPanel = new MainPanel();
         groupLabelG = new KryptonWrapLabel();
         footerIcon = new PictureBox();
-        headerLabel2 = new ActionPanel();
+        resetButton = new ActionPanel();
         scanButton = new KryptonButtonPanel();
         footerNoteLabel1 = new KryptonWrapLabel();
         footerNoteLabel3 = new KryptonWrapLabel();
@@ -383,12 +383,12 @@ public sealed partial class CleanupPanel : UserControl
         footerIcon.Visible = false;
 
         // Analyse and Clean.
-        headerLabel2.Font = new Font(StringResolver.ResolveString(-1703049215), 11f, FontStyle.Bold);
-        headerLabel2.Location = new Point(700, 190);
-        headerLabel2.Name = "headerLabel2";
-        headerLabel2.Size = new System.Drawing.Size(180, 34);
-        headerLabel2.SetTextColor(Color.White);
-        headerLabel2.AddAction(OnResetClicked);
+        resetButton.Font = new Font(StringResolver.ResolveString(-1703049215), 11f, FontStyle.Bold);
+        resetButton.Location = new Point(700, 190);
+        resetButton.Name = "headerLabel2";
+        resetButton.Size = new System.Drawing.Size(180, 34);
+        resetButton.SetTextColor(Color.White);
+        resetButton.AddAction(OnResetClicked);
         scanButton.Font = new Font(StringResolver.ResolveString(-1703049215), 11f, FontStyle.Bold);
         scanButton.Location = new Point(700, 234);
         scanButton.Name = "scanButton";
@@ -426,7 +426,7 @@ public sealed partial class CleanupPanel : UserControl
         Controls.Add(mainPanel);
         Controls.Add(groupLabelG);
         Controls.Add(footerIcon);
-        Controls.Add(headerLabel2);
+        Controls.Add(resetButton);
         Controls.Add(scanButton);
         Controls.Add(footerNoteLabel1);
         Controls.Add(footerNoteLabel3);

@@ -16,7 +16,7 @@ public sealed partial class CleanupPanel : UserControl
 		}
 		else
 		{
-			if (sender == this.headerLabel2)
+			if (sender == this.resetButton)
 			{
 				message = string.Format(StringResolver.ResolveString(-1703043900), new object[]
 				{

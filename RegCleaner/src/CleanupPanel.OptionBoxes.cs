@@ -123,54 +123,54 @@ public sealed partial class CleanupPanel : UserControl
     /// <summary>
     /// Builds the confirm text for an option that needs care. The format string and lead-in are
     /// shared by all of them, and only the last argument differs per option. The text goes into the
-    /// emptyText field, and a later matching assignment would replace an earlier one.
+    /// messageText field, and a later matching assignment would replace an earlier one.
     /// </summary>
     private void OptionCheckedChanged(object sender, EventArgs e)
     {
         KryptonCheckBox box = (KryptonCheckBox)sender;
 
         if (box == GroupOneOption8 || box == GroupSixOption8 || box == GroupSixOption5 || box == GroupTwoOption5)
-            emptyText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString198());
+            messageText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString198());
 
         if (box == GroupFourOption1)
-            emptyText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString202());
+            messageText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString202());
 
         if (box == GroupFourOption3)
-            emptyText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString203());
+            messageText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString203());
 
         if (box == GroupOneOption7 || box == GroupSixOption7 || box == GroupSixOption42)
-            emptyText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString101());
+            messageText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString101());
 
         if (box == GroupThreeOption7)
-            emptyText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString100());
+            messageText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString100());
 
         if (box == GroupThreeOption8)
-            emptyText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString102());
+            messageText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString102());
 
         if (box == GroupThreeOption9)
-            emptyText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString105());
+            messageText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString105());
 
         if (box == GroupThreeOption10)
-            emptyText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString098());
+            messageText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString098());
 
         if (box == GroupThreeOption11)
-            emptyText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString097());
+            messageText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString097());
 
         if (box == GroupFourOption2)
-            emptyText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString104());
+            messageText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString104());
 
         if (box == GroupFourOption4)
-            emptyText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString103());
+            messageText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString103());
 
         if (box == GroupSixOption6)
-            emptyText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString099());
+            messageText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString099());
 
         if (box == GroupSixOption12 || box == GroupSixOption92)
-            emptyText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString096());
+            messageText = string.Format(StringResolver.ResolveString(-1703039811), box.Text, ResourceStrings.LocalizedString204() + StringResolver.ResolveString(-1703039837), Environment.NewLine, ResourceStrings.LocalizedString085(), Environment.NewLine, ResourceStrings.LocalizedString096());
 
         // This runs for every sender. A box that matches none of the checks above reuses the text
-        // left in emptyText by an earlier call.
-        ConfirmOptionChange(box, emptyText);
+        // left in messageText by an earlier call.
+        ConfirmOptionChange(box, messageText);
     }
 
     /// <summary>

@@ -27,7 +27,7 @@ public sealed partial class CleanupPanel : UserControl
 		elapsedLabel.Visible = true;
 		optionLabel5.Visible = true;
 		groupLabelG.Visible = false;
-		headerLabel2.Text = ResourceStrings.LocalizedString113();
+		resetButton.Text = ResourceStrings.LocalizedString113();
 		footerIcon.Visible = false;
 		footerIcon.SendToBack();
 		mainPanel.Cursor = Cursors.Default;
@@ -114,7 +114,7 @@ public sealed partial class CleanupPanel : UserControl
 
 	/// <summary>
 	/// Rescans only when at least one category is ticked. Otherwise a status message is shown next
-	/// to headerLabel2.
+	/// to resetButton.
 	/// </summary>
 	private void OnResetClicked(object sender, EventArgs e)
 	{
@@ -128,7 +128,7 @@ public sealed partial class CleanupPanel : UserControl
 		}
 		else
 		{
-			ShowStatusDialog(headerLabel2, string.Empty);
+			ShowStatusDialog(resetButton, string.Empty);
 		}
 	}
 

@@ -120,7 +120,7 @@ public sealed partial class CleanupPanel : UserControl
             footerIcon.BringToFront();
             ScanResultsList.Visible = true;
             ExclusionList.Visible = false;
-            headerLabel2.Text = ResourceStrings.LocalizedString069();
+            resetButton.Text = ResourceStrings.LocalizedString069();
             countLabel.Visible = false;
             autoCleanBox.Enabled = false;
             clearLabel.Enabled = false;
@@ -388,14 +388,14 @@ public sealed partial class CleanupPanel : UserControl
             // the final branch.
             if (scanButton != null && sender == scanButton && completedScanners.Count == 0)
             {
-                emptyText = String.Format(ResourceStrings.LocalizedString196());
-                messageForm = new MessageForm2(emptyText, GetScanHost(), true);
+                messageText = String.Format(ResourceStrings.LocalizedString196());
+                messageForm = new MessageForm2(messageText, GetScanHost(), true);
                 messageForm.ShowDialog();
             }
             else if (completedScanners.Count > 0 && ScanResultsList.Items.Count == 0)
             {
-                emptyText = String.Format(StringResolver.ResolveString(-1703043900), ResourceStrings.LocalizedString194(), Environment.NewLine, ResourceStrings.LocalizedString192());
-                messageForm = new MessageForm2(emptyText, GetScanHost(), true);
+                messageText = String.Format(StringResolver.ResolveString(-1703043900), ResourceStrings.LocalizedString194(), Environment.NewLine, ResourceStrings.LocalizedString192());
+                messageForm = new MessageForm2(messageText, GetScanHost(), true);
                 messageForm.ShowDialog();
             }
             else
@@ -405,15 +405,15 @@ public sealed partial class CleanupPanel : UserControl
                     if (completedScanners.Any(scanner => scanner.Count == 0) &&
                         completedScanners.Count == 1)
                     {
-                        emptyText = String.Format(ResourceStrings.LocalizedString194());
-                        messageForm = new MessageForm2(emptyText, GetScanHost(), true);
+                        messageText = String.Format(ResourceStrings.LocalizedString194());
+                        messageForm = new MessageForm2(messageText, GetScanHost(), true);
                         messageForm.ShowDialog();
                         return;
                     }
                     if (!checkedItem.Checked && sender != scanButton)
                     {
-                        emptyText = String.Format(ResourceStrings.LocalizedString196());
-                        messageForm = new MessageForm2(emptyText, GetScanHost(), true);
+                        messageText = String.Format(ResourceStrings.LocalizedString196());
+                        messageForm = new MessageForm2(messageText, GetScanHost(), true);
                         messageForm.ShowDialog();
                         return;
                     }
@@ -440,8 +440,8 @@ public sealed partial class CleanupPanel : UserControl
                     }
                     if (scannerPanel != null && options == null)
                     {
-                        emptyText = String.Format(ResourceStrings.LocalizedString197());
-                        messageForm = new MessageForm2(emptyText, GetScanHost(), true);
+                        messageText = String.Format(ResourceStrings.LocalizedString197());
+                        messageForm = new MessageForm2(messageText, GetScanHost(), true);
                         messageForm.ShowDialog();
                         return;
                     }
@@ -459,7 +459,7 @@ public sealed partial class CleanupPanel : UserControl
                 mainPanel.Visible = true;
                 footerIcon.Visible = true;
                 footerIcon.BringToFront();
-                headerLabel2.Enabled = false;
+                resetButton.Enabled = false;
                 // The step count is TotalCount(), with no steps and no files done yet.
                 UpdateProgress(0, TotalCount(), 0);
                 if (scanButton != null)
@@ -494,7 +494,7 @@ public sealed partial class CleanupPanel : UserControl
         ScanResultsList.ItemActivate += this.OnItemActivate;
         footerNoteLabel1.Enabled = true;
         this.menuItems.Visible = true;
-        headerLabel2.Enabled = true;
+        resetButton.Enabled = true;
         scanButton.Text = ResourceStrings.LocalizedString165();
         mainPanel.Visible = false;
         footerIcon.Visible = false;

@@ -164,7 +164,7 @@ public sealed partial class CleanupPanel : UserControl
     private BrightIdeasSoftware.OLVColumn sizeColumn;
     private BrightIdeasSoftware.OLVColumn pathColumn;
     private System.ComponentModel.BackgroundWorker scanWorker;
-    private ActionPanel headerLabel2;
+    private ActionPanel resetButton;
     private KryptonButtonPanel scanButton;
     public BrightIdeasSoftware.ObjectListView ScanResultsList;
     public KryptonPanel OptionGroupEleven;
@@ -298,7 +298,7 @@ public sealed partial class CleanupPanel : UserControl
     /// <summary>
     /// Shared empty default for text that has no caption.
     /// </summary>
-    private static string emptyText = String.Empty;
+    private static string messageText = String.Empty;
     /// <summary>
     /// Each label text is a localized caption joined to a resolved suffix and then passed through
     /// string.Format with no arguments. Format still parses braces, so a lone "{" or "}" in a
@@ -328,7 +328,7 @@ public sealed partial class CleanupPanel : UserControl
         footerLabel.Text = ResourceStrings.LocalizedString121();
         clearLabel.Text = ResourceStrings.LocalizedString326();
         footerNoteLabel1.Text = ResourceStrings.LocalizedString163();
-        headerLabel2.Text = ResourceStrings.LocalizedString113();
+        resetButton.Text = ResourceStrings.LocalizedString113();
         scanButton.Text = ResourceStrings.LocalizedString165();
         emptyLabel.Text = ResourceStrings.LocalizedString117();
         // Same resource as the first static label text, so the hint and that label change

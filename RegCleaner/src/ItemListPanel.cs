@@ -17,9 +17,9 @@ public sealed class ItemListPanel : UserControl
 
     public KryptonLabel footerLabel;
 
-    private KryptonCheckBox kryptonCheck_RestPt;
+    private KryptonCheckBox scanRemovableMediaBox;
 
-    private KryptonCheckBox kryptonCheck_Log;
+    private KryptonCheckBox skipEmptyKeysBox;
 
     public KryptonWrapLabel hintLabelOne;
 
@@ -29,13 +29,13 @@ public sealed class ItemListPanel : UserControl
 
     public KryptonWrapLabel hintLabelFour;
 
-    private PictureBox pictureBox_WinLogo;
+    private PictureBox helpIcon;
 
     private KryptonLinkLabel kryptonLink_Options;
 
-    private ActionPanel kryptonBtn_Clean;
+    private ActionPanel clearButton;
 
-    private ActionPanel kryptonBtn_Upload;
+    private ActionPanel addButton;
 
     private ActionPanel kryptonBtn_Delete;
 
@@ -50,17 +50,17 @@ public sealed class ItemListPanel : UserControl
     public ItemListPanel()
     {
         this.InitializeComponent();
-        this.kryptonBtn_Clean.Text = ResourceStrings.LocalizedString351();
+        this.clearButton.Text = ResourceStrings.LocalizedString351();
         this.kryptonBtn_Delete.Text = ResourceStrings.LocalizedString352();
-        this.kryptonBtn_Upload.Text = ResourceStrings.LocalizedString349();
+        this.addButton.Text = ResourceStrings.LocalizedString349();
         this.kryptonLbl_AdvancedOpt_Subtitle.Text = ResourceStrings.LocalizedString354();
         this.hintLabelOne.Text = ResourceStrings.LocalizedString356();
         this.hintLabelTwo.Text = ResourceStrings.LocalizedString353();
         this.hintLabelThree.Text = ResourceStrings.LocalizedString357();
         this.hintLabelFour.Text = ResourceStrings.LocalizedString333();
         this.footerLabel.Text = ResourceStrings.LocalizedString291();
-        this.kryptonCheck_RestPt.Text = ResourceStrings.LocalizedString359();
-        this.kryptonCheck_Log.Text = ResourceStrings.LocalizedString358();
+        this.scanRemovableMediaBox.Text = ResourceStrings.LocalizedString359();
+        this.skipEmptyKeysBox.Text = ResourceStrings.LocalizedString358();
         this.kryptonLink_Options.Text = ResourceStrings.LocalizedString023();
         this.kryptonHeader_Options.Text = ResourceStrings.LocalizedString331();
     }
@@ -87,8 +87,8 @@ public sealed class ItemListPanel : UserControl
         this.LoadExclusions();
         // Setting Checked here raises CheckedChanged, which writes the same value straight back to
         // SettingsStore.
-        this.kryptonCheck_Log.Checked = SettingsStore.GetSkipEmpty();
-        this.kryptonCheck_RestPt.Checked = SettingsStore.GetScanRemovableMedia();
+        this.skipEmptyKeysBox.Checked = SettingsStore.GetSkipEmpty();
+        this.scanRemovableMediaBox.Checked = SettingsStore.GetScanRemovableMedia();
         // The tab labels are recoloured to white at runtime, overriding the black set by the
         // designer.
         this.hintLabelOne.StateCommon.TextColor = Color.White;
@@ -230,16 +230,16 @@ public sealed class ItemListPanel : UserControl
         this.hintLabelThree = new KryptonWrapLabel();
         this.hintLabelFour = new KryptonWrapLabel();
         this.footerLabel = new KryptonLabel();
-        this.kryptonCheck_RestPt = new KryptonCheckBox();
-        this.kryptonCheck_Log = new KryptonCheckBox();
-        this.pictureBox_WinLogo = new PictureBox();
+        this.scanRemovableMediaBox = new KryptonCheckBox();
+        this.skipEmptyKeysBox = new KryptonCheckBox();
+        this.helpIcon = new PictureBox();
         this.kryptonLink_Options = new KryptonLinkLabel();
         this.kryptonHeader_Options = new KryptonLabel();
         this.kryptonBtn_Delete = new ActionPanel();
-        this.kryptonBtn_Upload = new ActionPanel();
-        this.kryptonBtn_Clean = new ActionPanel();
+        this.addButton = new ActionPanel();
+        this.clearButton = new ActionPanel();
         this.pageTitle = new Label();
-        ((ISupportInitialize)this.pictureBox_WinLogo).BeginInit();
+        ((ISupportInitialize)this.helpIcon).BeginInit();
         base.SuspendLayout();
         this.exclusionList.Location = new Point(253, 191);
         this.exclusionList.Name = "kryptonList_Packages";
@@ -314,55 +314,55 @@ public sealed class ItemListPanel : UserControl
         this.footerLabel.StateCommon.ShortText.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 238);
         this.footerLabel.TabIndex = 109;
         this.footerLabel.Values.Text = ResourceStrings.LocalizedString291();
-        this.kryptonCheck_RestPt.Checked = true;
-        this.kryptonCheck_RestPt.CheckState = CheckState.Checked;
-        this.kryptonCheck_RestPt.Images.CheckedNormal = ImageResources.GetImage80();
-        this.kryptonCheck_RestPt.Images.CheckedPressed = ImageResources.GetImage80();
-        this.kryptonCheck_RestPt.Images.CheckedTracking = ImageResources.GetImage80();
-        this.kryptonCheck_RestPt.Images.UncheckedNormal = ImageResources.GetImage82();
-        this.kryptonCheck_RestPt.Images.UncheckedPressed = ImageResources.GetImage82();
-        this.kryptonCheck_RestPt.Images.UncheckedTracking = ImageResources.GetImage82();
-        this.kryptonCheck_RestPt.LabelStyle = LabelStyle.NormalControl;
-        this.kryptonCheck_RestPt.Location = new Point(253, 407);
-        this.kryptonCheck_RestPt.Name = "kryptonCheck_RestPt";
-        this.kryptonCheck_RestPt.Size = new Size(208, 19);
-        this.kryptonCheck_RestPt.StateCommon.ShortText.Color1 = Color.Black;
-        this.kryptonCheck_RestPt.StateCommon.ShortText.Font = new Font("Tahoma", 8.25f);
-        this.kryptonCheck_RestPt.TabIndex = 110;
-        this.kryptonCheck_RestPt.Text = ResourceStrings.LocalizedString359();
-        this.kryptonCheck_RestPt.Values.Text = ResourceStrings.LocalizedString359();
-        this.kryptonCheck_RestPt.CheckedChanged += delegate(object sender, EventArgs e)
+        this.scanRemovableMediaBox.Checked = true;
+        this.scanRemovableMediaBox.CheckState = CheckState.Checked;
+        this.scanRemovableMediaBox.Images.CheckedNormal = ImageResources.GetImage80();
+        this.scanRemovableMediaBox.Images.CheckedPressed = ImageResources.GetImage80();
+        this.scanRemovableMediaBox.Images.CheckedTracking = ImageResources.GetImage80();
+        this.scanRemovableMediaBox.Images.UncheckedNormal = ImageResources.GetImage82();
+        this.scanRemovableMediaBox.Images.UncheckedPressed = ImageResources.GetImage82();
+        this.scanRemovableMediaBox.Images.UncheckedTracking = ImageResources.GetImage82();
+        this.scanRemovableMediaBox.LabelStyle = LabelStyle.NormalControl;
+        this.scanRemovableMediaBox.Location = new Point(253, 407);
+        this.scanRemovableMediaBox.Name = "kryptonCheck_RestPt";
+        this.scanRemovableMediaBox.Size = new Size(208, 19);
+        this.scanRemovableMediaBox.StateCommon.ShortText.Color1 = Color.Black;
+        this.scanRemovableMediaBox.StateCommon.ShortText.Font = new Font("Tahoma", 8.25f);
+        this.scanRemovableMediaBox.TabIndex = 110;
+        this.scanRemovableMediaBox.Text = ResourceStrings.LocalizedString359();
+        this.scanRemovableMediaBox.Values.Text = ResourceStrings.LocalizedString359();
+        this.scanRemovableMediaBox.CheckedChanged += delegate(object sender, EventArgs e)
         {
-            SettingsStore.SetScanRemovableMedia(this.kryptonCheck_RestPt.Checked);
+            SettingsStore.SetScanRemovableMedia(this.scanRemovableMediaBox.Checked);
         };
-        this.kryptonCheck_Log.Images.CheckedNormal = ImageResources.GetImage80();
-        this.kryptonCheck_Log.Images.CheckedPressed = ImageResources.GetImage80();
-        this.kryptonCheck_Log.Images.CheckedTracking = ImageResources.GetImage80();
-        this.kryptonCheck_Log.Images.UncheckedNormal = ImageResources.GetImage82();
-        this.kryptonCheck_Log.Images.UncheckedPressed = ImageResources.GetImage82();
-        this.kryptonCheck_Log.Images.UncheckedTracking = ImageResources.GetImage82();
-        this.kryptonCheck_Log.LabelStyle = LabelStyle.NormalControl;
-        this.kryptonCheck_Log.Location = new Point(253, 433);
-        this.kryptonCheck_Log.Name = "kryptonCheck_Log";
-        this.kryptonCheck_Log.Size = new Size(256, 19);
-        this.kryptonCheck_Log.StateCommon.ShortText.Color1 = Color.Black;
-        this.kryptonCheck_Log.StateCommon.ShortText.Font = new Font("Tahoma", 8.25f);
-        this.kryptonCheck_Log.TabIndex = 111;
-        this.kryptonCheck_Log.Text = ResourceStrings.LocalizedString358();
-        this.kryptonCheck_Log.Values.Text = ResourceStrings.LocalizedString358();
-        this.kryptonCheck_Log.CheckedChanged += delegate(object sender, EventArgs e)
+        this.skipEmptyKeysBox.Images.CheckedNormal = ImageResources.GetImage80();
+        this.skipEmptyKeysBox.Images.CheckedPressed = ImageResources.GetImage80();
+        this.skipEmptyKeysBox.Images.CheckedTracking = ImageResources.GetImage80();
+        this.skipEmptyKeysBox.Images.UncheckedNormal = ImageResources.GetImage82();
+        this.skipEmptyKeysBox.Images.UncheckedPressed = ImageResources.GetImage82();
+        this.skipEmptyKeysBox.Images.UncheckedTracking = ImageResources.GetImage82();
+        this.skipEmptyKeysBox.LabelStyle = LabelStyle.NormalControl;
+        this.skipEmptyKeysBox.Location = new Point(253, 433);
+        this.skipEmptyKeysBox.Name = "kryptonCheck_Log";
+        this.skipEmptyKeysBox.Size = new Size(256, 19);
+        this.skipEmptyKeysBox.StateCommon.ShortText.Color1 = Color.Black;
+        this.skipEmptyKeysBox.StateCommon.ShortText.Font = new Font("Tahoma", 8.25f);
+        this.skipEmptyKeysBox.TabIndex = 111;
+        this.skipEmptyKeysBox.Text = ResourceStrings.LocalizedString358();
+        this.skipEmptyKeysBox.Values.Text = ResourceStrings.LocalizedString358();
+        this.skipEmptyKeysBox.CheckedChanged += delegate(object sender, EventArgs e)
         {
-            SettingsStore.SetSkipEmpty(this.kryptonCheck_Log.Checked);
+            SettingsStore.SetSkipEmpty(this.skipEmptyKeysBox.Checked);
         };
-        this.pictureBox_WinLogo.BackColor = Color.Transparent;
-        this.pictureBox_WinLogo.Image = ImageResources.GetImage52();
-        this.pictureBox_WinLogo.Location = new Point(813, 538);
-        this.pictureBox_WinLogo.Margin = new Padding(0);
-        this.pictureBox_WinLogo.Name = "pictureBox_WinLogo";
-        this.pictureBox_WinLogo.Size = new Size(15, 15);
-        this.pictureBox_WinLogo.SizeMode = PictureBoxSizeMode.AutoSize;
-        this.pictureBox_WinLogo.TabIndex = 122;
-        this.pictureBox_WinLogo.TabStop = false;
+        this.helpIcon.BackColor = Color.Transparent;
+        this.helpIcon.Image = ImageResources.GetImage52();
+        this.helpIcon.Location = new Point(813, 538);
+        this.helpIcon.Margin = new Padding(0);
+        this.helpIcon.Name = "pictureBox_WinLogo";
+        this.helpIcon.Size = new Size(15, 15);
+        this.helpIcon.SizeMode = PictureBoxSizeMode.AutoSize;
+        this.helpIcon.TabIndex = 122;
+        this.helpIcon.TabStop = false;
         this.kryptonLink_Options.Location = new Point(830, 536);
         this.kryptonLink_Options.Name = "kryptonLink_Options";
         this.kryptonLink_Options.OverrideFocus.DrawFocus = InheritBool.False;
@@ -393,26 +393,26 @@ public sealed class ItemListPanel : UserControl
         this.kryptonBtn_Delete.TabIndex = 125;
         this.kryptonBtn_Delete.SetTextColor(Color.White);
         this.kryptonBtn_Delete.AddAction(this.RemoveButton_Click);
-        this.kryptonBtn_Upload.BackColor = Color.Transparent;
-        this.kryptonBtn_Upload.Font = new Font("Tahoma", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
-        this.kryptonBtn_Upload.SetActive(false);
-        this.kryptonBtn_Upload.Location = new Point(570, 470);
-        this.kryptonBtn_Upload.Name = "kryptonBtn_Upload";
-        this.kryptonBtn_Upload.SetHighlighted(false);
-        this.kryptonBtn_Upload.Size = new Size(136, 31);
-        this.kryptonBtn_Upload.TabIndex = 124;
-        this.kryptonBtn_Upload.SetTextColor(Color.White);
-        this.kryptonBtn_Upload.AddAction(this.AddButton_Click);
-        this.kryptonBtn_Clean.BackColor = Color.Transparent;
-        this.kryptonBtn_Clean.Font = new Font("Tahoma", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
-        this.kryptonBtn_Clean.SetActive(false);
-        this.kryptonBtn_Clean.Location = new Point(256, 470);
-        this.kryptonBtn_Clean.Name = "kryptonBtn_Clean";
-        this.kryptonBtn_Clean.SetHighlighted(false);
-        this.kryptonBtn_Clean.Size = new Size(136, 31);
-        this.kryptonBtn_Clean.TabIndex = 123;
-        this.kryptonBtn_Clean.SetTextColor(Color.White);
-        this.kryptonBtn_Clean.AddAction(delegate(object sender, EventArgs e)
+        this.addButton.BackColor = Color.Transparent;
+        this.addButton.Font = new Font("Tahoma", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
+        this.addButton.SetActive(false);
+        this.addButton.Location = new Point(570, 470);
+        this.addButton.Name = "kryptonBtn_Upload";
+        this.addButton.SetHighlighted(false);
+        this.addButton.Size = new Size(136, 31);
+        this.addButton.TabIndex = 124;
+        this.addButton.SetTextColor(Color.White);
+        this.addButton.AddAction(this.AddButton_Click);
+        this.clearButton.BackColor = Color.Transparent;
+        this.clearButton.Font = new Font("Tahoma", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
+        this.clearButton.SetActive(false);
+        this.clearButton.Location = new Point(256, 470);
+        this.clearButton.Name = "kryptonBtn_Clean";
+        this.clearButton.SetHighlighted(false);
+        this.clearButton.Size = new Size(136, 31);
+        this.clearButton.TabIndex = 123;
+        this.clearButton.SetTextColor(Color.White);
+        this.clearButton.AddAction(delegate(object sender, EventArgs e)
         {
             if (this.exclusionList.Items.Count == 0)
             {
@@ -440,12 +440,12 @@ public sealed class ItemListPanel : UserControl
         base.Controls.Add(this.pageTitle);
         base.Controls.Add(this.kryptonHeader_Options);
         base.Controls.Add(this.kryptonBtn_Delete);
-        base.Controls.Add(this.kryptonBtn_Upload);
-        base.Controls.Add(this.kryptonBtn_Clean);
-        base.Controls.Add(this.pictureBox_WinLogo);
+        base.Controls.Add(this.addButton);
+        base.Controls.Add(this.clearButton);
+        base.Controls.Add(this.helpIcon);
         base.Controls.Add(this.kryptonLink_Options);
-        base.Controls.Add(this.kryptonCheck_Log);
-        base.Controls.Add(this.kryptonCheck_RestPt);
+        base.Controls.Add(this.skipEmptyKeysBox);
+        base.Controls.Add(this.scanRemovableMediaBox);
         base.Controls.Add(this.footerLabel);
         base.Controls.Add(this.hintLabelTwo);
         base.Controls.Add(this.hintLabelThree);
@@ -462,7 +462,7 @@ public sealed class ItemListPanel : UserControl
             this.GetCommandHost().OnChildMouseClick(e);
         };
         base.MouseDown += this.OnChildFormMouseDown;
-        ((ISupportInitialize)this.pictureBox_WinLogo).EndInit();
+        ((ISupportInitialize)this.helpIcon).EndInit();
         base.ResumeLayout(false);
         base.PerformLayout();
     }

@@ -31,7 +31,7 @@ public sealed class SettingsPanel : UserControl
 
 	public KryptonWrapLabel TitleLabelFar;
 
-	private PictureBox pictureBoxLogo;
+	private PictureBox helpIcon;
 
 	private KryptonLinkLabel linkLabelMenu;
 
@@ -313,7 +313,7 @@ public sealed class SettingsPanel : UserControl
 		this.TitleLabelRight = new KryptonWrapLabel();
 		this.TitleLabelFar = new KryptonWrapLabel();
 		this.FooterLabel = new KryptonLabel();
-		this.pictureBoxLogo = new PictureBox();
+		this.helpIcon = new PictureBox();
 		this.linkLabelMenu = new KryptonLinkLabel();
 		this.labelHeader = new KryptonLabel();
 		this.headerColumn4 = new KryptonWrapLabel();
@@ -344,7 +344,7 @@ public sealed class SettingsPanel : UserControl
 		this.buttonPanelCancel = new KryptonButtonPanel();
 		this.actionPanelSave = new ActionPanel();
 		this.actionPanelSelectAll = new ActionPanel();
-		((ISupportInitialize)this.pictureBoxLogo).BeginInit();
+		((ISupportInitialize)this.helpIcon).BeginInit();
 		base.SuspendLayout();
 		this.checkBoxRecycle.Checked = true;
 		this.checkBoxRecycle.CheckState = CheckState.Checked;
@@ -483,15 +483,15 @@ public sealed class SettingsPanel : UserControl
 		this.FooterLabel.StateCommon.ShortText.Font = new Font(StringResolver.ResolveString(-1703049215), 9.75f, FontStyle.Regular, GraphicsUnit.Point, 238);
 		this.FooterLabel.TabIndex = 109;
 		this.FooterLabel.Values.Text = ResourceStrings.LocalizedString291();
-		this.pictureBoxLogo.BackColor = Color.Transparent;
-		this.pictureBoxLogo.Image = ImageResources.GetImage52();
-		this.pictureBoxLogo.Location = new System.Drawing.Point(813, 538);
-		this.pictureBoxLogo.Margin = new Padding(0);
-		this.pictureBoxLogo.Name = StringResolver.ResolveString(-1703050616);
-		this.pictureBoxLogo.Size = new Size(15, 15);
-		this.pictureBoxLogo.SizeMode = PictureBoxSizeMode.AutoSize;
-		this.pictureBoxLogo.TabIndex = 122;
-		this.pictureBoxLogo.TabStop = false;
+		this.helpIcon.BackColor = Color.Transparent;
+		this.helpIcon.Image = ImageResources.GetImage52();
+		this.helpIcon.Location = new System.Drawing.Point(813, 538);
+		this.helpIcon.Margin = new Padding(0);
+		this.helpIcon.Name = StringResolver.ResolveString(-1703050616);
+		this.helpIcon.Size = new Size(15, 15);
+		this.helpIcon.SizeMode = PictureBoxSizeMode.AutoSize;
+		this.helpIcon.TabIndex = 122;
+		this.helpIcon.TabStop = false;
 		this.linkLabelMenu.Location = new System.Drawing.Point(830, 536);
 		this.linkLabelMenu.Name = StringResolver.ResolveString(-1703050623);
 		this.linkLabelMenu.OverrideFocus.DrawFocus = InheritBool.False;
@@ -909,7 +909,7 @@ public sealed class SettingsPanel : UserControl
 		base.Controls.Add(this.buttonPanelCancel);
 		base.Controls.Add(this.actionPanelSave);
 		base.Controls.Add(this.actionPanelSelectAll);
-		base.Controls.Add(this.pictureBoxLogo);
+		base.Controls.Add(this.helpIcon);
 		base.Controls.Add(this.linkLabelMenu);
 		base.Controls.Add(this.FooterLabel);
 		base.Controls.Add(this.TitleLabelFar);
@@ -929,7 +929,7 @@ public sealed class SettingsPanel : UserControl
 			this.GetController().OnChildMouseClick(e);
 		};
 		base.MouseDown += new MouseEventHandler(this.Panel_MouseDown);
-		((ISupportInitialize)this.pictureBoxLogo).EndInit();
+		((ISupportInitialize)this.helpIcon).EndInit();
 		base.ResumeLayout(false);
 		base.PerformLayout();
 	}

@@ -20,14 +20,14 @@ public sealed class SystemRestorePanel : UserControl
 	#endregion
 
 	public ComponentFactory.Krypton.Toolkit.KryptonLabel copyrightLabel;
-	private System.Windows.Forms.PictureBox _ntPbox;
-	private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel _goLink;
+	private System.Windows.Forms.PictureBox _helpIcon;
+	private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel _menuLink;
 	public System.Windows.Forms.Label titleLabel;
 	private KryptonButtonPanel _deleteRestorePointBtn;
 	private ButtonPanel restoreTabButton;
 	private ButtonPanel programsTabButton;
 	private ButtonPanel startupTabButton;
-	private ComponentFactory.Krypton.Toolkit.KryptonLabel _sys_Lb;
+	private ComponentFactory.Krypton.Toolkit.KryptonLabel _headingLabel;
 	public BrightIdeasSoftware.ObjectListView restoreList;
 	private BrightIdeasSoftware.OLVColumn _olvColumnName;
 	private BrightIdeasSoftware.OLVColumn _olvColumnCtime;
@@ -51,7 +51,7 @@ public sealed class SystemRestorePanel : UserControl
 		this.InitializeComponent();
 		_imageList.Images.Add(StringResolver.ResolveString(-1703044821), ImageResources.GetImage82());
 		_imageList.Images.Add(StringResolver.ResolveString(-1703044829), ImageResources.GetImage80());
-		_sys_Lb.ForeColor = Color.FromArgb(130, 160, 186);
+		_headingLabel.ForeColor = Color.FromArgb(130, 160, 186);
 		_lb_ListDesc.Text = ResourceStrings.LocalizedString041();
 		startupTabButton.Text = ResourceStrings.LocalizedString410();
 		programsTabButton.Text = ResourceStrings.LocalizedString067();
@@ -62,11 +62,11 @@ public sealed class SystemRestorePanel : UserControl
 		_lbl_DailyCheckDesc.Text = ResourceStrings.LocalizedString043();
 		_tb_RestorePointName.Text = string.Empty;
 		_deleteRestorePointBtn.Text = ResourceStrings.LocalizedString205();
-		_sys_Lb.Text = ResourceStrings.LocalizedString424();
+		_headingLabel.Text = ResourceStrings.LocalizedString424();
 		_olvColumnName.Text = ResourceStrings.LocalizedString039();
 		_olvColumnCtime.Text = ResourceStrings.LocalizedString040();
 		copyrightLabel.Text = ResourceStrings.LocalizedString291();
-		_goLink.Text = ResourceStrings.LocalizedString023();
+		_menuLink.Text = ResourceStrings.LocalizedString023();
 
 		// For these cultures one header button gets a smaller bold Tahoma, presumably so longer
 		// translations fit.
@@ -178,9 +178,9 @@ public sealed class SystemRestorePanel : UserControl
 		GetMainWindow().ShowSection(EntryGroup.Programs, null, null);
 	}
 
-	private void _goLink_LinkClicked(object sender, EventArgs e)
+	private void _menuLink_LinkClicked(object sender, EventArgs e)
 	{
-		GetMainWindow().OptionsContextMenu.Show(this._goLink);
+		GetMainWindow().OptionsContextMenu.Show(this._menuLink);
 	}
 
 	public void ReloadRestorePoints()
@@ -655,10 +655,10 @@ public sealed class SystemRestorePanel : UserControl
 	{
 		this.components = new System.ComponentModel.Container();
 		this.copyrightLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-		this._ntPbox = new System.Windows.Forms.PictureBox();
-		this._goLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+		this._helpIcon = new System.Windows.Forms.PictureBox();
+		this._menuLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
 		this.titleLabel = new System.Windows.Forms.Label();
-		this._sys_Lb = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+		this._headingLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
 		this.restoreList = new BrightIdeasSoftware.ObjectListView();
 		this._olvColumnName = new BrightIdeasSoftware.OLVColumn();
 		this._olvColumnCtime = new BrightIdeasSoftware.OLVColumn();
@@ -675,7 +675,7 @@ public sealed class SystemRestorePanel : UserControl
 		this.startupTabButton = new ButtonPanel();
 		this._deleteRestorePointBtn = new KryptonButtonPanel();
 		this._lb_DailyCheck = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
-		((System.ComponentModel.ISupportInitialize)(this._ntPbox)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this._helpIcon)).BeginInit();
 		((System.ComponentModel.ISupportInitialize)(this.restoreList)).BeginInit();
 		this.SuspendLayout();
 		// 
@@ -689,33 +689,33 @@ public sealed class SystemRestorePanel : UserControl
 		this.copyrightLabel.TabIndex = 108;
 		this.copyrightLabel.Values.Text = ResourceStrings.LocalizedString291();
 		// 
-		// _ntPbox
+		// _helpIcon
 		// 
-		this._ntPbox.BackColor = System.Drawing.Color.Transparent;
-		this._ntPbox.Image = ImageResources.GetImage52();
-		this._ntPbox.Location = new System.Drawing.Point(813, 538);
-		this._ntPbox.Margin = new System.Windows.Forms.Padding(0);
-		this._ntPbox.Name = "_ntPbox";
-		this._ntPbox.Size = new System.Drawing.Size(15, 15);
-		this._ntPbox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-		this._ntPbox.TabIndex = 122;
-		this._ntPbox.TabStop = false;
+		this._helpIcon.BackColor = System.Drawing.Color.Transparent;
+		this._helpIcon.Image = ImageResources.GetImage52();
+		this._helpIcon.Location = new System.Drawing.Point(813, 538);
+		this._helpIcon.Margin = new System.Windows.Forms.Padding(0);
+		this._helpIcon.Name = "_ntPbox";
+		this._helpIcon.Size = new System.Drawing.Size(15, 15);
+		this._helpIcon.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+		this._helpIcon.TabIndex = 122;
+		this._helpIcon.TabStop = false;
 		// 
-		// _goLink
+		// _menuLink
 		// 
-		this._goLink.Location = new System.Drawing.Point(830, 536);
-		this._goLink.Name = "_goLink";
-		this._goLink.OverrideFocus.DrawFocus = ComponentFactory.Krypton.Toolkit.InheritBool.False;
-		this._goLink.OverrideNotVisited.ShortText.Color1 = System.Drawing.Color.Black;
-		this._goLink.OverridePressed.ShortText.Color1 = System.Drawing.Color.Black;
-		this._goLink.OverrideVisited.ShortText.Color1 = System.Drawing.Color.Black;
-		this._goLink.Size = new System.Drawing.Size(36, 20);
-		this._goLink.StateCommon.DrawFocus = ComponentFactory.Krypton.Toolkit.InheritBool.False;
-		this._goLink.StateCommon.ShortText.Color1 = System.Drawing.Color.Black;
-		this._goLink.StateCommon.ShortText.Color2 = System.Drawing.Color.Black;
-		this._goLink.TabIndex = 121;
-		this._goLink.Values.Text = ResourceStrings.LocalizedString023();
-		this._goLink.LinkClicked += new System.EventHandler(this._goLink_LinkClicked);
+		this._menuLink.Location = new System.Drawing.Point(830, 536);
+		this._menuLink.Name = "_goLink";
+		this._menuLink.OverrideFocus.DrawFocus = ComponentFactory.Krypton.Toolkit.InheritBool.False;
+		this._menuLink.OverrideNotVisited.ShortText.Color1 = System.Drawing.Color.Black;
+		this._menuLink.OverridePressed.ShortText.Color1 = System.Drawing.Color.Black;
+		this._menuLink.OverrideVisited.ShortText.Color1 = System.Drawing.Color.Black;
+		this._menuLink.Size = new System.Drawing.Size(36, 20);
+		this._menuLink.StateCommon.DrawFocus = ComponentFactory.Krypton.Toolkit.InheritBool.False;
+		this._menuLink.StateCommon.ShortText.Color1 = System.Drawing.Color.Black;
+		this._menuLink.StateCommon.ShortText.Color2 = System.Drawing.Color.Black;
+		this._menuLink.TabIndex = 121;
+		this._menuLink.Values.Text = ResourceStrings.LocalizedString023();
+		this._menuLink.LinkClicked += new System.EventHandler(this._menuLink_LinkClicked);
 		// 
 		// titleLabel
 		// 
@@ -729,15 +729,15 @@ public sealed class SystemRestorePanel : UserControl
 		this.titleLabel.TabStop = true;
 		this.titleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 		// 
-		// _sys_Lb
+		// _headingLabel
 		// 
-		this._sys_Lb.Location = new System.Drawing.Point(244, 87);
-		this._sys_Lb.Name = "_sys_Lb";
-		this._sys_Lb.Size = new System.Drawing.Size(65, 32);
-		this._sys_Lb.StateCommon.ShortText.Color1 = System.Drawing.Color.Black;
-		this._sys_Lb.StateCommon.ShortText.Font = new System.Drawing.Font("Tahoma", 15F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-		this._sys_Lb.TabIndex = 307;
-		this._sys_Lb.Values.Text = StringResolver.ResolveString(-1703044324);
+		this._headingLabel.Location = new System.Drawing.Point(244, 87);
+		this._headingLabel.Name = "_sys_Lb";
+		this._headingLabel.Size = new System.Drawing.Size(65, 32);
+		this._headingLabel.StateCommon.ShortText.Color1 = System.Drawing.Color.Black;
+		this._headingLabel.StateCommon.ShortText.Font = new System.Drawing.Font("Tahoma", 15F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+		this._headingLabel.TabIndex = 307;
+		this._headingLabel.Values.Text = StringResolver.ResolveString(-1703044324);
 		// 
 		// restoreList
 		// 
@@ -947,14 +947,14 @@ public sealed class SystemRestorePanel : UserControl
 		this.Controls.Add(this._CreateRestorePointBtn);
 		this.Controls.Add(this._lb_ListDesc);
 		this.Controls.Add(this.restoreList);
-		this.Controls.Add(this._sys_Lb);
+		this.Controls.Add(this._headingLabel);
 		this.Controls.Add(this.restoreTabButton);
 		this.Controls.Add(this.programsTabButton);
 		this.Controls.Add(this.startupTabButton);
 		this.Controls.Add(this.titleLabel);
 		this.Controls.Add(this._deleteRestorePointBtn);
-		this.Controls.Add(this._ntPbox);
-		this.Controls.Add(this._goLink);
+		this.Controls.Add(this._helpIcon);
+		this.Controls.Add(this._menuLink);
 		this.Controls.Add(this.copyrightLabel);
 		this.DoubleBuffered = true;
 		this.Name = "SystemRestoreControl";
@@ -962,7 +962,7 @@ public sealed class SystemRestorePanel : UserControl
 		this.Load += new System.EventHandler(this.OnLoad);
 		this.MouseClick += new System.Windows.Forms.MouseEventHandler(this._SystemRestoreControl_MouseClick);
 		this.MouseDown += new System.Windows.Forms.MouseEventHandler(this._SystemRestoreControl_MouseDown);
-		((System.ComponentModel.ISupportInitialize)(this._ntPbox)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this._helpIcon)).EndInit();
 		((System.ComponentModel.ISupportInitialize)(this.restoreList)).EndInit();
 		this.ResumeLayout(false);
 		this.PerformLayout();
