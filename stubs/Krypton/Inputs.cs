@@ -1,5 +1,5 @@
 // Stand-in for the Krypton Toolkit (ComponentFactory.Krypton.Toolkit), which no package registry
-// here serves. Own code written from the callers in RegCleaner and 003_CustomActions: only the
+// here serves. Own code written from the callers in RegCleaner and CustomActions: only the
 // types and members they use, on plain Windows Forms. This file: the input controls and the list
 // box's item.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for the Krypton Toolkit (ComponentFactory.Krypton.Toolkit), which no package registry
-// here serves. Own code written from the callers in RegCleaner and 003_CustomActions: only the
+// here serves. Own code written from the callers in RegCleaner and CustomActions: only the
 // types and members they use, on plain Windows Forms. This file: `Values` (the control's text) and
 // the small translations from the state objects to Windows Forms properties that the controls share.
 using System.Drawing;

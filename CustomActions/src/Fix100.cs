@@ -60,8 +60,8 @@ namespace CustomActions
             this.labelWzPro3.Text = Localization.Loc.WzPro3;
             this.labelSupport.Text = Localization.Loc.SupportLabel;
 
-            // This literal stays on screen only if line 67 is not reached; otherwise lc.PhoneNum
-            // replaces it.
+            // This literal stays on screen only if the label configuration below is not read;
+            // otherwise lc.PhoneNum replaces it.
             this.labelWzPhone.Text = "+1 555 0100";
             this.Text = Setup.LabelSetup.LabelName;
             this.btnOk.Text = Localization.Loc.Fix100Title;
